@@ -1,0 +1,24 @@
+using System.Linq;
+
+namespace accounting
+{
+    class copyPeymentCheckAndBankTransferToRecent
+    {
+
+        public static void todo(string trackingCode, string documentCode)
+        {
+
+            data.open();
+            data.com = new System.Data.SqlClient.SqlCommand("insert into  peymentCheckFromAccountSideRecent select * from peymentCheckFromAccountSide where trackingCode=@trackingCode", data.con);
+            data.com.Parameters.AddWithValue("@trackingCode", trackingCode ?? "");
+            data.com.ExecuteNonQuery();
+            data.com = new System.Data.SqlClient.SqlCommand("insert into  peymentBankTransferReceiptFromAccountSideRecent select * from peymentBankTransferReceiptFromAccountSide where trackingCode=@trackingCode", data.con);
+            data.com.Parameters.AddWithValue("@trackingCode", trackingCode ?? "");
+            data.com.ExecuteNonQuery();
+            data.close();
+
+
+        }
+
+    }
+}
