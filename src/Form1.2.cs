@@ -5,7 +5,6 @@ using System.IO;
 using System.Management;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using accounting.report;
 using FastReport;
 using FastReport.Preview;
 using FastReport.Utils;

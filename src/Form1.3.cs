@@ -1,7 +1,6 @@
 using accounting.accountings;
 using accounting.basicInformation;
 using accounting.budget;
-using accounting.Classes;
 using accounting.edit;
 using accounting.operations;
 using accounting.operations.received;
@@ -43,7 +42,7 @@ namespace accounting
         #region اطلاعات پایه
         private void ایجادکاربریToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0102") != "0")
+            if (data.userAccess(userAccount.userId, "0102") != "0")
             {
                 createUsers newuser = new createUsers();
                 newuser.Show(this);
@@ -62,7 +61,7 @@ namespace accounting
         private void ویرایشمشتریToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            if (data.userAccess(Classes.userAccount.userId, "0301") != "0")
+            if (data.userAccess(userAccount.userId, "0301") != "0")
             {
 
                 customerEdit cusEdit = new customerEdit();
@@ -77,7 +76,7 @@ namespace accounting
 
         private void ویرایشکارمندToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0302") != "0")
+            if (data.userAccess(userAccount.userId, "0302") != "0")
             {
                 employeeEdit editEmployee = new employeeEdit();
                 editEmployee.Show(this);
@@ -91,7 +90,7 @@ namespace accounting
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0303") != "0")
+            if (data.userAccess(userAccount.userId, "0303") != "0")
             {
                 providerEdit proEdit = new providerEdit();
                 proEdit.Show(this);
@@ -113,7 +112,7 @@ namespace accounting
         #region گزارشات حساب ها
         private void مشتریToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1105") != "0")
+            if (data.userAccess(userAccount.userId, "1105") != "0")
             {
                 accountSideReports accAccount = new accountSideReports();
                 accAccount.type = "1";
@@ -128,7 +127,7 @@ namespace accounting
 
         private void تامینکنندهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1106") != "0")
+            if (data.userAccess(userAccount.userId, "1106") != "0")
             {
                 accountSideReports accAccount = new accountSideReports();
                 accAccount.type = "2";
@@ -143,7 +142,7 @@ namespace accounting
 
         private void کارمندToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1107") != "0")
+            if (data.userAccess(userAccount.userId, "1107") != "0")
             {
                 accountSideReports accAccount = new accountSideReports();
                 accAccount.type = "3";
@@ -161,7 +160,7 @@ namespace accounting
 
         private void ثبتاولیهکالاToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0109") != "0")
+            if (data.userAccess(userAccount.userId, "0109") != "0")
             {
                 declareCommodity declareCommodity = new declareCommodity();
                 declareCommodity.Show(this);
@@ -175,7 +174,7 @@ namespace accounting
 
         private void ثبتاطلاعاتفروشگاهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0112") != "0")
+            if (data.userAccess(userAccount.userId, "0112") != "0")
             {
                 entryStoryInformations entryInformation = new entryStoryInformations();
                 entryInformation.Show(this);
@@ -189,7 +188,7 @@ namespace accounting
 
         private void تعریفانبارToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0113") != "0")
+            if (data.userAccess(userAccount.userId, "0113") != "0")
             {
                 declareRepository declarerepository = new declareRepository();
                 declarerepository.Show(this);
@@ -227,7 +226,7 @@ namespace accounting
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1113") != "0")
+            if (data.userAccess(userAccount.userId, "1113") != "0")
             {
                 buyFactorReport accAccount = new buyFactorReport();
                 accAccount.Show(this);
@@ -255,7 +254,7 @@ namespace accounting
 
         private void سندحسابداریToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0804") != "0")
+            if (data.userAccess(userAccount.userId, "0804") != "0")
             {
                 accountingDocumentRegistration accDocumentRegistration = new accountingDocumentRegistration();
                 accDocumentRegistration.Show(this);
@@ -269,7 +268,7 @@ namespace accounting
 
         private void گزارشماندهطرفحسابToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1124") != "0")
+            if (data.userAccess(userAccount.userId, "1124") != "0")
             {
                 reportCustomerRemaining accDocumentRegistration1 = new reportCustomerRemaining();
                 accDocumentRegistration1.Show(this);
@@ -283,7 +282,7 @@ namespace accounting
 
         private void ثبتتیکتToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0901") != "0")
+            if (data.userAccess(userAccount.userId, "0901") != "0")
             {
                 budgetAllocation bgetAllocation = new budgetAllocation();
                 bgetAllocation.Show(this);
@@ -306,7 +305,7 @@ namespace accounting
         #region تعاریف اولیه
         private void ایجادصندوقToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0118") != "0")
+            if (data.userAccess(userAccount.userId, "0118") != "0")
             {
                 cash cash = new cash();
                 cash.Show(this);
@@ -320,7 +319,7 @@ namespace accounting
 
         private void تعرفبانکToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0114") != "0")
+            if (data.userAccess(userAccount.userId, "0114") != "0")
             {
                 bank bank = new bank();
                 bank.Show(this);
@@ -338,7 +337,7 @@ namespace accounting
 
         private void ثبتفروشToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0501") != "0")
+            if (data.userAccess(userAccount.userId, "0501") != "0")
             {
                 sellingFactor buyFactor = new sellingFactor();
                 buyFactor.Show(this);
@@ -352,7 +351,7 @@ namespace accounting
 
         private void ثبتخریدToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0502") != "0")
+            if (data.userAccess(userAccount.userId, "0502") != "0")
             {
                 entryBuyCommadity entryBuyCommadity = new entryBuyCommadity();
                 entryBuyCommadity.Show(this);
@@ -370,7 +369,7 @@ namespace accounting
 
         private void toolStripMenuItem4_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1127") != "0")
+            if (data.userAccess(userAccount.userId, "1127") != "0")
             {
                 reportRepositoryRemaining reportRepositoryRemaining = new reportRepositoryRemaining();
                 reportRepositoryRemaining.Show(this);
@@ -384,7 +383,7 @@ namespace accounting
 
         private void گزارشکالاهاToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1128") != "0")
+            if (data.userAccess(userAccount.userId, "1128") != "0")
             {
                 commodityReport commodityReport = new commodityReport();
                 commodityReport.Show(this);
@@ -417,7 +416,7 @@ namespace accounting
 
         private void تعریفحساببانکیToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0115") != "0")
+            if (data.userAccess(userAccount.userId, "0115") != "0")
             {
                 declaerBankAccount declarationBankAccount = new declaerBankAccount();
                 declarationBankAccount.Show(this);
@@ -431,7 +430,7 @@ namespace accounting
 
         private void تعریفپایانهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0117") != "0")
+            if (data.userAccess(userAccount.userId, "0117") != "0")
             {
                 declarePOS declarePOS = new declarePOS();
                 declarePOS.Show(this);
@@ -464,7 +463,7 @@ namespace accounting
 
         private void ادامهثبتخریدToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0506") != "0")
+            if (data.userAccess(userAccount.userId, "0506") != "0")
             {
                 continueFactoryBuying sell = new continueFactoryBuying();
                 sell.Show(this);
@@ -481,7 +480,7 @@ namespace accounting
 
         private void گزارشجامعفروشToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1112") != "0")
+            if (data.userAccess(userAccount.userId, "1112") != "0")
             {
                 comprehensiveSalesReport buyFactorReport = new comprehensiveSalesReport();
                 buyFactorReport.Show(this);
@@ -499,7 +498,7 @@ namespace accounting
 
         private void ادامهثبتفروشToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0505") != "0")
+            if (data.userAccess(userAccount.userId, "0505") != "0")
             {
                 continueFactorSales continueSell = new continueFactorSales();
                 continueSell.Show(this);
@@ -516,7 +515,7 @@ namespace accounting
 
         private void کدینگحسابداریToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0801") != "0")
+            if (data.userAccess(userAccount.userId, "0801") != "0")
             {
                 viewAndCreateAccountingCoding accdoc = new viewAndCreateAccountingCoding();
                 accdoc.Show(this);
@@ -532,7 +531,7 @@ namespace accounting
 
         private void دریافتToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0601") != "0")
+            if (data.userAccess(userAccount.userId, "0601") != "0")
             {
                 received received = new received();
                 received.Show(this);
@@ -551,7 +550,7 @@ namespace accounting
 
         private void انتقالیToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0603") != "0")
+            if (data.userAccess(userAccount.userId, "0603") != "0")
             {
                 FinancialTransfer financialTransfers = new FinancialTransfer();
                 financialTransfers.Show(this);
@@ -570,7 +569,7 @@ namespace accounting
 
         private void بهایتمامشدهکالایخریداریشدهToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1129") != "0")
+            if (data.userAccess(userAccount.userId, "1129") != "0")
             {
                 costOfCommodity costOfcommodit = new costOfCommodity();
                 costOfcommodit.Show(this);
@@ -586,7 +585,7 @@ namespace accounting
 
         private void خرجچکToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0605") != "0")
+            if (data.userAccess(userAccount.userId, "0605") != "0")
             {
                 checkExpence checkExpence = new checkExpence();
                 checkExpence.Show(this);
@@ -600,7 +599,7 @@ namespace accounting
 
         private void برگشتخرجچکToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0606") != "0")
+            if (data.userAccess(userAccount.userId, "0606") != "0")
             {
                 comeBackToCheckExpence comeBackToCheckExpence = new comeBackToCheckExpence();
                 comeBackToCheckExpence.Show(this);
@@ -614,7 +613,7 @@ namespace accounting
 
         private void ارسالبهبانکToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0608") != "0")
+            if (data.userAccess(userAccount.userId, "0608") != "0")
             {
                 sendToBankCheck sendToBankCheck = new sendToBankCheck();
                 sendToBankCheck.Show(this);
@@ -628,7 +627,7 @@ namespace accounting
 
         private void تعیینوتکلیفچکToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0609") != "0")
+            if (data.userAccess(userAccount.userId, "0609") != "0")
             {
                 checkStatusRegistory checkStatusRegistory = new checkStatusRegistory();
                 checkStatusRegistory.Show(this);
@@ -642,7 +641,7 @@ namespace accounting
 
         private void عودتچکبرگشتیبهصندوقToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0610") != "0")
+            if (data.userAccess(userAccount.userId, "0610") != "0")
             {
                 returnToChashReturnedCheck returnToChashReturnedCheck = new returnToChashReturnedCheck();
                 returnToChashReturnedCheck.Show(this);
@@ -656,7 +655,7 @@ namespace accounting
 
         private void عودتچکبهطرفحسابToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0611") != "0")
+            if (data.userAccess(userAccount.userId, "0611") != "0")
             {
                 comingBackCheckToAccountSide comingBackCheckToAccountSide = new comingBackCheckToAccountSide();
                 comingBackCheckToAccountSide.Show(this);
@@ -670,7 +669,7 @@ namespace accounting
 
         private void چکهایحقوقیشدهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0612") != "0")
+            if (data.userAccess(userAccount.userId, "0612") != "0")
             {
                 lawedChecks lawedChecks = new lawedChecks();
                 lawedChecks.Show(this);
@@ -684,7 +683,7 @@ namespace accounting
 
         private void عودتچکهایحقوقیشدهبهصندوقToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0613") != "0")
+            if (data.userAccess(userAccount.userId, "0613") != "0")
             {
                 returnLawedChecksToChash returnLawedChecksToChash = new returnLawedChecksToChash();
                 returnLawedChecksToChash.Show(this);
@@ -709,7 +708,7 @@ namespace accounting
 
         private void گزارشچکهایدریافتیToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1109") != "0")
+            if (data.userAccess(userAccount.userId, "1109") != "0")
             {
                 reportCheckReceivedFromAccountSide reportCheckReceivedFromAccountSide = new reportCheckReceivedFromAccountSide();
                 reportCheckReceivedFromAccountSide.Show(this);
@@ -723,7 +722,7 @@ namespace accounting
 
         private void گزارشچکهایصادرهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "1110") != "0")
+            if (data.userAccess(userAccount.userId, "1110") != "0")
             {
                 reportCheckPeymentToAccountSide reportCheckPeymentToAccountSide = new reportCheckPeymentToAccountSide();
                 reportCheckPeymentToAccountSide.Show(this);
@@ -740,7 +739,7 @@ namespace accounting
 
         private void پرداختToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0602") != "0")
+            if (data.userAccess(userAccount.userId, "0602") != "0")
             {
                 operations.peyment.peyment peyment = new operations.peyment.peyment();
                 peyment.Show(this);
@@ -754,7 +753,7 @@ namespace accounting
 
         private void صدورپیشفاکتورToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0511") != "0")
+            if (data.userAccess(userAccount.userId, "0511") != "0")
             {
                 operations.preInvoice preInvoice = new operations.preInvoice();
                 preInvoice.Show(this);
@@ -768,7 +767,7 @@ namespace accounting
 
         private void قطعیکردنپیشفاکتورToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0512") != "0")
+            if (data.userAccess(userAccount.userId, "0512") != "0")
             {
                 operations.finalizingTheInvoice finalizingTheInvoice = new operations.finalizingTheInvoice();
                 finalizingTheInvoice.Show(this);
@@ -782,7 +781,7 @@ namespace accounting
 
         private void ثبتعملیاتچکصادرهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0614") != "0")
+            if (data.userAccess(userAccount.userId, "0614") != "0")
             {
                 determiningAndAssigningPaidChecks determiningAndAssigningPaidChecks = new determiningAndAssigningPaidChecks();
                 determiningAndAssigningPaidChecks.Show(this);
@@ -802,7 +801,7 @@ namespace accounting
 
         private void گزارشسندحسابداریToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0810") != "0")
+            if (data.userAccess(userAccount.userId, "0810") != "0")
             {
                 accounting.reports.ReportDocuments re = new accounting.reports.ReportDocuments();
                 re.Show(this);
@@ -816,7 +815,7 @@ namespace accounting
 
         private void ایجاددسترسیToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (data.userAccess(Classes.userAccount.userId, "0103") != "0")
+            if (data.userAccess(userAccount.userId, "0103") != "0")
             {
                 userAccessControl userAccessControl = new userAccessControl();
                 userAccessControl.Show(this);

@@ -96,7 +96,7 @@ namespace accounting
             ثبتفروشخدماتToolStripMenuItem.Enabled = accessKeyControls.accessControls(keyManager.IDKeyVersion, "14");
             ثبتخریدخدماتToolStripMenuItem.Enabled= accessKeyControls.accessControls(keyManager.IDKeyVersion, "14");
             toolStripButton14.Enabled = accessKeyControls.accessControls(keyManager.IDKeyVersion, "14");
-            toolStripButton14.Enabled = accessKeyControls.accessControls(keyManager.IDKeyVersion, "14");
+            toolStripButton15.Enabled = accessKeyControls.accessControls(keyManager.IDKeyVersion, "14");
 
             //ثبت فاکتور امانی
             ثبتفاکتورامانیToolStripMenuItem.Enabled= accessKeyControls.accessControls(keyManager.IDKeyVersion, "17");

@@ -4,7 +4,6 @@ using System.Management;
 using System.Dynamic;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
-using zxc;
 
 using accounting.repository;
 using accounting.basicInformation;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TaxCollectDataWithPrivateKeyAndCertificateKey.Library;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

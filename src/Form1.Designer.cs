@@ -525,7 +525,7 @@ namespace accounting {
                                     }
                                     else
                                     {
-                                        Console.WriteLine("خطای SQL: " + sqlError.Message, "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                        MessageBox.Show(this, "خطای SQL: " + sqlError.Message, "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                         Application.Exit();
                                     }
                                 }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.Taxpayer
+{
+    public class editFactorToSendTaxPayerSystemReport : Form
+    {
+    }
+}

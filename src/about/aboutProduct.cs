@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.about
+{
+    public class aboutProduct : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.basicInformation
+{
+    public class declaerBankAccount : Form
+    {
+    }
+}

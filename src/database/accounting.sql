@@ -1,0 +1,636 @@
+-- accounting.sql: tables, views and procedures of one financial-year catalog
+CREATE TABLE [dbo].[story] (
+    [code] nvarchar(10) NOT NULL,
+    [name] nvarchar(150) NULL,
+    [info] nvarchar(250) NULL,
+    [maliCode] nvarchar(20) NULL,
+    [economicCode] nvarchar(20) NULL,
+    [zipCode] nvarchar(20) NULL,
+    [phone] nvarchar(20) NULL,
+    [phoneOne] nvarchar(20) NULL,
+    [addriss] nvarchar(250) NULL,
+    [state] nvarchar(50) NULL,
+    [city] nvarchar(50) NULL,
+    [webSite] nvarchar(100) NULL,
+    [mangerFullname] nvarchar(100) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[storeImage] (
+    [storeCode] nvarchar(10) NOT NULL,
+    [image] varbinary(max) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[settings] (
+    [showTheCheckSentToTheBank] int NOT NULL,
+    [showPastDueChecksReceived] int NOT NULL,
+    [displayOfOverdueStoreChecks] int NOT NULL,
+    [superMarkitDefult] bit NOT NULL,
+    [barcodeCount] int NOT NULL,
+    [printerSettings] int NOT NULL,
+    [possibilityOfNegativeSales] bit NOT NULL,
+    [showPreviewPrint] bit NOT NULL,
+    [changingThePreSaleTitleToSale] bit NOT NULL,
+    [displayAccountSideRemainingInSaleFactor] bit NOT NULL,
+    [displayInfoFactor] bit NOT NULL,
+    [infoFactor] nvarchar(max) NOT NULL,
+    [allowDuplicatesCommodityInSellingFactor] bit NOT NULL,
+    [allowDuplicatesServiceInSellingFactor] bit NOT NULL,
+    [analogClock] bit NOT NULL,
+    [digitalClock] bit NOT NULL,
+    [displayVerticalMenu] bit NOT NULL,
+    [showHorizontalMenu] bit NOT NULL,
+    [font] nvarchar(100) NOT NULL,
+    [menuColor] nvarchar(50) NOT NULL,
+    [subMenuColor] nvarchar(50) NOT NULL,
+    [horizontalMenuColor] nvarchar(50) NOT NULL,
+    [cascadingMenuColor] nvarchar(50) NOT NULL,
+    [cascadingTitleMenuColor] nvarchar(50) NOT NULL,
+    [formsColor] nvarchar(50) NOT NULL,
+    [showCostOfCommadityInFactorSilling] bit NOT NULL,
+    [showPriceInquriyInFactorSilling] bit NOT NULL,
+    [showReceivedAfterCommoditySelling] bit NOT NULL,
+    [showReceivedAfterServiceSelling] bit NOT NULL,
+    [roundingValueAfterTwoDecimalPlaces] bit NOT NULL,
+    [showCountsAsDecimal] bit NOT NULL,
+    [possibilityOfDecimalAmountsForBuyingAndSelling] bit NOT NULL,
+    [displayDiscountColumnInSaleFactor] bit NOT NULL,
+    [displayInfoFactorInFishPrint] bit NOT NULL,
+    [displayBuyPriceInCommodityMenu] bit NOT NULL,
+    [displaySellingPriceInCommodityMenu] bit NOT NULL,
+    [displayCommodityCodeMenu] bit NOT NULL,
+    [displayCommodityNameMenu] bit NOT NULL,
+    [displayCommoditySubCodeMenu] bit NOT NULL,
+    [displayCommodityRemainingMenu] bit NOT NULL,
+    [displayCommodityKindMenu] bit NOT NULL,
+    [displayCommodityRemaining2Menu] bit NOT NULL,
+    [displayCommodityKind2Menu] bit NOT NULL,
+    [displayCommoditySpecificationsOneMenu] bit NOT NULL,
+    [displayCommoditySpecificationsTwoMenu] bit NOT NULL,
+    [BuyPriceInCommodityMenuWidth] smallint NOT NULL,
+    [SellingPriceInCommodityWidth] smallint NOT NULL,
+    [CommodityCodeMenuWidth] smallint NOT NULL,
+    [CommodityNameMenuWidth] smallint NOT NULL,
+    [CommoditySubCodeMenuWidth] smallint NOT NULL,
+    [CommodityRemainingMenuWidth] smallint NOT NULL,
+    [CommodityKindMenuWidth] smallint NOT NULL,
+    [CommodityRemaining2MenuWidth] smallint NOT NULL,
+    [CommodityKind2MenuWidth] smallint NOT NULL,
+    [CommoditySpecificationsOneMenuWidth] smallint NOT NULL,
+    [CommoditySpecificationsTwoMenuWidth] smallint NOT NULL,
+    [displayCodeInAccountSideMenu] bit NOT NULL,
+    [displayFullNameInAccountSideMenu] bit NOT NULL,
+    [displayMaliCodeInAccountSideMenu] bit NOT NULL,
+    [displayDelegateCodeInAccountSideMenu] bit NOT NULL,
+    [displayDelegateFullNameInAccountSideMenu] bit NOT NULL,
+    [displayPhoneInAccountSideMenu] bit NOT NULL,
+    [displayMobileInAccountSideMenu] bit NOT NULL,
+    [CodeInAccountSideMenuWidth] smallint NOT NULL,
+    [FullNameInAccountSideMenuWidth] smallint NOT NULL,
+    [MaliCodeInAccountSideMenuWidth] smallint NOT NULL,
+    [DelegateCodeInAccountSideMenuWidth] smallint NOT NULL,
+    [DelegateFullNameInAccountSideMenuWidth] smallint NOT NULL,
+    [PhoneInAccountSideMenuWidth] smallint NOT NULL,
+    [MobileInAccountSideMenuWidth] smallint NOT NULL,
+    [allowLastSellingAmmountToCommodityPrice] bit NOT NULL,
+    [allowEntryTaxAndTollAmmountInSellingForm] bit NOT NULL,
+    [searchingStartLikedInCommodityMenu] bit NOT NULL,
+    [searchingStartLikedInAllMenu] bit NOT NULL,
+    [draftCommodityByHandle] bit NOT NULL,
+    [allowSaleRecomendedPriceEdit] bit NOT NULL,
+    [showLastestValueToCommodityMenu] bit NOT NULL,
+    [displayHorizontalMenu] bit NOT NULL,
+    [showSecondKindAndSecondCountInBuyFactorPrint] bit NOT NULL,
+    [countOfRowsInCommodityMenu] smallint NOT NULL,
+    [countOfRowInAccountSideMenu] smallint NOT NULL
+)
+GO
+CREATE TABLE [dbo].[taxSettings] (
+    [code] nvarchar(50) NULL,
+    [privateCode] nvarchar(250) NULL,
+    [stamp] nvarchar(250) NULL,
+    [status] bit NOT NULL
+)
+GO
+CREATE TABLE [dbo].[taxSharitSettings] (
+    [taxCode] nvarchar(50) NULL,
+    [client_id] nvarchar(250) NULL,
+    [client_secret] nvarchar(250) NULL,
+    [grant_type] nvarchar(50) NULL,
+    [username] nvarchar(100) NULL,
+    [password] nvarchar(250) NULL,
+    [scope] nvarchar(250) NULL,
+    [status] bit NOT NULL
+)
+GO
+CREATE TABLE [dbo].[users] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [username] nvarchar(50) NOT NULL,
+    [password] nvarchar(50) NOT NULL,
+    [fullName] nvarchar(100) NULL,
+    [userTypeCode] nvarchar(10) NULL,
+    [userType] nvarchar(50) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL,
+    CONSTRAINT PK_users PRIMARY KEY ([code])
+)
+GO
+CREATE TABLE [dbo].[usersAccess] (
+    [userCode] nvarchar(10) NOT NULL,
+    [accessCode] nvarchar(4) NOT NULL,
+    [status] bit NOT NULL
+)
+GO
+CREATE TABLE [dbo].[idNumbers] (
+    [tableName] nvarchar(100) NOT NULL,
+    [lastId] int NULL,
+    CONSTRAINT PK_idNumbers PRIMARY KEY ([tableName])
+)
+GO
+CREATE TABLE [dbo].[accountSide] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NULL,
+    [fullName] nvarchar(150) NULL,
+    [maliCode] nvarchar(20) NULL,
+    [addriss] nvarchar(250) NULL,
+    [mobile] nvarchar(20) NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[cash] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [titleCash] nvarchar(100) NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[declareBankAccount] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NULL,
+    [titleAccountBankNumber] nvarchar(100) NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[cost] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NULL,
+    [titleCost] nvarchar(100) NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[fund] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NULL,
+    [titleFund] nvarchar(100) NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[codingAccounting] (
+    [code] nvarchar(20) NOT NULL,
+    [storeCode] nvarchar(10) NULL,
+    [accountSide] bit NOT NULL,
+    [cash] bit NOT NULL,
+    [bankAccount] bit NOT NULL,
+    [costCenter] bit NOT NULL,
+    [fund] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[detailDocumentAccounting] (
+    [storeCode] nvarchar(10) NOT NULL,
+    [detailCode] nvarchar(20) NULL,
+    [floatStatus] nvarchar(1) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[establishmentDocument] (
+    [storeCode] nvarchar(10) NOT NULL,
+    [sortTimeStream] nvarchar(50) NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[repositoryClosed] (
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[documentsClosed] (
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[accountingRecentClosed] (
+    [storeCode] nvarchar(10) NOT NULL,
+    [documentCode] int NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[RegisteringBeginningBalanceAccountsFund] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [detailCode] int NULL,
+    [trackingCode] nvarchar(50) NULL,
+    [history] nvarchar(10) NULL,
+    [FundCode] nvarchar(10) NOT NULL,
+    [FundName] nvarchar(100) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[RegisteringBeginningBalanceAccountsCash] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [detailCode] int NULL,
+    [trackingCode] nvarchar(50) NULL,
+    [history] nvarchar(10) NULL,
+    [CashCode] nvarchar(10) NOT NULL,
+    [CashName] nvarchar(100) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[commodity] (
+    [code] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [subcode] nvarchar(10) NULL,
+    [name] nvarchar(150) NOT NULL,
+    [SpecificationsOne] nvarchar(50) NULL,
+    [SpecificationsTwo] nvarchar(50) NULL,
+    [kindCode] nvarchar(10) NULL,
+    [kind] nvarchar(50) NULL,
+    [kindCode2] nvarchar(10) NULL,
+    [kind2] nvarchar(50) NULL,
+    [RatioKinds] float NULL,
+    [alirtMinimumCount] float NULL,
+    [alirtMaximumCount] float NULL,
+    [priceOne] bigint NULL,
+    [priceTwo] bigint NULL,
+    [priceThree] bigint NULL,
+    [updatePriceHistory] nvarchar(10) NULL,
+    [newPriceOne] bigint NULL,
+    [newPriceTwo] bigint NULL,
+    [newPriceThree] bigint NULL,
+    [discountOne] bigint NULL,
+    [discountTwo] bigint NULL,
+    [discountThree] bigint NULL,
+    [taxRate] int NULL,
+    [tollRate] int NULL,
+    [taxStatusSale] bit NOT NULL,
+    [tollStatusSale] bit NOT NULL,
+    [taxStatusBuy] bit NOT NULL,
+    [tollStatusBuy] bit NOT NULL,
+    [barcodeOne] nvarchar(20) NULL,
+    [barcodeTwo] nvarchar(20) NULL,
+    [barcodeThree] nvarchar(20) NULL,
+    [barcodeFour] nvarchar(20) NULL,
+    [barcodeFive] nvarchar(20) NULL,
+    [groupCode] nvarchar(10) NULL,
+    [groupName] nvarchar(100) NULL,
+    [salable] bit NOT NULL,
+    [status] bit NOT NULL,
+    [sstid] nvarchar(50) NULL,
+    [sstt] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL,
+    CONSTRAINT PK_commodity PRIMARY KEY ([code])
+)
+GO
+CREATE TABLE [dbo].[middleCommodityAndRepositoryAndCount] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [commodityCode] int NOT NULL,
+    [repositoryCode] nvarchar(10) NOT NULL,
+    [remaining] float NULL,
+    [costOf] float NULL,
+    [totalPrice] bigint NULL,
+    CONSTRAINT PK_middleCommodityAndRepositoryAndCount PRIMARY KEY ([id])
+)
+GO
+CREATE TABLE [dbo].[costOfCommodity] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [repository] nvarchar(10) NOT NULL,
+    [Commodity] int NOT NULL,
+    [sortTimeStream] nvarchar(50) NOT NULL,
+    [costOF] float NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[detailProductionRecent] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [productionCode] nvarchar(20) NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [sortTimeStream] nvarchar(50) NOT NULL,
+    [history] nvarchar(10) NULL,
+    [times] nvarchar(20) NULL,
+    [commodityProduct] int NULL,
+    [repositoryProduct] nvarchar(10) NULL,
+    [repositoryCode] nvarchar(10) NOT NULL,
+    [repositoryName] nvarchar(100) NULL,
+    [commadityCode] int NOT NULL,
+    [commodityName] nvarchar(150) NULL,
+    [counts] float NOT NULL,
+    [kindCode] nvarchar(10) NULL,
+    [kind] nvarchar(50) NULL,
+    [counts2] float NULL,
+    [kindCode2] nvarchar(10) NULL,
+    [kind2] nvarchar(50) NULL,
+    [RatioKinds] float NULL,
+    [costOf] bigint NULL,
+    [totalCostOf] float NULL,
+    [info] nvarchar(max) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[detailProduction] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [productionCode] nvarchar(20) NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [sortTimeStream] nvarchar(50) NOT NULL,
+    [history] nvarchar(10) NULL,
+    [times] nvarchar(20) NULL,
+    [commodityProduct] int NULL,
+    [repositoryProduct] nvarchar(10) NULL,
+    [repositoryCode] nvarchar(10) NOT NULL,
+    [repositoryName] nvarchar(100) NULL,
+    [commadityCode] int NOT NULL,
+    [commodityName] nvarchar(150) NULL,
+    [counts] float NOT NULL,
+    [kindCode] nvarchar(10) NULL,
+    [kind] nvarchar(50) NULL,
+    [counts2] float NULL,
+    [kindCode2] nvarchar(10) NULL,
+    [kind2] nvarchar(50) NULL,
+    [RatioKinds] float NULL,
+    [costOf] bigint NULL,
+    [totalCostOf] float NULL,
+    [info] nvarchar(max) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE VIEW vDetailProductionRecent AS SELECT [id], [commadityCode], [commodityName], [counts], [kind], [counts2], [kind2], [costOf], [totalCostOf], N'' AS [remainingStatus], N'' AS [costOfStatus], [info], [storeCode], [userEntry], [historyEntry], [productionCode], [history], [times], [repositoryName], [repositoryCode], [trackingCode], [sortTimeStream], [kindCode], [kindCode2], [commodityProduct], [RatioKinds], [repositoryProduct] FROM [dbo].[detailProductionRecent]
+GO
+CREATE TABLE [dbo].[detileBuyFactor] (
+    [code] int IDENTITY(1,1) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [factorCode] nvarchar(20) NOT NULL,
+    [numberFactor] nvarchar(50) NULL,
+    [history] nvarchar(10) NOT NULL,
+    [times] nvarchar(20) NULL,
+    [repositoryCode] nvarchar(10) NULL,
+    [repository] nvarchar(100) NULL,
+    [commodityCode] int NOT NULL,
+    [commodity] nvarchar(150) NOT NULL,
+    [counts] float NOT NULL,
+    [counts2] float NULL,
+    [kindCode] nvarchar(10) NULL,
+    [kind] nvarchar(50) NULL,
+    [kindCode2] nvarchar(10) NULL,
+    [kind2] nvarchar(50) NULL,
+    [fee] bigint NULL,
+    [total] bigint NOT NULL,
+    [percents] nvarchar(250) NULL,
+    [discount] bigint NOT NULL,
+    [carrierPrice] bigint NOT NULL,
+    [taxPrice] bigint NOT NULL,
+    [tollPrice] bigint NOT NULL,
+    [costOF] bigint NULL,
+    [recommendedPrice] bigint NULL,
+    [totalPrice] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [accountSide] int NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL,
+    [sortTimeStream] nvarchar(50) NULL
+)
+GO
+CREATE TABLE [dbo].[detileBuyFactorReturned] (
+    [code] int IDENTITY(1,1) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [factorCode] nvarchar(20) NOT NULL,
+    [numberFactor] nvarchar(50) NULL,
+    [history] nvarchar(10) NOT NULL,
+    [times] nvarchar(20) NULL,
+    [repositoryCode] nvarchar(10) NULL,
+    [repository] nvarchar(100) NULL,
+    [commodityCode] int NOT NULL,
+    [commodity] nvarchar(150) NOT NULL,
+    [counts] float NOT NULL,
+    [counts2] float NULL,
+    [kindCode] nvarchar(10) NULL,
+    [kind] nvarchar(50) NULL,
+    [kindCode2] nvarchar(10) NULL,
+    [kind2] nvarchar(50) NULL,
+    [fee] bigint NULL,
+    [total] bigint NOT NULL,
+    [percents] nvarchar(250) NULL,
+    [discount] bigint NOT NULL,
+    [carrierPrice] bigint NOT NULL,
+    [taxPrice] bigint NOT NULL,
+    [tollPrice] bigint NOT NULL,
+    [costOF] bigint NULL,
+    [recommendedPrice] bigint NULL,
+    [totalPrice] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [accountSide] int NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL,
+    [sortTimeStream] nvarchar(50) NULL,
+    [beforBuyFactorCode] nvarchar(20) NULL
+)
+GO
+CREATE TABLE [dbo].[Installment] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NULL,
+    [amount] bigint NOT NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[detailInstallment] (
+    [storeCode] nvarchar(10) NULL,
+    [installmentCode] int NOT NULL,
+    [trackingCode] nvarchar(50) NULL,
+    [eachPay] bigint NOT NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[receivedCheckFromAccountSide] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [checkCode] nvarchar(50) NOT NULL,
+    [accountSide] int NULL,
+    [amount] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [statusCode] nvarchar(2) NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[receivedCheckFromAccountSideRecent] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [checkCode] nvarchar(50) NOT NULL,
+    [accountSide] int NULL,
+    [amount] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [statusCode] nvarchar(2) NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[bankTransferReceiptFromAccountSide] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [accountSide] int NULL,
+    [amount] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[bankTransferReceiptFromAccountSideRecent] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [accountSide] int NULL,
+    [amount] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[peymentCheckFromAccountSide] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [checkCode] nvarchar(50) NOT NULL,
+    [accountSide] int NULL,
+    [amount] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [statusCode] nvarchar(2) NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[peymentCheckFromAccountSideRecent] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [checkCode] nvarchar(50) NOT NULL,
+    [accountSide] int NULL,
+    [amount] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [statusCode] nvarchar(2) NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[peymentBankTransferReceiptFromAccountSide] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [accountSide] int NULL,
+    [amount] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[peymentBankTransferReceiptFromAccountSideRecent] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [accountSide] int NULL,
+    [amount] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[checkStatusDetailsRecevid] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [checkCode] nvarchar(50) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [generateStatus] nvarchar(1) NULL,
+    [history] nvarchar(10) NULL,
+    [actionType] nvarchar(2) NOT NULL,
+    [actionTitle] nvarchar(100) NOT NULL,
+    [info] nvarchar(max) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE VIEW vCheckStatusDetailsRecevid AS SELECT [id], [documentCode], [trackingCode], [checkCode], [history], [actionType], [actionTitle], [info], [userEntry], [storeCode], [generateStatus] FROM [dbo].[checkStatusDetailsRecevid]
+GO
+CREATE PROCEDURE checkStatusRemoved @trackingCode nvarchar(50), @checkCode nvarchar(50), @PreviousStatusCode nvarchar(2) AS
+BEGIN
+    DELETE FROM [dbo].[checkStatusDetailsRecevid] WHERE [trackingCode] = @trackingCode AND [checkCode] = @checkCode;
+    UPDATE [dbo].[receivedCheckFromAccountSide] SET [statusCode] = @PreviousStatusCode WHERE [checkCode] = @checkCode;
+END
+GO

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.edit.factorReturnFormShopping
+{
+    public class listOfReturnFormShoppingForEdit : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.edit.factorSellingService
+{
+    public class listOfServiceSellingForEditing : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.edit.installment
+{
+    public class listOfInstallment : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.establishment
+{
+    public class IssuanceOfEstablishmentAccountingDocument : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.menu
+{
+    public class storyMenu : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.notice
+{
+    public class sendingNotice : Form
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace accounting
+{
+    public class openedFormsAlirt : Form
+    {
+        public openedFormsAlirt(string[] stackValue)
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.operations
+{
+    public class continueServiceFactorBuying : Form
+    {
+    }
+}

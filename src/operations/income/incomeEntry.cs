@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.operations.income
+{
+    public class incomeEntry : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.operations.received
+{
+    public class received : Form
+    {
+    }
+}

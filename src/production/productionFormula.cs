@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.production
+{
+    public class productionFormula : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.reports
+{
+    public class transferCheckReport : Form
+    {
+    }
+}

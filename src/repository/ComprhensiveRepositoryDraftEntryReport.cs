@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.repository
+{
+    public class ComprhensiveRepositoryDraftEntryReport : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.settings
+{
+    public class notificationsSettings : Form
+    {
+    }
+}

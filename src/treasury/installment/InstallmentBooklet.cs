@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.treasury.installment
+{
+    public class InstallmentBooklet : Form
+    {
+    }
+}

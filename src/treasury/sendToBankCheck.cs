@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.treasury
+{
+    public class sendToBankCheck : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace accounting.userManagement
+{
+    public class editUsersAccount : Form
+    {
+    }
+}
