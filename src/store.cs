@@ -28,7 +28,7 @@ namespace accounting
                 storeInfo = dt.Rows[0]["info"].ToString();
                 phone = dt.Rows[0]["phone"].ToString();
                 fax = dt.Rows[0]["phoneOne"].ToString();
-                mobile = dt.Rows[0]["phone"].ToString();
+                mobile = dt.Rows[0]["mobile"].ToString();
                 address = dt.Rows[0]["addriss"].ToString();
                 state = dt.Rows[0]["state"].ToString();
                 city = dt.Rows[0]["city"].ToString();
