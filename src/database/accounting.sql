@@ -156,8 +156,10 @@ GO
 CREATE TABLE [dbo].[accountSide] (
     [id] int IDENTITY(1,1) NOT NULL,
     [storeCode] nvarchar(10) NULL,
+    [type] nvarchar(1) NULL,
     [fullName] nvarchar(150) NULL,
     [maliCode] nvarchar(20) NULL,
+    [phone] nvarchar(20) NULL,
     [addriss] nvarchar(250) NULL,
     [mobile] nvarchar(20) NULL,
     [info] nvarchar(250) NULL,
@@ -179,6 +181,8 @@ GO
 CREATE TABLE [dbo].[declareBankAccount] (
     [code] nvarchar(10) NOT NULL,
     [storeCode] nvarchar(10) NULL,
+    [bankCode] nvarchar(10) NULL,
+    [accountNumber] nvarchar(30) NULL,
     [titleAccountBankNumber] nvarchar(100) NULL,
     [info] nvarchar(250) NULL,
     [status] bit NOT NULL,
@@ -325,6 +329,7 @@ CREATE TABLE [dbo].[commodity] (
     [status] bit NOT NULL,
     [sstid] nvarchar(50) NULL,
     [sstt] nvarchar(250) NULL,
+    [discountCode] nvarchar(10) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL,
     CONSTRAINT PK_commodity PRIMARY KEY ([code])
@@ -634,4 +639,112 @@ BEGIN
     DELETE FROM [dbo].[checkStatusDetailsRecevid] WHERE [trackingCode] = @trackingCode AND [checkCode] = @checkCode;
     UPDATE [dbo].[receivedCheckFromAccountSide] SET [statusCode] = @PreviousStatusCode WHERE [checkCode] = @checkCode;
 END
+GO
+CREATE TABLE [dbo].[commodityUnit] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [title] nvarchar(50) NOT NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[commodityGroup] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [title] nvarchar(100) NOT NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[repository] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [title] nvarchar(100) NOT NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[services] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [name] nvarchar(150) NOT NULL,
+    [price] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[priceInquiry] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [commodityCode] int NOT NULL,
+    [commodityName] nvarchar(150) NULL,
+    [accountSide] int NULL,
+    [accountSideName] nvarchar(150) NULL,
+    [price] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[bank] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [titleBank] nvarchar(100) NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[declarePOS] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [titlePOS] nvarchar(100) NULL,
+    [bankAccountCode] nvarchar(10) NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[declareCheck] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [bankAccountCode] nvarchar(10) NULL,
+    [fromSerial] bigint NOT NULL,
+    [toSerial] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[customersGroup] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [title] nvarchar(100) NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[discount] (
+    [code] nvarchar(10) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [title] nvarchar(100) NULL,
+    [groupCustomerCode] nvarchar(10) NULL,
+    [discountPercent] float NOT NULL,
+    [info] nvarchar(250) NULL,
+    [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
 GO
