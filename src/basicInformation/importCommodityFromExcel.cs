@@ -99,18 +99,18 @@ namespace accounting.basicInformation
             }
             finally
             {
-                // The workbook is closed without saving and both COM objects are released, even
-                // when reading failed, so the Excel process does not stay open. GC.Collect then
-                // lets the runtime drop its remaining COM wrappers.
+                // The workbook is closed without saving and both objects are released where they
+                // are COM objects, even when reading failed, so the Excel process does not stay
+                // open. GC.Collect then lets the runtime drop its remaining COM wrappers.
                 if (wb != null)
                 {
                     wb.Close(false, Type.Missing, Type.Missing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
                 }
                 if (logical != null)
                 {
                     logical.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(logical);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(logical)) System.Runtime.InteropServices.Marshal.ReleaseComObject(logical);
                 }
                 GC.Collect();
             }

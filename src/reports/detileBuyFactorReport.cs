@@ -333,7 +333,7 @@ namespace accounting.reports
                         // The printout re-reads its rows from the database by trackingCode instead
                         // of using the grid, so it reflects the stored rows, not what is on
                         // screen.
-                        buyFactorWithOutKind2AndCount2.RegisterData(data.dAdapter("detileBuyFactor", "select * from detileBuyFactor where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
+                        buyFactorWithOutKind2AndCount2.RegisterData(data.dAdapter("detileBuyFactor", "select * from " + (type == "0" ? "detileBuyFactor" : "detileBuyFactorReturned") + " where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
                         // A preview lets the user choose the printer and copy count. The direct
                         // path below skips the dialog and prints one copy to the default printer.
                         if (setting.showPreviewPrint)
@@ -371,7 +371,7 @@ namespace accounting.reports
                                 Picture1.Image = new System.Drawing.Bitmap(bitmpa);
                             }
                         }
-                        buyFactorWithOutKind2AndCount2WithOutDecimal.RegisterData(data.dAdapter("detileBuyFactor", "select * from detileBuyFactor where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
+                        buyFactorWithOutKind2AndCount2WithOutDecimal.RegisterData(data.dAdapter("detileBuyFactor", "select * from " + (type == "0" ? "detileBuyFactor" : "detileBuyFactorReturned") + " where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
                         if (setting.showPreviewPrint)
                             buyFactorWithOutKind2AndCount2WithOutDecimal.Show();
                         else
@@ -412,7 +412,7 @@ namespace accounting.reports
                                 Picture1.Image = new System.Drawing.Bitmap(bitmpa);
                             }
                         }
-                        buyFactor.RegisterData(data.dAdapter("detileBuyFactor", "select * from detileBuyFactor where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
+                        buyFactor.RegisterData(data.dAdapter("detileBuyFactor", "select * from " + (type == "0" ? "detileBuyFactor" : "detileBuyFactorReturned") + " where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
                         if (setting.showPreviewPrint)
                             buyFactor.Show();
                         else
@@ -448,7 +448,7 @@ namespace accounting.reports
                                 Picture1.Image = new System.Drawing.Bitmap(bitmpa);
                             }
                         }
-                        buyFactorWithOutDecimal.RegisterData(data.dAdapter("detileBuyFactor", "select * from detileBuyFactor where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
+                        buyFactorWithOutDecimal.RegisterData(data.dAdapter("detileBuyFactor", "select * from " + (type == "0" ? "detileBuyFactor" : "detileBuyFactorReturned") + " where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
                         if (setting.showPreviewPrint)
                             buyFactorWithOutDecimal.Show();
                         else
@@ -488,7 +488,7 @@ namespace accounting.reports
                         Picture1.Image = new System.Drawing.Bitmap(bitmpa);
                     }
                 }
-                buyFishPrint.RegisterData(data.dAdapter("detileBuyFactor", "select * from detileBuyFactor where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
+                buyFishPrint.RegisterData(data.dAdapter("detileBuyFactor", "select * from " + (type == "0" ? "detileBuyFactor" : "detileBuyFactorReturned") + " where trackingCode='" + sqlValue(trackingCode) + "'"), "detileBuyFactor");
                 if (setting.showPreviewPrint)
                     buyFishPrint.Show();
                 else
