@@ -63,6 +63,15 @@ namespace accounting
 
        
 
+        /// <summary>
+        /// The version line of the main window and the about screen: the first line of
+        /// ProgramVersion.dll without dots (zeros when there is none) and the key's version code.
+        /// </summary>
+        public static string versionText(string ver)
+        {
+            return "Ver:" + (ver != null && ver.Length > 0 ? ver.Replace(".", "") : "00000000") + "  Code:" + keyManager.IDKeyVersion;
+        }
+
         public void version( string ver)
         {
             
@@ -80,11 +89,11 @@ namespace accounting
                         if (ver != null && ver.Length > 0)
                         {
                             // Dots are stripped, so "1.2.3" shows as "Ver:123".
-                            label8.Text = "Ver:" + ver.Replace(".", "") + "  Code:" + keyManager.IDKeyVersion;
+                            label8.Text = versionText(ver);
                         }
                         else
                         {
-                            label8.Text = "Ver:00000000  Code:" + keyManager.IDKeyVersion;
+                            label8.Text = versionText(null);
                         }
                     }
                 }
@@ -93,12 +102,12 @@ namespace accounting
                     // Any read failure shows the exception message and falls back to the zero
                     // version below instead of leaving the label unset.
                     MessageBox.Show(this, ex.Message, "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    label8.Text = "Ver:00000000  Code:" + keyManager.IDKeyVersion;
+                    label8.Text = versionText(null);
                 }
             }
             else
             {
-                label8.Text = "Ver:00000000  Code:" + keyManager.IDKeyVersion;
+                label8.Text = versionText(null);
             }
             // Centres label8 horizontally using its current width, so this must run after its text
             // is set; if AutoSize is on, the width follows the new text. A label wider than the

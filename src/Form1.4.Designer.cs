@@ -634,7 +634,6 @@ namespace accounting
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
             this.BackgroundImage = global::accounting.Properties.Resources._1;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;

@@ -212,7 +212,7 @@ namespace accounting
                 if (dataGridView2.Rows.Count >= 1)
                 {
                     byte[] dataimage;
-                    dataimage = (byte[])dataGridView2.Rows[0].Cells["image"].Value;
+                    dataimage = (byte[])data.ds.Tables["storeImage"].Rows[0]["image"];
                     using (MemoryStream ms = new MemoryStream(dataimage))
                     {
                         Image newImage = Image.FromStream(ms);

@@ -625,7 +625,7 @@ sealed class Session
             case "create" when w1 == "database":
                 CreateDatabase(w[2].T); o.Done(doneTok, 0, 0, 0); return;
             case "backup" or "restore" when w1 == "database":
-                BackupRestore(w0 == "backup", w); o.Done(doneTok, 0, 0, 0); return;
+                BackupRestore(w0 == "backup", w, prm); o.Done(doneTok, 0, 0, 0); return;
             case "create" when w1 is "proc" or "procedure":
                 CreateProc(st); o.Done(doneTok, 0, 0, 0); return;
             case "exec" or "execute":
@@ -662,13 +662,13 @@ sealed class Session
         cmd.ExecuteNonQuery();
     }
 
-    /// <summary>BACKUP DATABASE X TO DISK = 'path' / RESTORE DATABASE X FROM DISK = 'path': file copies.</summary>
-    void BackupRestore(bool backup, List<Tok> w)
+    /// <summary>BACKUP DATABASE X TO DISK = 'path' / RESTORE DATABASE X FROM DISK = 'path' (or @path): file copies.</summary>
+    void BackupRestore(bool backup, List<Tok> w, Dictionary<string, object> prm)
     {
         int i = 2; string name = TSql.ObjName(w, ref i);
         var disk = w.FindIndex(t => t.Is("disk"));
-        if (disk < 0 || disk + 2 >= w.Count || w[disk + 2].K != 's') throw new TsqlError(102, "Incorrect syntax near 'DATABASE'.");
-        string file = w[disk + 2].T;
+        if (disk < 0 || disk + 2 >= w.Count || w[disk + 2].K is not ('s' or 'p')) throw new TsqlError(102, "Incorrect syntax near 'DATABASE'.");
+        string file = w[disk + 2].K == 's' ? w[disk + 2].T : prm.TryGetValue(w[disk + 2].T.ToLowerInvariant(), out var v) ? v as string : throw new TsqlError(137, $"Must declare the scalar variable \"{w[disk + 2].T}\".");
         if (!File.Exists(file)) file = file.Replace('\\', '/');                   // a Windows-style path from the client
         string path = Server.Find(name);
         if (backup)
