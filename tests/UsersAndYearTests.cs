@@ -28,10 +28,16 @@ namespace accounting.Tests
             }
         }
 
-        static void Call(object owner, string method, params object[] args) =>
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        // Also finds the handlers and controls of a base form (crateNewDatabase, usersMenu).
+        static void Call(object owner, string method, params object[] args)
+        {
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                MethodInfo handler = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (handler != null) { handler.Invoke(owner, args); return; }
+            }
+        }
 
-        // Dialogs.Field, also finding the controls of a base form (crateNewDatabase).
         static T Field<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); ; type = type.BaseType)

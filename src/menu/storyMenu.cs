@@ -10,7 +10,7 @@ namespace accounting.menu
     /// <summary>
     /// Pick-list of the stores (story). Typing filters the list; double-click, or Enter on the row reached
     /// with the arrow keys, writes the row to accountingMenuList.code/title and closes. Escape
-    /// closes without writing them.
+    /// closes without writing them. usersMenu is the same list over the active users.
     /// </summary>
     public class storyMenu : Form
     {
@@ -18,24 +18,34 @@ namespace accounting.menu
         private DataGridView dataGridView1;
         private int index = 0;
         private IContainer components = null;
+        private readonly string query, titleColumn, titleHeader;
 
-        public storyMenu()
+        public storyMenu() : this("select code,name from story where (code like @search or name like @search)", "name", "نام فروشگاه", "لیست فروشگاه ها")
         {
+        }
+
+        protected storyMenu(string query, string titleColumn, string titleHeader, string text)
+        {
+            this.query = query;
+            this.titleColumn = titleColumn;
+            this.titleHeader = titleHeader;
             InitializeComponent();
+            Name = GetType().Name;
+            Text = text;
         }
 
         private void grid()
         {
             string searchText = textBox1.Text.Trim();
             DataTable rows = new DataTable();
-            data.da = new SqlDataAdapter("select code,name from story where (code like @search or name like @search)", data.con);
+            data.da = new SqlDataAdapter(query, data.con);
             data.da.SelectCommand.Parameters.AddWithValue("@search", (setting.searchingStartLikedInAllMenu ? "" : "%") + searchText + "%");
             data.da.Fill(rows);
             dataGridView1.DataSource = rows;
             dataGridView1.Columns[0].Width = 80;
             dataGridView1.Columns[1].Width = 300;
             dataGridView1.Columns[0].HeaderText = "کد";
-            dataGridView1.Columns[1].HeaderText = "نام فروشگاه";
+            dataGridView1.Columns[1].HeaderText = titleHeader;
             index = 0;
         }
 
@@ -70,7 +80,7 @@ namespace accounting.menu
         private void pick(int row)
         {
             accountingMenuList.code = dataGridView1.Rows[row].Cells["code"].Value.ToString();
-            accountingMenuList.title = dataGridView1.Rows[row].Cells["name"].Value.ToString();
+            accountingMenuList.title = dataGridView1.Rows[row].Cells[titleColumn].Value.ToString();
             Close();
         }
 
@@ -161,11 +171,9 @@ namespace accounting.menu
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;
-            Name = "storyMenu";
             ShowIcon = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "لیست فروشگاه ها";
             Load += storyMenu_Load;
             ((ISupportInitialize)dataGridView1).EndInit();
             ResumeLayout(false);
