@@ -9,7 +9,16 @@ namespace accounting
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(new Form1());
+            Form1 mainForm = new Form1();
+            try
+            {
+                Application.Run(mainForm);
+            }
+            // Form1_Load ends the program with Application.Exit(); Mono has then disposed the form
+            // that its run loop goes on to show.
+            catch (ObjectDisposedException) when (mainForm.IsDisposed)
+            {
+            }
         }
     }
 }

@@ -92,6 +92,27 @@ namespace accounting.Tests
             finally { Environment.CurrentDirectory = old; }
         }
 
+        // Main runs in a domain of its own, as the start command runs it in a process of its own:
+        // the form that Application.Exit disposes stays there.
+        [Fact]
+        public void MainEndsCleanlyAtTheLicenceMessageWithoutAKey()
+        {
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "key.pdb")));
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "key.pem")));
+            var domain = AppDomain.CreateDomain("start", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var start = (StartInDomain)domain.CreateInstanceAndUnwrap(typeof(StartInDomain).Assembly.FullName, typeof(StartInDomain).FullName);
+                Assert.Equal(new[] { ".فایل کلید قفل سخت افزاری یافت نشد" }, start.RunMain());
+            }
+            finally { AppDomain.Unload(domain); }
+        }
+
+        public class StartInDomain : MarshalByRefObject
+        {
+            public string[] RunMain() => Dialogs.Run(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null)).ToArray();
+        }
+
         [Fact]
         public void VersionLabelReadsProgramVersion()
         {
