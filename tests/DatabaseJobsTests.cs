@@ -72,7 +72,7 @@ namespace accounting.Tests
         public void ExistItemReturnsTheFieldOrZero()
         {
             Database.Run(Database.Catalog, "insert into cash (code, storeCode, titleCash, status) values ('3701', '1', N'صندوق 3701', 1)");
-            Database.Run(Database.Catalog, "insert into detailDocumentAccounting (storeCode, detailCode, floatStatus) values ('1', '3701', '3')");
+            Database.Run(Database.Catalog, "insert into detailDocumentAccounting (storeCode, documentCode, history, generateStatus, confirmStatus, headingCode, detailCode, floatStatus, debtor, creditor) values ('1', 3701, '1403/01/01', '0', 0, '10101', '3701', '3', 0, 0)");
             Assert.Equal("صندوق 3701", data.existItem("cash", "code", "titleCash", "3701"));
             Assert.Equal("0", data.existItem("cash", "code", "titleCash", "3799"));
             Assert.Equal("3701", data.existItem("detailDocumentAccounting", "storeCode", "detailCode", "floatStatus", "detailCode", "1", "3701", "3"));

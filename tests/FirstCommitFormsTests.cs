@@ -82,7 +82,7 @@ namespace accounting.Tests
             Assert.Equal(false, Database.Scalar("select status from cash where code = '3711'"));
             Assert.Equal("1", Database.Scalar("select userEntry from cash where code = '3711'"));
 
-            Database.Run(Database.Catalog, "insert into detailDocumentAccounting (storeCode, detailCode, floatStatus) values ('1', '3711', '3')");
+            Database.Run(Database.Catalog, "insert into detailDocumentAccounting (storeCode, documentCode, history, generateStatus, confirmStatus, headingCode, detailCode, floatStatus, debtor, creditor) values ('1', 3711, '1403/01/01', '0', 0, '10101', '3711', '3', 0, 0)");
             form = Open();
             Assert.Equal(".به دلیل داشتن سند حسابداری امکان حذف میسر نمی باشد", Click(form, "button4_Click").Last());
             Assert.Equal(1L, Convert.ToInt64(Database.Scalar("select count(*) from cash where code = '3711'")));
@@ -192,7 +192,7 @@ namespace accounting.Tests
         [Fact]
         public void ManualFlatMenuShowsTheHeadingsTabsSearchesAndPicksWithEnter()
         {
-            Database.Run(Database.Catalog, "insert into codingAccounting (code, storeCode, accountSide, cash, bankAccount, costCenter, fund) values ('37-ca', '1', 0, 1, 0, 0, 1)");
+            Database.Run(Database.Catalog, "insert into codingAccounting (code, storeCode, title, level, accountSide, cash, bankAccount, costCenter, fund) values ('37-ca', '1', N'سرفصل آزمون', 3, 0, 1, 0, 0, 1)");
             Database.Run(Database.Catalog, "insert into cash (code, storeCode, titleCash, status) values ('3717', '1', N'صندوق h3 الف', 1), ('3718', '1', N'صندوق h3 ب', 1), ('3719', '1', N'صندوق h3 بسته', 0)");
             var form = new manualFlatHeaderCodeAccountingMenu { codingAccountingDelegate = "37-ca" };
             form.Show();
@@ -321,7 +321,7 @@ namespace accounting.Tests
             Database.Run(Database.Catalog, "insert into middleCommodityAndRepositoryAndCount (id, storeCode, commodityCode, repositoryCode, remaining, costOf, totalPrice) values (3726, '1', 3726, '3726', 1, 800, 800)");
             Database.Run(Database.Catalog, "insert into detailProductionRecent (storeCode, trackingCode, sortTimeStream, repositoryCode, commadityCode, commodityName, counts) values ('1', '37-prod2', '140302010000', '3726', 3726, N'نمک', 3)");
             Database.Run(Database.Catalog, "insert into detailProduction (id, storeCode, trackingCode, sortTimeStream, repositoryCode, commadityCode, commodityName, counts) values (3726, '1', '37-prod2', '140302010000', '3726', 3726, N'نمک', 2)");
-            Database.Run(Database.Catalog, "insert into costOfCommodity (storeCode, repository, Commodity, sortTimeStream, costOF) values ('1', '3726', 3726, '140301010000', 0)");
+            Database.Run(Database.Catalog, "insert into costOfCommodity (storeCode, repository, Commodity, sortTimeStream, trackingCode, history, counts, fee, costOF) values ('1', '3726', 3726, '140301010000', '3726', '1403/01/01', 1, 0, 0)");
             var form = new checkingBeforProductionCommodity { trackingCode = "37-prod2", status = "1", editStatus = "1" };
             form.Show();
             WaitFor(form, "Tr");

@@ -176,7 +176,7 @@ namespace accounting.Tests
         {
             Database.Run(Database.Catalog, "insert into RegisteringBeginningBalanceAccountsCash (id, storeCode, CashCode, amount) values (1, '1', 'h4b2', 500)");
             Database.Run(Database.Catalog, "insert into idNumbers (tableName, lastId) values ('RegisteringBeginningBalanceAccountsCash', 1)");
-            Database.Run(Database.Catalog, "insert into detailDocumentAccounting (storeCode, detailCode, floatStatus) values ('1', 'h4b2', '3')");
+            Database.Run(Database.Catalog, "insert into detailDocumentAccounting (storeCode, documentCode, history, generateStatus, confirmStatus, headingCode, detailCode, floatStatus, debtor, creditor) values ('1', 4002, '1403/01/01', '0', 0, '10101', 'h4b2', '3', 0, 0)");
             var form = new settings.resetSomeTables();
             form.Show();
             Dialogs.Field<CheckedListBox>(form, "checkedListBox1").SetItemChecked(5, true);

@@ -213,6 +213,9 @@ GO
 CREATE TABLE [dbo].[codingAccounting] (
     [code] nvarchar(20) NOT NULL,
     [storeCode] nvarchar(10) NULL,
+    [title] nvarchar(150) NOT NULL,
+    [level] int NOT NULL,
+    [parentCode] nvarchar(20) NULL,
     [accountSide] bit NOT NULL,
     [cash] bit NOT NULL,
     [bankAccount] bit NOT NULL,
@@ -222,10 +225,69 @@ CREATE TABLE [dbo].[codingAccounting] (
     [historyEntry] nvarchar(10) NULL
 )
 GO
+-- The default chart: group (level 1) > general (2) > subsidiary (3). The operations post to the
+-- subsidiary headings named in accountings/accountingDocument.cs.
+INSERT INTO [dbo].[codingAccounting] ([code], [title], [level], [parentCode], [accountSide], [cash], [bankAccount], [costCenter], [fund]) VALUES
+    ('1', N'دارایی ها', 1, '', 0, 0, 0, 0, 0),
+    ('101', N'موجودی نقد و بانک', 2, '1', 0, 0, 0, 0, 0),
+    ('10101', N'صندوق', 3, '101', 0, 1, 0, 0, 0),
+    ('10102', N'بانک', 3, '101', 0, 0, 1, 0, 0),
+    ('10103', N'تنخواه گردان', 3, '101', 0, 0, 0, 0, 1),
+    ('102', N'حساب ها و اسناد دریافتنی', 2, '1', 0, 0, 0, 0, 0),
+    ('10201', N'حساب های دریافتنی', 3, '102', 1, 0, 0, 0, 0),
+    ('10202', N'اسناد دریافتنی', 3, '102', 0, 1, 0, 0, 0),
+    ('10203', N'اسناد در جریان وصول', 3, '102', 0, 0, 1, 0, 0),
+    ('10204', N'اسناد برگشتی', 3, '102', 1, 0, 0, 0, 0),
+    ('10205', N'اسناد واخواستی', 3, '102', 1, 0, 0, 0, 0),
+    ('10206', N'سایر حساب های دریافتنی', 3, '102', 1, 0, 0, 0, 0),
+    ('103', N'موجودی کالا', 2, '1', 0, 0, 0, 0, 0),
+    ('10301', N'موجودی کالا', 3, '103', 0, 0, 0, 0, 0),
+    ('2', N'بدهی ها', 1, '', 0, 0, 0, 0, 0),
+    ('201', N'حساب ها و اسناد پرداختنی', 2, '2', 0, 0, 0, 0, 0),
+    ('20101', N'حساب های پرداختنی', 3, '201', 1, 0, 0, 0, 0),
+    ('20102', N'اسناد پرداختنی', 3, '201', 0, 0, 1, 0, 0),
+    ('20103', N'سایر حساب های پرداختنی', 3, '201', 1, 0, 0, 0, 0),
+    ('202', N'مالیات و عوارض', 2, '2', 0, 0, 0, 0, 0),
+    ('20201', N'مالیات و عوارض ارزش افزوده', 3, '202', 0, 0, 0, 0, 0),
+    ('3', N'حقوق صاحبان سرمایه', 1, '', 0, 0, 0, 0, 0),
+    ('301', N'سرمایه', 2, '3', 0, 0, 0, 0, 0),
+    ('30101', N'تراز افتتاحیه', 3, '301', 0, 0, 0, 0, 0),
+    ('30102', N'سود و زیان انباشته', 3, '301', 0, 0, 0, 0, 0),
+    ('4', N'درآمدها', 1, '', 0, 0, 0, 0, 0),
+    ('401', N'فروش', 2, '4', 0, 0, 0, 0, 0),
+    ('40101', N'فروش کالا', 3, '401', 0, 0, 0, 0, 0),
+    ('40102', N'برگشت از فروش', 3, '401', 0, 0, 0, 0, 0),
+    ('40103', N'درآمد خدمات', 3, '401', 0, 0, 0, 0, 0),
+    ('402', N'سایر درآمدها', 2, '4', 0, 0, 0, 0, 0),
+    ('40201', N'سایر درآمدها', 3, '402', 0, 0, 0, 1, 0),
+    ('5', N'هزینه ها', 1, '', 0, 0, 0, 0, 0),
+    ('501', N'بهای تمام شده', 2, '5', 0, 0, 0, 0, 0),
+    ('50101', N'بهای تمام شده کالای فروش رفته', 3, '501', 0, 0, 0, 0, 0),
+    ('50102', N'خرید کالا', 3, '501', 0, 0, 0, 0, 0),
+    ('502', N'هزینه ها', 2, '5', 0, 0, 0, 0, 0),
+    ('50201', N'هزینه های عمومی', 3, '502', 0, 0, 0, 1, 0),
+    ('50202', N'هزینه خدمات', 3, '502', 0, 0, 0, 0, 0),
+    ('50203', N'ضایعات و کسری کالا', 3, '502', 0, 0, 0, 0, 0)
+GO
+-- One row per line of an accounting document; the lines of a document share documentCode and
+-- carry its header: date, description, the trackingCode of the operation that posted it,
+-- generateStatus ("0" entered by hand, "1" posted by an operation) and confirmStatus.
 CREATE TABLE [dbo].[detailDocumentAccounting] (
+    [id] int IDENTITY(1,1) NOT NULL,
     [storeCode] nvarchar(10) NOT NULL,
+    [documentCode] int NOT NULL,
+    [history] nvarchar(10) NOT NULL,
+    [documentInfo] nvarchar(250) NULL,
+    [generateStatus] nvarchar(1) NOT NULL,
+    [confirmStatus] bit NOT NULL,
+    [trackingCode] nvarchar(50) NULL,
+    [headingCode] nvarchar(20) NOT NULL,
     [detailCode] nvarchar(20) NULL,
     [floatStatus] nvarchar(1) NULL,
+    [detailTitle] nvarchar(150) NULL,
+    [debtor] bigint NOT NULL,
+    [creditor] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
 )
@@ -346,12 +408,19 @@ CREATE TABLE [dbo].[middleCommodityAndRepositoryAndCount] (
     CONSTRAINT PK_middleCommodityAndRepositoryAndCount PRIMARY KEY ([id])
 )
 GO
+-- One row per stock movement (operations/commodityStock.cs): counts in (+) or out (-), the unit
+-- value it moved at (fee), and its unit cost from cost pricing (costOF, 0 until priced).
 CREATE TABLE [dbo].[costOfCommodity] (
     [id] int IDENTITY(1,1) NOT NULL,
     [storeCode] nvarchar(10) NOT NULL,
     [repository] nvarchar(10) NOT NULL,
     [Commodity] int NOT NULL,
     [sortTimeStream] nvarchar(50) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [history] nvarchar(10) NOT NULL,
+    [movementType] nvarchar(50) NULL,
+    [counts] float NOT NULL,
+    [fee] float NOT NULL,
     [costOF] float NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
