@@ -9,6 +9,7 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth >/dev/null
 fi
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
+dotnet build stubs/TaxpayerSystem/TaxpayerSystem.csproj -nologo -v q
 dotnet build tests/accounting.Tests.csproj -nologo -v q
 out=tests/bin/Debug/net48
 export MONO_IOMAP=all

@@ -113,7 +113,11 @@ CREATE TABLE [dbo].[taxSettings] (
     [code] nvarchar(50) NULL,
     [privateCode] nvarchar(250) NULL,
     [stamp] nvarchar(250) NULL,
-    [status] bit NOT NULL
+    [status] bit NOT NULL,
+    [address] nvarchar(250) NULL,
+    [supportAddress] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
 )
 GO
 CREATE TABLE [dbo].[taxSharitSettings] (
@@ -124,7 +128,10 @@ CREATE TABLE [dbo].[taxSharitSettings] (
     [username] nvarchar(100) NULL,
     [password] nvarchar(250) NULL,
     [scope] nvarchar(250) NULL,
-    [status] bit NOT NULL
+    [status] bit NOT NULL,
+    [address] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
 )
 GO
 CREATE TABLE [dbo].[users] (
@@ -813,6 +820,32 @@ CREATE TABLE [dbo].[discount] (
     [discountPercent] float NOT NULL,
     [info] nvarchar(250) NULL,
     [status] bit NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+-- Budget (issue 19): an amount allocated to a heading for a period; a supplement adds to it or
+-- extends its period, and keeps what it changed.
+CREATE TABLE [dbo].[budgetAllocation] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [headingCode] nvarchar(20) NOT NULL,
+    [fromHistory] nvarchar(10) NOT NULL,
+    [toHistory] nvarchar(10) NOT NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[budgetSupplement] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [allocationId] int NOT NULL,
+    [amount] bigint NOT NULL,
+    [oldToHistory] nvarchar(10) NOT NULL,
+    [toHistory] nvarchar(10) NOT NULL,
+    [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
 )
