@@ -21,10 +21,7 @@ namespace accounting.Tests
 
         public Database()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = FreePort();
             Directory.CreateDirectory(Folder);
             string dll = Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../../stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"));
             process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + Folder + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
@@ -47,6 +44,15 @@ namespace accounting.Tests
             FinancialYear.beginHistoryOfFinancialYear = "1403/01/01";
             FinancialYear.endHistoryOffFinancialYear = "1403/12/29";
             Login();
+        }
+
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         public static string ConnectionString(string catalog) =>

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using accounting.accountings;
+using accounting.budget;
+using accounting.notice;
+using accounting.Taxpayer;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace accounting.Tests;
+
+// The taxpayer-system stand-in (stubs/TaxpayerSystem) on a free port with a fresh folder,
+// started with the provider's credentials cid / secret / user19 / pass19.
+public class TaxpayerStandIn : IDisposable
+{
+	readonly Process process;
+	public readonly string Folder = Path.Combine(Path.GetTempPath(), "taxpayer-" + Guid.NewGuid().ToString("N")), Address;
+
+	public TaxpayerStandIn()
+	{
+		string dll = Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../../stubs/TaxpayerSystem/bin/Debug/net10.0/TaxpayerSystem.dll"));
+		process = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + Database.FreePort() + " \"" + Folder + "\" cid secret user19 pass19") { UseShellExecute = false, RedirectStandardOutput = true });
+		Address = process.StandardOutput.ReadLine().Split(' ').Last();
+	}
+
+	public void Dispose()
+	{
+		process.Kill();
+		Directory.Delete(Folder, true);
+	}
+}
+
+[Collection("db")]
+public class BudgetTaxTicketTests : IClassFixture<TaxpayerStandIn>, IDisposable
+{
+	readonly TaxpayerStandIn system;
+
+	public BudgetTaxTicketTests(Database db, TaxpayerStandIn system)
+	{
+		this.system = system;
+		Database.Run(Database.Catalog, "delete from codingAccounting where code in ('50291','50292'); insert into codingAccounting (code,title,level,parentCode,accountSide,cash,bankAccount,costCenter,fund) values ('50291',N'هزینه آزمون بودجه',3,'502',0,0,0,0,0),('50292',N'هزینه دوم آزمون بودجه',3,'502',0,0,0,0,0)");
+	}
+
+	public void Dispose()
+	{
+		foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+	}
+
+	[Fact]
+	public void ScreensOpenFromTheirMenuItems() => Ui.OpensFromMenu(
+		"ثبتتیکتToolStripMenuItem_Click", "0901", typeof(budgetAllocation),
+		"متممبوجهToolStripMenuItem_Click", "0902", typeof(supplementHistoryAllocation),
+		"گزارشتیکتToolStripMenuItem_Click", "0903", typeof(budgetReport),
+		"ارسالتیکتToolStripMenuItem_Click", "", typeof(sendingNotice),
+		"تنظیمسامانهمودیانToolStripMenuItem_Click", "1005", typeof(taxSettings));
+
+	static List<string> Allocate<T>(object choice, string from, string to, string amount) where T : budgetAllocation, new()
+	{
+		var form = Ui.Open<T>();
+		Ui.Field<ComboBox>(form, "comboBox1").SelectedValue = choice;
+		if (from != null) Ui.Put(form, "textBox1", from);
+		Ui.Put(form, "textBox2", to);
+		Ui.Put(form, "textBox3", amount);
+		return Ui.Click(form, "button1");
+	}
+
+	static void Cost(string heading, long amount, string history) =>
+		Assert.NotEqual(0, accountingDocument.register(new List<accountingDocument.line> { accountingDocument.debit(heading, amount), accountingDocument.credit(accountingDocument.cash, amount, "3", "1919") }, history, "هزینه آزمون بودجه", ""));
+
+	[Fact]
+	public void ABudgetOfTwoHeadingsShowsWhatACostSpentAgainstIt()
+	{
+		Database.Run(Database.Catalog, "delete from budgetAllocation where headingCode in ('50291','50292'); delete from detailDocumentAccounting where headingCode in ('50291','50292')");
+		Assert.Equal(new[] { ".تخصیص بودجه با موفقیت ثبت شد" }, Allocate<budgetAllocation>("50291", "1403/01/01", "1403/06/31", "1000000"));
+		Allocate<budgetAllocation>("50292", "1403/01/01", "1403/12/29", "500000");
+		Cost("50291", 300000, "1403/03/10");
+		Cost("50291", 100000, "1403/08/01");
+		int id = int.Parse(Ui.Read("select id from budgetAllocation where headingCode='50291'")[0]);
+		Assert.Equal(new[] { ".متمم بودجه با موفقیت ثبت شد" }, Allocate<supplementHistoryAllocation>(id, null, "1403/09/30", "200000"));
+
+		var report = Ui.Open<budgetReport>();
+		Ui.Put(report, "textBox3", "آزمون بودجه");
+		Ui.Click(report, "button1");
+		string[] rows = new[] { "headingCode", "amount", "spent", "remaining" }.Select(c => Ui.Column(report, "dataGridView1", c)).Aggregate((a, b) => a.Zip(b, (x, y) => x + "|" + y).ToArray());
+		Assert.Equal(new[] { "50291|1200000|400000|800000", "50292|500000|0|500000" }, rows);
+	}
+
+	[Fact]
+	public void BudgetRules()
+	{
+		Database.Run(Database.Catalog, "delete from budgetAllocation where headingCode='50292'");
+		Allocate<budgetAllocation>("50292", "1403/01/01", "1403/03/31", "100");
+		Assert.Equal(new[] { ".برای این سرفصل در این دوره بودجه تخصیص داده شده است؛ افزودن به آن با متمم بودجه است" }, Allocate<budgetAllocation>("50292", "1403/03/01", "1403/05/31", "100"));
+		Assert.Equal(new[] { ".لطفاً دقت کنید ! سرفصل، مبلغ و دوره ای در سال مالی لازم است" }, Allocate<budgetAllocation>("50292", "1404/01/01", "1404/05/31", "100"));
+		Assert.Equal(new[] { ".مبلغ بودجه را وارد کنید" }, Allocate<budgetAllocation>("50292", "1403/07/01", "1403/08/31", ""));
+		int id = int.Parse(Ui.Read("select id from budgetAllocation where headingCode='50292'")[0]);
+		Assert.Equal(new[] { ".پایان دوره بودجه را نمی توان زودتر کرد" }, Allocate<supplementHistoryAllocation>(id, null, "1403/02/31", "5"));
+	}
+
+	// Saves the settings through the settings screen, with the route that is on.
+	List<string> Settings(bool direct, string password = "pass19", string key = null)
+	{
+		var form = Ui.Open<taxSettings>();
+		string[] values = { "A19MEM", key ?? Path.Combine(system.Folder, "private.xml"), Path.Combine(system.Folder, "certificate.crt"), system.Address,
+			"19191919", "cid", "secret", "password", "user19", password, "", system.Address + "provider/", system.Address + "support/" };
+		for (int i = 0; i < values.Length; i++) Ui.Put(form, "textBox" + (i + 1), values[i]);
+		Ui.Field<RadioButton>(form, direct ? "radioButton1" : "radioButton2").Checked = true;
+		return Ui.Click(form, "button3");
+	}
+
+	static JObject Packet(string number, int type = 1, string reference = "") => taxpayerSystem.packet(number, "1403/05/01", type, reference, "خریدار آزمون", "0012345678", new[] {
+		new taxpayerSystem.line { sstid = "2710000138624", sstt = "کالای آزمون", count = 2.5m, fee = 120000, discount = 10000, tax = 29000 },
+		new taxpayerSystem.line { sstid = "2710000138631", sstt = "کالای دوم", count = 1, fee = 50000, tax = 5000 } });
+
+	static (JObject answer, List<string> texts) Send(JObject packet)
+	{
+		JObject answer = null;
+		var texts = Dialogs.Run(() => answer = taxpayerSystem.send(null, packet));
+		return (answer, texts);
+	}
+
+	static string Status(string reference)
+	{
+		string status = null;
+		Assert.Empty(Dialogs.Run(() => status = taxpayerSystem.status(null, reference)));
+		return status;
+	}
+
+	[Fact]
+	public void APacketSentThroughEachRouteGetsAReferenceNumberAndItsStatus()
+	{
+		foreach (bool direct in new[] { true, false })
+		{
+			Assert.Equal(new[] { ".تنظیمات سامانه مودیان با موفقیت ثبت شد" }, Settings(direct));
+			string number = "19-" + direct + "-" + Guid.NewGuid().ToString("N");
+			var (first, texts) = Send(Packet(number));
+			Assert.Empty(texts);
+			Assert.Equal("SUCCESS", first["status"].ToString());
+			string reference = first["referenceNumber"].ToString();
+			var (second, _) = Send(Packet(number + "-2", direct ? 2 : 3, reference));
+			Assert.Equal("SUCCESS", second["status"].ToString());
+			Assert.Equal(direct ? "CORRECTED" : "CANCELLED", Status(reference));
+		}
+	}
+
+	[Fact]
+	public void AWrongProviderPasswordIsRefused()
+	{
+		Settings(false, "wrong");
+		var (answer, texts) = Send(Packet("19-wrong"));
+		Assert.Null(answer);
+		Assert.Equal(new[] { ".نام کاربری یا رمز عبور سامانه مودیان نادرست است" }, texts);
+	}
+
+	[Fact]
+	public void TheSystemRefusesWhatDoesNotHold()
+	{
+		Settings(true);
+		var packet = Packet("19-totals");
+		packet["header"]["total"] = 1;
+		Assert.Equal(new[] { "درخواست پذیرفته نشد: جمع صورتحساب با ردیف های آن نمی خواند" }, Send(packet).texts);
+		Assert.Equal(new[] { "درخواست پذیرفته نشد: شماره مرجع یافت نشد" }, Send(Packet("19-unknown", 3, "0000")).texts);
+		string other = Path.Combine(system.Folder, "other.xml");
+		using (var key = new RSACryptoServiceProvider(2048)) File.WriteAllText(other, key.ToXmlString(true));
+		Settings(true, key: other);
+		Assert.Equal(new[] { "درخواست پذیرفته نشد: امضای صورتحساب با گواهی مودی نمی خواند" }, Send(Packet("19-key")).texts);
+		Assert.Equal(new[] { ".لطفاً دقت کنید ! برخی فیلد های روش ارسال روشن تکمیل نشده است" }, Settings(true, key: "/nowhere.xml"));
+	}
+
+	[Fact]
+	public void ATicketReachesTheSupportDesk()
+	{
+		Settings(true);
+		var form = Ui.Open<sendingNotice>();
+		Assert.Equal(new[] { ".لطفاً موضوع و متن تیکت را بنویسید" }, Ui.Click(form, "button1"));
+		Ui.Put(form, "textBox1", "مشکل چاپ");
+		Ui.Put(form, "textBox2", "فاکتور چاپ نمی شود");
+		string[] texts = Ui.Click(form, "button1").ToArray();
+		string file = Directory.GetFiles(Path.Combine(system.Folder, "tickets")).Single();
+		Assert.Equal(new[] { ".تیکت با شماره 1 ارسال شد" }, texts);
+		var ticket = JObject.Parse(File.ReadAllText(file));
+		Assert.Equal("مشکل چاپ|فاکتور چاپ نمی شود|1|1", string.Join("|", ticket["subject"], ticket["text"], ticket["storeCode"], ticket["userCode"]));
+	}
+}
