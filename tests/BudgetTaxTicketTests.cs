@@ -49,6 +49,7 @@ public class BudgetTaxTicketTests : IClassFixture<TaxpayerStandIn>, IDisposable
 	public void Dispose()
 	{
 		foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+		Database.Run(Database.Catalog, "delete from taxSettings; delete from taxSharitSettings");
 	}
 
 	[Fact]
