@@ -560,15 +560,22 @@ CREATE TABLE [dbo].[Installment] (
     [storeCode] nvarchar(10) NULL,
     [amount] bigint NOT NULL,
     [status] bit NOT NULL,
+    [accountSide] int NULL,
+    [history] nvarchar(10) NULL,
+    [counts] int NULL,
+    [trackingCode] nvarchar(50) NULL,
+    [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
 )
 GO
 CREATE TABLE [dbo].[detailInstallment] (
+    [id] int IDENTITY(1,1) NOT NULL,
     [storeCode] nvarchar(10) NULL,
     [installmentCode] int NOT NULL,
     [trackingCode] nvarchar(50) NULL,
     [eachPay] bigint NOT NULL,
+    [history] nvarchar(10) NULL,
     [status] bit NOT NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -584,6 +591,10 @@ CREATE TABLE [dbo].[receivedCheckFromAccountSide] (
     [amount] bigint NOT NULL,
     [history] nvarchar(10) NULL,
     [statusCode] nvarchar(2) NOT NULL,
+    [bankName] nvarchar(100) NULL,
+    [dueDate] nvarchar(10) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -599,6 +610,10 @@ CREATE TABLE [dbo].[receivedCheckFromAccountSideRecent] (
     [amount] bigint NOT NULL,
     [history] nvarchar(10) NULL,
     [statusCode] nvarchar(2) NOT NULL,
+    [bankName] nvarchar(100) NULL,
+    [dueDate] nvarchar(10) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -612,6 +627,8 @@ CREATE TABLE [dbo].[bankTransferReceiptFromAccountSide] (
     [accountSide] int NULL,
     [amount] bigint NOT NULL,
     [history] nvarchar(10) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -625,6 +642,8 @@ CREATE TABLE [dbo].[bankTransferReceiptFromAccountSideRecent] (
     [accountSide] int NULL,
     [amount] bigint NOT NULL,
     [history] nvarchar(10) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -640,6 +659,10 @@ CREATE TABLE [dbo].[peymentCheckFromAccountSide] (
     [amount] bigint NOT NULL,
     [history] nvarchar(10) NULL,
     [statusCode] nvarchar(2) NOT NULL,
+    [bankName] nvarchar(100) NULL,
+    [dueDate] nvarchar(10) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -655,6 +678,10 @@ CREATE TABLE [dbo].[peymentCheckFromAccountSideRecent] (
     [amount] bigint NOT NULL,
     [history] nvarchar(10) NULL,
     [statusCode] nvarchar(2) NOT NULL,
+    [bankName] nvarchar(100) NULL,
+    [dueDate] nvarchar(10) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -668,6 +695,8 @@ CREATE TABLE [dbo].[peymentBankTransferReceiptFromAccountSide] (
     [accountSide] int NULL,
     [amount] bigint NOT NULL,
     [history] nvarchar(10) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -681,6 +710,8 @@ CREATE TABLE [dbo].[peymentBankTransferReceiptFromAccountSideRecent] (
     [accountSide] int NULL,
     [amount] bigint NOT NULL,
     [history] nvarchar(10) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(250) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -696,6 +727,10 @@ CREATE TABLE [dbo].[checkStatusDetailsRecevid] (
     [history] nvarchar(10) NULL,
     [actionType] nvarchar(2) NOT NULL,
     [actionTitle] nvarchar(100) NOT NULL,
+    [headingCode] nvarchar(20) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [floatStatus] nvarchar(1) NULL,
+    [detailTitle] nvarchar(150) NULL,
     [info] nvarchar(max) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
@@ -705,6 +740,7 @@ CREATE VIEW vCheckStatusDetailsRecevid AS SELECT [id], [documentCode], [tracking
 GO
 CREATE PROCEDURE checkStatusRemoved @trackingCode nvarchar(50), @checkCode nvarchar(50), @PreviousStatusCode nvarchar(2) AS
 BEGIN
+    DELETE FROM [dbo].[detailDocumentAccounting] WHERE [trackingCode] = @trackingCode;
     DELETE FROM [dbo].[checkStatusDetailsRecevid] WHERE [trackingCode] = @trackingCode AND [checkCode] = @checkCode;
     UPDATE [dbo].[receivedCheckFromAccountSide] SET [statusCode] = @PreviousStatusCode WHERE [checkCode] = @checkCode;
 END
@@ -816,4 +852,88 @@ CREATE TABLE [dbo].[discount] (
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
 )
+GO
+-- Treasury (issue 12). A receipt or a payment is one header row here, its cheques and bank
+-- transfers in the tables above under the same trackingCode, and one document. The status steps
+-- of paid cheques are kept as those of received cheques are.
+CREATE TABLE [dbo].[receivedFromAccountSide] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [accountSide] int NULL,
+    [history] nvarchar(10) NULL,
+    [cashCode] nvarchar(10) NULL,
+    [cashAmount] bigint NOT NULL,
+    [posCode] nvarchar(10) NULL,
+    [posAmount] bigint NOT NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[peymentFromAccountSide] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [accountSide] int NULL,
+    [history] nvarchar(10) NULL,
+    [cashCode] nvarchar(10) NULL,
+    [cashAmount] bigint NOT NULL,
+    [posCode] nvarchar(10) NULL,
+    [posAmount] bigint NOT NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+-- Money moved from one cash box, bank account or fund (floatStatus 3, 1, 5) to another.
+CREATE TABLE [dbo].[financialTransfer] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [history] nvarchar(10) NULL,
+    [fromFloat] nvarchar(1) NOT NULL,
+    [fromCode] nvarchar(20) NOT NULL,
+    [fromTitle] nvarchar(150) NULL,
+    [toFloat] nvarchar(1) NOT NULL,
+    [toCode] nvarchar(20) NOT NULL,
+    [toTitle] nvarchar(150) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[checkStatusDetailsPeyment] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [checkCode] nvarchar(50) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [generateStatus] nvarchar(1) NULL,
+    [history] nvarchar(10) NULL,
+    [actionType] nvarchar(2) NOT NULL,
+    [actionTitle] nvarchar(100) NOT NULL,
+    [headingCode] nvarchar(20) NULL,
+    [detailCode] nvarchar(20) NULL,
+    [floatStatus] nvarchar(1) NULL,
+    [detailTitle] nvarchar(150) NULL,
+    [info] nvarchar(max) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE VIEW vCheckStatusDetailsPeyment AS SELECT [id], [documentCode], [trackingCode], [checkCode], [history], [actionType], [actionTitle], [info], [userEntry], [storeCode], [generateStatus] FROM [dbo].[checkStatusDetailsPeyment]
+GO
+CREATE PROCEDURE checkStatusRemovedPeyment @trackingCode nvarchar(50), @checkCode nvarchar(50), @PreviousStatusCode nvarchar(2) AS
+BEGIN
+    DELETE FROM [dbo].[detailDocumentAccounting] WHERE [trackingCode] = @trackingCode;
+    DELETE FROM [dbo].[checkStatusDetailsPeyment] WHERE [trackingCode] = @trackingCode AND [checkCode] = @checkCode;
+    UPDATE [dbo].[peymentCheckFromAccountSide] SET [statusCode] = @PreviousStatusCode WHERE [checkCode] = @checkCode;
+END
 GO

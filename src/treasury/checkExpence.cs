@@ -1,8 +1,12 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.treasury
 {
-    public class checkExpence : Form
+    /// <summary>Spends a received cheque to another party (see checkOperation).</summary>
+    public class checkExpence : checkOperation
     {
+        public checkExpence() : base("خرج چک", false, inCash, "5", "خرج شده", accountingDocument.payable, picked)
+        {
+        }
     }
 }

@@ -14,6 +14,8 @@ namespace accounting.treasury
         private GroupBox groupBox1;
         private Label label1;
         public string checkCode = "";
+        // A paid cheque's steps: vCheckStatusDetailsPeyment and checkStatusRemovedPeyment.
+        public string statusView = "vCheckStatusDetailsRecevid", statusProcedure = "checkStatusRemoved";
         string actionTitle = "";
         string PreviousStatusCode = "";
         string trackingCode = "";
@@ -34,7 +36,7 @@ namespace accounting.treasury
             }
             // Single quotes in checkCode are doubled so the value stays inside the SQL string
             // literal.
-            dataGridView1.DataSource = data.dAdapter("vCheckStatusDetailsRecevid", "select * from vCheckStatusDetailsRecevid where checkCode='" + (checkCode ?? "").Replace("'", "''") + "' order by id ");
+            dataGridView1.DataSource = data.dAdapter(statusView, "select * from " + statusView + " where checkCode='" + (checkCode ?? "").Replace("'", "''") + "' order by id ");
             grid();
             status();
         }
@@ -150,7 +152,7 @@ namespace accounting.treasury
                         {
                             try
                             {
-                                data.com = new System.Data.SqlClient.SqlCommand("checkStatusRemoved", data.con);
+                                data.com = new System.Data.SqlClient.SqlCommand(statusProcedure, data.con);
                                 data.com.CommandType = System.Data.CommandType.StoredProcedure;
                                 data.com.Parameters.AddWithValue("@trackingCode", trackingCode);
                                 data.com.Parameters.AddWithValue("@checkCode", checkCode);
@@ -166,7 +168,7 @@ namespace accounting.treasury
                                 // to recolour rows and renumber the id column. grid() is not
                                 // called again, so the header and visibility settings from load
                                 // are assumed to carry over to the new source.
-                                dataGridView1.DataSource = data.dAdapter("vCheckStatusDetailsRecevid", "select * from vCheckStatusDetailsRecevid where checkCode='" + (checkCode ?? "").Replace("'", "''") + "' order by id ");
+                                dataGridView1.DataSource = data.dAdapter(statusView, "select * from " + statusView + " where checkCode='" + (checkCode ?? "").Replace("'", "''") + "' order by id ");
                                 status();
                                 MessageBox.Show(this, ".حذف وضعیت چک با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }

@@ -1,8 +1,12 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.treasury
 {
-    public class comingBackCheckToAccountSide : Form
+    /// <summary>Gives a received cheque, in a cash box or bounced, back to its party (see checkOperation).</summary>
+    public class comingBackCheckToAccountSide : checkOperation
     {
+        public comingBackCheckToAccountSide() : base("عودت چک به طرف حساب", false, inCash + ",'3'", "8", "عودت به طرف حساب", accountingDocument.receivable, party)
+        {
+        }
     }
 }

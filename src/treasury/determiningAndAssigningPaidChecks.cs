@@ -1,8 +1,12 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.treasury
 {
-    public class determiningAndAssigningPaidChecks : Form
+    /// <summary>The outcome of a cheque the store paid: cleared from its bank account, or bounced back to the party as a debt (see checkOperation).</summary>
+    public class determiningAndAssigningPaidChecks : checkOperation
     {
+        public determiningAndAssigningPaidChecks() : base("ثبت عملیات چک پرداختی", true, "'0'", "1", "پاس شده", accountingDocument.bank, same, "2", "برگشت خورده", accountingDocument.payable, party)
+        {
+        }
     }
 }

@@ -1,8 +1,12 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.treasury
 {
-    public class lawedChecks : Form
+    /// <summary>A bounced cheque goes to legal action against its party (see checkOperation).</summary>
+    public class lawedChecks : checkOperation
     {
+        public lawedChecks() : base("چک های حقوقی شده", false, "'3','7'", "9", "حقوقی شده", accountingDocument.lawedChecks, party)
+        {
+        }
     }
 }

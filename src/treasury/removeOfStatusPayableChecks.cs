@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.treasury
 {
-    public class removeOfStatusPayableChecks : Form
+    /// <summary>The paid cheques that have taken a step (see removeOfCheckStatus).</summary>
+    public class removeOfStatusPayableChecks : removeOfCheckStatus
     {
+        public removeOfStatusPayableChecks() : base("حذف وضعیت چک های پرداختی", true, "vCheckStatusDetailsPeyment", "checkStatusRemovedPeyment")
+        {
+        }
     }
 }

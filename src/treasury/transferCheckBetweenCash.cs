@@ -1,8 +1,12 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.treasury
 {
-    public class transferCheckBetweenCash : Form
+    /// <summary>Moves a received cheque to another cash box (see checkOperation).</summary>
+    public class transferCheckBetweenCash : checkOperation
     {
+        public transferCheckBetweenCash() : base("انتقال چک بین صندوق ها", false, inCash, "4", "انتقال به صندوق", accountingDocument.checksReceivable, picked)
+        {
+        }
     }
 }
