@@ -117,15 +117,12 @@ namespace accounting.treasury
                 : new[] { cell("placeFloat"), cell("placeCode"), cell("place") };
             long amount = Convert.ToInt64(row.Cells["amount"].Value);
             string info = outcomes[at + 1] + " - چک " + checkCode + " " + textBox8.Text.Trim();
-            accountingDocument.line to = accountingDocument.debit(outcomes[at + 2], amount, place[0], place[1], place[2], info);
-            accountingDocument.line from = accountingDocument.credit(cell("headingCode"), amount, cell("placeFloat"), cell("placeCode"), cell("place"), info);
-            if (paid)
-            {
-                to = accountingDocument.credit(outcomes[at + 2], amount, place[0], place[1], place[2], info);
-                from = accountingDocument.debit(cell("headingCode"), amount, cell("placeFloat"), cell("placeCode"), cell("place"), info);
-            }
+            string[] to = { outcomes[at + 2], place[0], place[1], place[2] }, from = { cell("headingCode"), cell("placeFloat"), cell("placeCode"), cell("place") };
+            string[] debit = paid ? from : to, credit = paid ? to : from;
             string trackingCode = new historys().trackingCode(userAccount.userId);
-            int documentCode = accountingDocument.register(new List<accountingDocument.line> { to, from }, history, info, trackingCode);
+            int documentCode = accountingDocument.register(new List<accountingDocument.line> {
+                accountingDocument.debit(debit[0], amount, debit[1], debit[2], debit[3], info),
+                accountingDocument.credit(credit[0], amount, credit[1], credit[2], credit[3], info) }, history, info, trackingCode);
             treasuryData.run("insert into " + statuses + " (storeCode,checkCode,trackingCode,documentCode,generateStatus,history,actionType,actionTitle,headingCode,detailCode,floatStatus,detailTitle,info,userEntry,historyEntry) values (@storeCode,@p0,@p1,@p2,'1',@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@userEntry,@historyEntry)",
                 checkCode, trackingCode, documentCode, history, outcomes[at], outcomes[at + 1], outcomes[at + 2], place[1], place[0], place[2], textBox8.Text.Trim());
             treasuryData.run("update " + checks + " set statusCode=@p1 where storeCode=@storeCode and checkCode=@p0", checkCode, outcomes[at]);

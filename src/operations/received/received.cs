@@ -123,6 +123,14 @@ namespace accounting.operations.received
             return books.Rows.Count > 0 ? books.Rows[0] : null;
         }
 
+        /// <summary>The bank account of a transfer row: its code and title, or null. Mono's grid
+        /// leaves the title shown in the cell rather than the code.</summary>
+        private DataRow bankAccount(object cell)
+        {
+            DataTable accounts = treasuryData.read("select code,titleAccountBankNumber from declareBankAccount where storeCode=@storeCode and (code=@p0 or titleAccountBankNumber=@p0)", Convert.ToString(cell));
+            return accounts.Rows.Count > 0 ? accounts.Rows[0] : null;
+        }
+
         /// <summary>Totals again; on a payment shows the balance of the bank account that the
         /// edited row takes money from, before and after its cheques yet to be cleared.</summary>
         private void dataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -131,15 +139,12 @@ namespace accounting.operations.received
             if (!peyment)
                 return;
             DataGridViewRow row = ((DataGridView)sender).Rows[e.RowIndex];
-            string account = Convert.ToString(row.Cells["detailCode"].Value);
+            DataRow found = sender == dataGridView1 ? book(Convert.ToString(row.Cells["checkCode"].Value)) : bankAccount(row.Cells["detailCode"].Value);
             if (sender == dataGridView1)
-            {
-                DataRow found = book(Convert.ToString(row.Cells["checkCode"].Value));
-                account = found == null ? "" : found[0].ToString();
                 row.Cells["bankName"].Value = found == null ? "" : found[1];
-            }
-            if (account == "")
+            if (found == null)
                 return;
+            string account = found[0].ToString();
             DataRow balance = treasuryData.read("select coalesce(sum(case when headingCode=@p1 then debtor-creditor else 0 end),0),coalesce(sum(case when headingCode=@p2 then creditor-debtor else 0 end),0) from detailDocumentAccounting where storeCode=@storeCode and floatStatus='1' and detailCode=@p0", account, accountingDocument.bank, accountingDocument.checksPayable).Rows[0];
             long left = Convert.ToInt64(balance[0]);
             remaining.remainingBankTransfer = left.ToString();
@@ -184,7 +189,7 @@ namespace accounting.operations.received
                 DataRow found = peyment ? book(code) : null;
                 if (code == "" || due == "" || value <= 0)
                     message = "اطلاعات چک ردیف " + (row.Index + 1) + " کامل نیست";
-                else if (treasuryData.read("select checkCode from " + checks + " where storeCode=@storeCode and checkCode=@p0 and trackingCode<>@p1", code, editTrackingCode).Rows.Count > 0)
+                else if (cheques.Exists(cheque => cheque[0].Equals(code)) || treasuryData.read("select checkCode from " + checks + " where storeCode=@storeCode and checkCode=@p0 and trackingCode<>@p1", code, editTrackingCode).Rows.Count > 0)
                     message = "چک شماره " + code + " قبلاً ثبت شده است";
                 else if (peyment && found == null)
                     message = "چک شماره " + code + " در دسته چک های فروشگاه نیست";
@@ -202,15 +207,14 @@ namespace accounting.operations.received
                 long value = treasuryData.amount(row.Cells["amount"].Value);
                 if (message != null || row.IsNewRow)
                     continue;
-                string account = Convert.ToString(row.Cells["detailCode"].Value);
-                if (account == "" || value <= 0)
+                DataRow account = bankAccount(row.Cells["detailCode"].Value);
+                if (account == null || value <= 0)
                 {
                     message = "اطلاعات حواله ردیف " + (row.Index + 1) + " کامل نیست";
                     continue;
                 }
-                string title = treasuryData.read("select titleAccountBankNumber from declareBankAccount where storeCode=@storeCode and code=@p0", account).Rows[0][0].ToString();
-                moves.Add(new object[] { value, history, account, title, Convert.ToString(row.Cells["info"].Value) });
-                lines.Add(money(accountingDocument.bank, value, "1", account, title, "حواله " + row.Cells["info"].Value));
+                moves.Add(new object[] { value, history, account[0], account[1], Convert.ToString(row.Cells["info"].Value) });
+                lines.Add(money(accountingDocument.bank, value, "1", account[0], account[1], "حواله " + row.Cells["info"].Value));
             }
             if (message != null)
             {
