@@ -133,10 +133,10 @@ namespace accounting.production
 
         private void checkingBeforProductionCommodity_Shown(object sender, EventArgs e)
         {
-            // The check runs on a separate thread after the form is visible so the window can
-            // paint while rows are processed; grid and progress bar are touched from that thread
-            // because cross-thread checks are turned off in the constructor.
-            this.Tr = new System.Threading.Thread(new System.Threading.ThreadStart(this.checking));
+            // The check starts from a separate thread after the form is visible, and runs on the
+            // window's own thread: Mono's Windows Forms fails at random when another thread
+            // touches the grid, the progress bar and the message boxes.
+            this.Tr = new System.Threading.Thread(() => this.Invoke(new MethodInvoker(this.checking)));
             this.Tr.Start();
         }
 
