@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.accountings
 {
-    public class documentConfirmsReport : Form
+    /// <summary>The confirmed documents. A double-click shows one.</summary>
+    public class documentConfirmsReport : markList
     {
+        public documentConfirmsReport() : base("گزارش اسناد تایید شده", "confirmStatus=1")
+        {
+        }
     }
 }

@@ -1,8 +1,11 @@
-using System.Windows.Forms;
-
 namespace accounting.accountings
 {
-    public class listOfNotaDocumentos : Form
+    /// <summary>The memo documents: those entered by hand in the document screen. A double-click
+    /// opens one.</summary>
+    public class listOfNotaDocumentos : markList
     {
+        public listOfNotaDocumentos() : base("لیست سند های یاداشتی", "generateStatus='0'")
+        {
+        }
     }
 }

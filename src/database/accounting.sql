@@ -221,6 +221,8 @@ CREATE TABLE [dbo].[codingAccounting] (
     [bankAccount] bit NOT NULL,
     [costCenter] bit NOT NULL,
     [fund] bit NOT NULL,
+    [profitAndLossLine] nvarchar(100) NULL,
+    [financialStatementLine] nvarchar(100) NULL,
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
 )
@@ -816,4 +818,20 @@ CREATE TABLE [dbo].[discount] (
     [userEntry] nvarchar(10) NULL,
     [historyEntry] nvarchar(10) NULL
 )
+GO
+-- Accounting screens: the line of the profit and loss statement and of the statement of financial
+-- position that the default chart's headings are allocated to (reports/statementReport.cs).
+UPDATE [dbo].[codingAccounting] SET [financialStatementLine] = N'دارایی های جاری' WHERE [code] IN ('101', '102', '103')
+GO
+UPDATE [dbo].[codingAccounting] SET [financialStatementLine] = N'بدهی های جاری' WHERE [code] IN ('201', '202')
+GO
+UPDATE [dbo].[codingAccounting] SET [financialStatementLine] = N'حقوق صاحبان سرمایه' WHERE [code] = '301'
+GO
+UPDATE [dbo].[codingAccounting] SET [profitAndLossLine] = N'فروش و درآمد عملیاتی' WHERE [code] = '401'
+GO
+UPDATE [dbo].[codingAccounting] SET [profitAndLossLine] = N'بهای تمام شده' WHERE [code] = '501'
+GO
+UPDATE [dbo].[codingAccounting] SET [profitAndLossLine] = N'هزینه های عملیاتی' WHERE [code] = '502'
+GO
+UPDATE [dbo].[codingAccounting] SET [profitAndLossLine] = N'سایر درآمدها و هزینه ها' WHERE [code] = '402'
 GO
