@@ -73,9 +73,10 @@ namespace accounting.accountings
         {
             button4 = new Button();
             button4.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            button4.Location = new Point(519, 471);
+            // Placed beside button3, which the form has already scaled to its font.
+            button4.Location = new Point(2 * button3.Left - button2.Left, button3.Top);
             button4.Name = "button4";
-            button4.Size = new Size(120, 25);
+            button4.Size = button3.Size;
             button4.Text = button;
             button4.UseVisualStyleBackColor = true;
             button4.Click += button4_Click;
@@ -85,7 +86,7 @@ namespace accounting.accountings
             comboBox1 = new ComboBox();
             comboBox1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox1.Location = new Point(333, 473);
+            comboBox1.Location = new Point(button4.Left - 186, button3.Top + 2);
             comboBox1.Name = "comboBox1";
             comboBox1.RightToLeft = RightToLeft.Yes;
             comboBox1.Size = new Size(180, 21);

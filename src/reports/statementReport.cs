@@ -17,6 +17,7 @@ namespace accounting.reports
 
         protected statementReport(string text) : base(text, null, null, true, new string[0], "line", "شرح", "amount", "مبلغ")
         {
+            dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
         }
 
         /// <summary>Credits less debits of the lines in the range, per line of column.</summary>
