@@ -14,9 +14,16 @@ namespace accounting.Tests
     // The accounting screens (issue 9): chart of accounts, documents, confirmation, allocation of
     // headings, journals, ledger, trial balance, review and statements.
     [Collection("db")]
-    public class AccountingTests
+    public class AccountingTests : IDisposable
     {
         const string Day = "1403/12/23";
+
+        // Closes the screens a test opened, so that none is left to block a later year change.
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
+        }
 
         [Fact]
         public void MenuItemsAndToolbarButtonsOpenTheAccountingScreens()
@@ -78,7 +85,6 @@ namespace accounting.Tests
             Assert.Empty(tree.Nodes.Find("10192", true));
             Assert.Empty(Read("select code from codingAccounting where code='10192'"));
             Assert.Single(Read("select code from codingAccounting where code='10191'"));
-            f.Close();
         }
 
         [Fact]
@@ -97,7 +103,6 @@ namespace accounting.Tests
             Line(f, "50101", 300000, 0);
             Line(f, "10301", 0, 300000);
             Click(f, "button5");
-            f.Close();
             Assert.Equal(new[] { "1403/12/23|فروش نقدی نه|0|False|10101|t91|3|صندوق نه|500000|0|1", "1403/12/23|فروش نقدی نه|0|False|40101||||0|500000|1" },
                 Read("select history, documentInfo, generateStatus, confirmStatus, headingCode, detailCode, floatStatus, detailTitle, debtor, creditor, userEntry from detailDocumentAccounting where documentCode=@p0 order by id", first));
 
@@ -176,7 +181,6 @@ namespace accounting.Tests
             Assert.Equal(new[] { "ویرایش شده نه|t9-edit|50202|4000|0", "ویرایش شده نه|t9-edit|30102|0|4000" },
                 Read("select documentInfo, trackingCode, headingCode, debtor, creditor from detailDocumentAccounting where documentCode=@p0 order by id", doc));
             Assert.Equal(new[] { "50202", "30102" }, Column(report, "dataGridView1", "headingCode"));
-            report.Close();
         }
 
         [Fact]
@@ -192,7 +196,6 @@ namespace accounting.Tests
             Assert.Equal(new[] { ".لطفاً دقت کنید ! جمع بدهکار و بستانکار سند برابر نیست یا صفر است و سند ثبت نمی شود" }, Click(f, "button5"));
             Put(f, "textBox2", "1402/02/15");
             Assert.Equal(new[] { ".لطفاً دقت کنید ! تاریخ سند در سال مالی جاری نیست" }, Click(f, "button5"));
-            f.Close();
             Assert.Empty(Read("select id from detailDocumentAccounting where documentCode=@p0", number));
         }
 
@@ -211,7 +214,6 @@ namespace accounting.Tests
             });
             DoubleClick(form, "dataGridView1", "documentCode", doc.ToString());
             Assert.Equal(new[] { doc.ToString(), "سند t9-check", "1", "10202", "10201" }, seen);
-            form.Close();
         }
 
         static int Post(string day, string trackingCode, params accountingDocument.line[] lines) =>
@@ -258,7 +260,6 @@ namespace accounting.Tests
             Assert.Equal(new[] { ".تخصیص سرفصل ها با موفقیت انجام شد" }, Click(f, "button4"));
             Assert.Equal(new[] { expected }, Column(f, "dataGridView1", column));
             Assert.Equal(expected, Read("select " + column + " from codingAccounting where code=@p0", code).Single());
-            f.Close();
         }
 
         static void Mark<T>(int doc, string done) where T : Form, new()
@@ -267,7 +268,6 @@ namespace accounting.Tests
             Field<DataGridView>(f, "dataGridView1").Rows[0].Selected = true;
             Assert.Equal(new[] { done }, Click(f, "button4"));
             Assert.Empty(Column(f, "dataGridView1", "documentCode"));
-            f.Close();
         }
     }
 }
