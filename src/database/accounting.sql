@@ -970,3 +970,107 @@ BEGIN
     UPDATE [dbo].[peymentCheckFromAccountSide] SET [statusCode] = @PreviousStatusCode WHERE [checkCode] = @checkCode;
 END
 GO
+-- Establishment (issue 13): the opening balances of bank accounts, parties, cheques on hand and
+-- issued, and other receivables and payables, shaped as RegisteringBeginningBalanceAccountsFund.
+-- Opening cheques become rows of receivedCheckFromAccountSide / peymentCheckFromAccountSide when
+-- the opening document is issued; opening stock is kept as costOfCommodity movements.
+CREATE TABLE [dbo].[RegisteringBeginningBalanceAccountsBankAccount] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [BankAccountCode] nvarchar(20) NOT NULL,
+    [BankAccountName] nvarchar(150) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[RegisteringBeginningBalanceAccountsReceivable] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [AccountSideCode] nvarchar(20) NOT NULL,
+    [AccountSideName] nvarchar(150) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[RegisteringBeginningBalanceAccountsPeyable] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [AccountSideCode] nvarchar(20) NOT NULL,
+    [AccountSideName] nvarchar(150) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[RegisteringBeginningBalanceDocumentsReceivable] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [CashCode] nvarchar(20) NOT NULL,
+    [CashName] nvarchar(150) NULL,
+    [accountSide] int NULL,
+    [accountSideName] nvarchar(150) NULL,
+    [checkCode] nvarchar(50) NOT NULL,
+    [bankName] nvarchar(100) NULL,
+    [dueDate] nvarchar(10) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[RegisteringBeginningBalanceDocumentsPeyable] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [BankAccountCode] nvarchar(20) NOT NULL,
+    [BankAccountName] nvarchar(150) NULL,
+    [accountSide] int NULL,
+    [accountSideName] nvarchar(150) NULL,
+    [checkCode] nvarchar(50) NOT NULL,
+    [bankName] nvarchar(100) NULL,
+    [dueDate] nvarchar(10) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[RegisteringBeginningBalanceOtherDocumentsReceivable] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [AccountCode] nvarchar(20) NOT NULL,
+    [AccountName] nvarchar(150) NULL,
+    [headingCode] nvarchar(20) NOT NULL,
+    [headingTitle] nvarchar(150) NULL,
+    [floatStatus] nvarchar(1) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[RegisteringBeginningBalanceOtherDocumentsPayable] (
+    [id] int NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [AccountCode] nvarchar(20) NOT NULL,
+    [AccountName] nvarchar(150) NULL,
+    [headingCode] nvarchar(20) NOT NULL,
+    [headingTitle] nvarchar(150) NULL,
+    [floatStatus] nvarchar(1) NULL,
+    [documentType] nvarchar(20) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.establishment
 {
-    public class RegisteringBeginningBalanceAccountsBankAccount : Form
+    /// <summary>Opening balances of the bank accounts (see RegisteringBeginningBalance).</summary>
+    public class RegisteringBeginningBalanceAccountsBankAccount : RegisteringBeginningBalance
     {
+        public RegisteringBeginningBalanceAccountsBankAccount() : base(2)
+        {
+        }
     }
 }

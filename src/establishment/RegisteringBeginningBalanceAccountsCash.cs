@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.establishment
 {
-    public class RegisteringBeginningBalanceAccountsCash : Form
+    /// <summary>Opening balances of the cash boxes (see RegisteringBeginningBalance).</summary>
+    public class RegisteringBeginningBalanceAccountsCash : RegisteringBeginningBalance
     {
+        public RegisteringBeginningBalanceAccountsCash() : base(1)
+        {
+        }
     }
 }

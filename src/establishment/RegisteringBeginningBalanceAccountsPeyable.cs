@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.establishment
 {
-    public class RegisteringBeginningBalanceAccountsPeyable : Form
+    /// <summary>Opening balances of the parties' payable accounts (see RegisteringBeginningBalance).</summary>
+    public class RegisteringBeginningBalanceAccountsPeyable : RegisteringBeginningBalance
     {
+        public RegisteringBeginningBalanceAccountsPeyable() : base(4)
+        {
+        }
     }
 }

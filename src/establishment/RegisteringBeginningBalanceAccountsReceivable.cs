@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.establishment
 {
-    public class RegisteringBeginningBalanceAccountsReceivable : Form
+    /// <summary>Opening balances of the parties' receivable accounts (see RegisteringBeginningBalance).</summary>
+    public class RegisteringBeginningBalanceAccountsReceivable : RegisteringBeginningBalance
     {
+        public RegisteringBeginningBalanceAccountsReceivable() : base(3)
+        {
+        }
     }
 }

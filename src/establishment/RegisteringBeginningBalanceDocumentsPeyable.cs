@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.establishment
 {
-    public class RegisteringBeginningBalanceDocumentsPeyable : Form
+    /// <summary>Opening balances of the issued cheques not yet cleared (see RegisteringBeginningBalance).</summary>
+    public class RegisteringBeginningBalanceDocumentsPeyable : RegisteringBeginningBalance
     {
+        public RegisteringBeginningBalanceDocumentsPeyable() : base(6)
+        {
+        }
     }
 }

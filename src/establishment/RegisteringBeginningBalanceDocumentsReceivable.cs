@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.establishment
 {
-    public class RegisteringBeginningBalanceDocumentsReceivable : Form
+    /// <summary>Opening balances of the received cheques on hand (see RegisteringBeginningBalance).</summary>
+    public class RegisteringBeginningBalanceDocumentsReceivable : RegisteringBeginningBalance
     {
+        public RegisteringBeginningBalanceDocumentsReceivable() : base(5)
+        {
+        }
     }
 }

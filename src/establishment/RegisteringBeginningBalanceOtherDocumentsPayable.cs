@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.establishment
 {
-    public class RegisteringBeginningBalanceOtherDocumentsPayable : Form
+    /// <summary>Opening balances of the other payables (see RegisteringBeginningBalance).</summary>
+    public class RegisteringBeginningBalanceOtherDocumentsPayable : RegisteringBeginningBalance
     {
+        public RegisteringBeginningBalanceOtherDocumentsPayable() : base(8)
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.establishment
 {
-    public class RegisteringBeginningBalanceOtherDocumentsReceivable : Form
+    /// <summary>Opening balances of the other receivables (see RegisteringBeginningBalance).</summary>
+    public class RegisteringBeginningBalanceOtherDocumentsReceivable : RegisteringBeginningBalance
     {
+        public RegisteringBeginningBalanceOtherDocumentsReceivable() : base(7)
+        {
+        }
     }
 }
