@@ -25,7 +25,7 @@ namespace accounting.establishment
 
         public IssuanceOfEstablishmentAccountingDocument() : base("صدور سند حسابداری استقرار", null, null, false, new[] { "debtor", "creditor" }, "title", "شرح", "counts", "تعداد", "debtor", "بدهکار", "creditor", "بستانکار")
         {
-            button4 = new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Location = new Point(449, 471), Size = new Size(190, 25), Text = "صدور سند استقرار", UseVisualStyleBackColor = true };
+            button4 = new Button { Anchor = button3.Anchor, Bounds = new Rectangle(button3.Left - 200, button3.Top, 190, button3.Height), Text = "صدور سند استقرار", UseVisualStyleBackColor = true };
             button4.Click += button4_Click;
             Controls.Add(button4);
         }

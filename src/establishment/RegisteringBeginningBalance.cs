@@ -256,9 +256,9 @@ namespace accounting.establishment
             button8 = new Button { Location = new Point(660, 43), Size = new Size(39, 23), Text = "...", UseVisualStyleBackColor = true };
             textBox8 = new TextBox { Location = new Point(400, 44), Size = new Size(258, 21), ReadOnly = true };
             label6 = new Label { AutoSize = true, Location = new Point(330, 20), Text = "شماره چک:" };
-            textBox9 = new TextBox { Location = new Point(180, 17), Size = new Size(140, 21), MaxLength = 50 };
+            textBox9 = new TextBox { Location = new Point(190, 17), Size = new Size(130, 21), MaxLength = 50 };
             label7 = new Label { AutoSize = true, Location = new Point(330, 47), Text = "بانک:" };
-            textBox10 = new TextBox { Location = new Point(180, 44), Size = new Size(140, 21), MaxLength = 100 };
+            textBox10 = new TextBox { Location = new Point(190, 44), Size = new Size(130, 21), MaxLength = 100 };
             label8 = new Label { AutoSize = true, Location = new Point(140, 20), Text = "سررسید:" };
             textBox11 = new TextBox { Location = new Point(40, 17), Size = new Size(90, 21), MaxLength = 10 };
             label9 = new Label { AutoSize = true, Location = new Point(810, 74), Text = "نوع حساب:" };

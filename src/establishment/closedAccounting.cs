@@ -22,7 +22,7 @@ namespace accounting.establishment
         public closedAccounting() : base("بستن حساب ها", "select d.headingCode,s.title,d.detailCode,d.floatStatus,d.detailTitle,sum(d.debtor) as debtor,sum(d.creditor) as creditor from detailDocumentAccounting d join codingAccounting s on s.code=d.headingCode join codingAccounting g on g.code=s.parentCode where d.storeCode=@storeCode and g.parentCode in ('4','5') group by d.headingCode,s.title,d.detailCode,d.floatStatus,d.detailTitle having sum(d.debtor)<>sum(d.creditor) order by d.headingCode",
             null, false, new[] { "debtor", "creditor" }, "headingCode", "سرفصل", "title", "عنوان", "detailTitle", "تفصیلی", "debtor", "بدهکار", "creditor", "بستانکار")
         {
-            button4 = new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Location = new Point(449, 471), Size = new Size(190, 25), Text = "بستن حساب های موقت", UseVisualStyleBackColor = true };
+            button4 = new Button { Anchor = button3.Anchor, Bounds = new Rectangle(button3.Left - 200, button3.Top, 190, button3.Height), Text = "بستن حساب های موقت", UseVisualStyleBackColor = true };
             button4.Click += button4_Click;
             Controls.Add(button4);
         }

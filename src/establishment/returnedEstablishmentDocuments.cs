@@ -21,7 +21,7 @@ namespace accounting.establishment
         public returnedEstablishmentDocuments() : base("حذف سند حسابداری استقرار", "select documentCode,history,headingCode,detailTitle,debtor,creditor,info from detailDocumentAccounting where storeCode=@storeCode and trackingCode=@p0 order by id",
             null, false, new[] { "debtor", "creditor" }, "documentCode", "شماره سند", "history", "تاریخ", "headingCode", "سرفصل", "detailTitle", "تفصیلی", "debtor", "بدهکار", "creditor", "بستانکار", "info", "شرح")
         {
-            button4 = new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Location = new Point(449, 471), Size = new Size(190, 25), Text = "حذف سند استقرار", UseVisualStyleBackColor = true };
+            button4 = new Button { Anchor = button3.Anchor, Bounds = new Rectangle(button3.Left - 200, button3.Top, 190, button3.Height), Text = "حذف سند استقرار", UseVisualStyleBackColor = true };
             button4.Click += button4_Click;
             Controls.Add(button4);
         }
