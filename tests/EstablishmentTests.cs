@@ -22,12 +22,12 @@ namespace accounting.Tests
             if (Read("select code from cash where code='131'").Length > 0)
                 return;
             foreach (string sql in new[] {
-                "insert into cash (code, storeCode, titleCash, status) values ('131', '1', N'صندوق 131', 1), ('132', '1', N'صندوق 132', 1)",
-                "insert into declareBankAccount (code, storeCode, titleAccountBankNumber, status) values ('131', '1', N'حساب 131', 1), ('132', '1', N'حساب 132', 1)",
-                "insert into repository (code, storeCode, title, status) values ('131', '1', N'انبار 131', 1)",
-                "insert into commodity (code, storeCode, name, taxStatusSale, tollStatusSale, taxStatusBuy, tollStatusBuy, salable, status) values (1301, '1', N'کالا 1301', 0, 0, 0, 0, 1, 1), (1302, '1', N'کالا 1302', 0, 0, 0, 0, 1, 1)",
+                "insert into cash (code, storeCode, titleCash, status) values ('131', '13', N'صندوق 131', 1), ('132', '13', N'صندوق 132', 1)",
+                "insert into declareBankAccount (code, storeCode, titleAccountBankNumber, status) values ('131', '13', N'حساب 131', 1), ('132', '13', N'حساب 132', 1)",
+                "insert into repository (code, storeCode, title, status) values ('131', '13', N'انبار 131', 1)",
+                "insert into commodity (code, storeCode, name, taxStatusSale, tollStatusSale, taxStatusBuy, tollStatusBuy, salable, status) values (1301, '13', N'کالا 1301', 0, 0, 0, 0, 1, 1), (1302, '13', N'کالا 1302', 0, 0, 0, 0, 1, 1)",
                 "insert into usersAccess (userCode, accessCode, status) values ('1', '0213', 1), ('1', '0214', 1)",
-                "insert into accountSide (storeCode, type, fullName, status) values ('1', '1', N'طرف 13-1', 1), ('1', '1', N'طرف 13-2', 1)" })
+                "insert into accountSide (storeCode, type, fullName, status) values ('13', '1', N'طرف 13-1', 1), ('13', '1', N'طرف 13-2', 1)" })
                 Database.Run(Database.Catalog, sql);
         }
 

@@ -175,6 +175,7 @@ namespace accounting.Tests
         public void ResetSomeTablesEmptiesOnlyTheTickedGroups()
         {
             Database.Run(Database.Catalog, "insert into RegisteringBeginningBalanceAccountsCash (id, storeCode, CashCode, amount) values (1, '1', 'h4b2', 500)");
+            Database.Run(Database.Catalog, "delete from idNumbers where tableName = 'RegisteringBeginningBalanceAccountsCash'");
             Database.Run(Database.Catalog, "insert into idNumbers (tableName, lastId) values ('RegisteringBeginningBalanceAccountsCash', 1)");
             Database.Run(Database.Catalog, "insert into detailDocumentAccounting (storeCode, documentCode, history, generateStatus, confirmStatus, headingCode, detailCode, floatStatus, debtor, creditor) values ('1', 4002, '1403/01/01', '0', 0, '10101', 'h4b2', '3', 0, 0)");
             var form = new settings.resetSomeTables();
