@@ -14,7 +14,7 @@ namespace accounting.menu
     /// </summary>
     public class storyMenu : Form
     {
-        private TextBox textBox1;
+        protected TextBox textBox1;
         private DataGridView dataGridView1;
         private int index = 0;
         private IContainer components = null;
@@ -40,6 +40,7 @@ namespace accounting.menu
             DataTable rows = new DataTable();
             data.da = new SqlDataAdapter(query, data.con);
             data.da.SelectCommand.Parameters.AddWithValue("@search", (setting.searchingStartLikedInAllMenu ? "" : "%") + searchText + "%");
+            data.da.SelectCommand.Parameters.AddWithValue("@storeCode", store.storeCode);
             data.da.Fill(rows);
             dataGridView1.DataSource = rows;
             dataGridView1.Columns[0].Width = 80;

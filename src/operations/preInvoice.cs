@@ -1,8 +1,13 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.operations
 {
-    public class preInvoice : Form
+    /// <summary>Sales pro-forma invoice: saved without moving stock or posting;
+    /// finalizingTheInvoice makes it a sale.</summary>
+    public class preInvoice : factorForm
     {
+        public preInvoice() : base("پیش فاکتور فروش", "preInvoice", 0, accountingDocument.receivable, null, true)
+        {
+        }
     }
 }

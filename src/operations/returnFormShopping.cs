@@ -1,8 +1,13 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.operations
 {
-    public class returnFormShopping : Form
+    /// <summary>Goods purchase return of a saved purchase invoice: stock out; Dr the supplier,
+    /// Cr inventory and tax and toll.</summary>
+    public class returnFormShopping : factorForm
     {
+        public returnFormShopping() : base("برگشت از خرید کالا", "buyReturned", -1, accountingDocument.payable, accountingDocument.inventory, true, "buy")
+        {
+        }
     }
 }
