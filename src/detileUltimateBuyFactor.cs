@@ -14,6 +14,7 @@ namespace accounting
 
         public detileUltimateBuyFactor() : base("جزئیات بهای تمام شده کالا", "", null, false, new string[0], "title", "شرح", "amount", "مبلغ")
         {
+            dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
         }
 
         protected override DataTable rows()

@@ -202,7 +202,8 @@ namespace accounting.operations
                 column.Visible = at >= 0 && at % 2 == 0;
                 if (column.Visible)
                     column.HeaderText = captions[at + 1];
-                column.DefaultCellStyle.Format = column.Name.StartsWith("counts") && setting.showCountsAsDecimal ? "N" : "N0";
+                if (at > 1)
+                    column.DefaultCellStyle.Format = column.Name.StartsWith("counts") && setting.showCountsAsDecimal ? "N" : "N0";
             }
             dataGridView1.Columns["discount"].Visible = dataGridView1.Columns["percents"].Visible = !sale || setting.displayDiscountColumnInSaleFactor;
             dataGridView1.Columns["carrierPrice"].Visible = !sale;
@@ -230,7 +231,7 @@ namespace accounting.operations
             totals();
         }
 
-        private void party(string code, string name)
+        protected void party(string code, string name)
         {
             textBox1.Text = code;
             textBox2.Text = name;
@@ -257,7 +258,7 @@ namespace accounting.operations
         {
             accountingMenuList.code = "";
             LastestValueToCommodityMenu.LastestValue = setting.showLastestValueToCommodityMenu ? textBox6.Text.Trim() : "";
-            using (menu.commodityMenu picker = new menu.commodityMenu())
+            using (Form picker = goodsPicker())
                 picker.ShowDialog(this);
             if (accountingMenuList.code != "")
                 find(accountingMenuList.code);
@@ -269,9 +270,9 @@ namespace accounting.operations
                 find(textBox6.Text.Trim());
         }
 
-        /// <summary>Finds the goods by code, else by any of its barcodes, and makes it the line
-        /// being entered, held in detailSaleFactors or detailBuyFactors by side.</summary>
-        protected void find(string text)
+        /// <summary>The goods row (commodity's columns) of a code, else of any of its barcodes;
+        /// null when there is none. An invoice of other items overrides it.</summary>
+        protected virtual DataRow goodsRow(string text)
         {
             int code;
             string sql = "select * from commodity where storeCode=@storeCode and status=1 and code=@p0";
@@ -282,12 +283,25 @@ namespace accounting.operations
                 if (data.ds.Tables["commodityBybarcode"].Rows.Count > 0)
                     rows = read(sql, Convert.ToInt32(commoditysMenu.code));
             }
-            if (rows.Rows.Count == 0)
+            return rows.Rows.Count > 0 ? rows.Rows[0] : null;
+        }
+
+        /// <summary>The picker of the goods box; it leaves its choice in accountingMenuList.code.</summary>
+        protected virtual Form goodsPicker()
+        {
+            return new menu.commodityMenu();
+        }
+
+        /// <summary>Makes the goods of that code or barcode the line being entered, held in
+        /// detailSaleFactors or detailBuyFactors by side.</summary>
+        protected void find(string text)
+        {
+            goods = goodsRow(text);
+            if (goods == null)
             {
                 message(".کالایی با این کد یا بارکد یافت نشد");
                 return;
             }
-            goods = rows.Rows[0];
             string side = sale ? "Sale" : "Buy";
             hold("commodityCode", goods["code"].ToString());
             hold("commodityName", goods["name"].ToString());
@@ -355,6 +369,8 @@ namespace accounting.operations
             {
                 counts += Convert.ToDouble(same["counts"]);
                 carrier += Convert.ToDouble(same["carrierPrice"]);
+                textBox10.Text = same["fee"].ToString();
+                textBox11.Text = same["percents"].ToString();
                 lines.Rows.Remove(same);
             }
             double fee = parse(textBox10.Text), percent = parse(textBox11.Text);
@@ -449,6 +465,18 @@ namespace accounting.operations
             return true;
         }
 
+        /// <summary>Moves the line's goods in at its cost per unit (a sales return at the average
+        /// cost) or out at the average cost, which becomes a sale line's cost.</summary>
+        protected virtual void move(DataRow line, string repository, string history)
+        {
+            int code = Convert.ToInt32(line["commodityCode"]);
+            double counts = Convert.ToDouble(line["counts"]);
+            double fee = stock < 0 ? 0 : sale ? data.costOfCommodity("costOf", store.storeCode, repository, code.ToString()) : Convert.ToDouble(line["costOF"]) / counts;
+            fee = commodityStock.move(repository, code, stock * counts, fee, trackingCode, history, line["sortTimeStream"].ToString(), type);
+            if (sale)
+                line["costOF"] = (long)Math.Round(fee * counts);
+        }
+
         /// <summary>Writes the invoice with status "0" (kept unfinished) or "1" (saved: stock
         /// moved and document posted).</summary>
         protected void save(string status)
@@ -502,14 +530,7 @@ namespace accounting.operations
                     if (lines.Columns.Contains("beforBuyFactorCode"))
                         line["beforBuyFactorCode"] = beforFactorCode;
                     if (status == "1" && stock != 0)
-                    {
-                        int code = Convert.ToInt32(line["commodityCode"]);
-                        double counts = Convert.ToDouble(line["counts"]);
-                        double fee = stock < 0 ? 0 : sale ? data.costOfCommodity("costOf", store.storeCode, repository, code.ToString()) : Convert.ToDouble(line["costOF"]) / counts;
-                        fee = commodityStock.move(repository, code, stock * counts, fee, trackingCode, history, line["sortTimeStream"].ToString(), type);
-                        if (sale)
-                            line["costOF"] = (long)Math.Round(fee * counts);
-                    }
+                        move(line, repository, history);
                     SqlCommand command = new SqlCommand(insert, data.con);
                     foreach (string name in columns)
                         command.Parameters.AddWithValue("@" + name, line[name]);
@@ -569,14 +590,7 @@ namespace accounting.operations
             report.SetParameterValue("info", comboBox2.Text);
             report.SetParameterValue("sum", textBox13.Text);
             report.RegisterData(lines, table);
-            if (setting.showPreviewPrint)
-                report.Show();
-            else
-            {
-                report.PrintSettings.ShowDialog = false;
-                report.PrintSettings.Copies = 1;
-                report.Print();
-            }
+            reports.reportForm.print(report);
         }
 
         private void button9_Click(object sender, EventArgs e)

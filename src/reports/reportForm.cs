@@ -126,6 +126,13 @@ namespace accounting.reports
             report.SetParameterValue("filter", textBox3.Text);
             report.SetParameterValue("sum", textBox4.Text);
             report.RegisterData((DataTable)dataGridView1.DataSource, Name);
+            print(report);
+        }
+
+        /// <summary>Shows the report's preview when setting.showPreviewPrint is set, else prints
+        /// one copy without a dialog.</summary>
+        public static void print(FastReport.Report report)
+        {
             if (setting.showPreviewPrint)
                 report.Show();
             else
