@@ -94,6 +94,7 @@ namespace accounting.Tests
             report.Show();
             Assert.Equal(new[] { "8101", "8102" }, Column(report, "dataGridView1", "commodityCode"));
             Assert.Equal("21,400", Field<TextBox>(report, "textBox13").Text);
+            Assert.Empty(Click(report, "button1"));
             string[] seen = null;
             WhenShown<detileUltimateBuyFactor>(d => { seen = Column(d, "dataGridView1", "amount"); d.Close(); });
             DoubleClick(report, "dataGridView1", "commodityCode", "8101");
@@ -102,7 +103,7 @@ namespace accounting.Tests
         }
 
         [Fact]
-        public void SaleKeptUnfinishedIsContinuedThenLowersStockAndOpensReceipt()
+        public void SaleKeptUnfinishedIsContinuedLowersStockOpensReceiptAndIsReturned()
         {
             Buy("10");
             double before = Stock(8101);
@@ -125,6 +126,15 @@ namespace accounting.Tests
             Assert.Equal(new[] { "10201|45000|0", "40101|0|45000" }, Document(tc));
             var receipt = Application.OpenForms.OfType<operations.received.received>().Single();
             receipt.Close();
+
+            var back = Open<returnFromSale>();
+            WhenShown<factorList>(l => DoubleClick(l, "dataGridView1", "trackingCode", tc));
+            Click(back, "button10");
+            Put(back, "textBox3", "1403/05/12");
+            Assert.Contains("با موفقیت", Click(back, "button5").Single());
+            back.Close();
+            Assert.Equal(before, Stock(8101));
+            Assert.Equal(new[] { "10201|0|45000", "40102|45000|0" }, Document(Tracking("saleReturned")));
         }
 
         [Fact]
