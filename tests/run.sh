@@ -15,7 +15,10 @@ out=tests/bin/Debug/net48
 export MONO_IOMAP=all
 log=$(mktemp)
 set +e
-xvfb-run -a mono "$out/xunit.console.exe" "$out/accounting.Tests.dll" -noappdomain -parallel none "$@" | tee "$log"
+# Into a file rather than a pipe, so that a stand-in server left behind by a crashed run cannot
+# hold the pipe open.
+xvfb-run -a mono "$out/xunit.console.exe" "$out/accounting.Tests.dll" -noappdomain -parallel none "$@" > "$log" 2>&1
+cat "$log"
 set -e
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$log" | tail -1 | {
   read total errors failed skipped || { echo "0 passed, 1 failed"; exit 1; }
