@@ -58,7 +58,11 @@ public class BudgetTaxTicketTests : IClassFixture<TaxpayerStandIn>, IDisposable
 		"متممبوجهToolStripMenuItem_Click", "0902", typeof(supplementHistoryAllocation),
 		"گزارشتیکتToolStripMenuItem_Click", "0903", typeof(budgetReport),
 		"ارسالتیکتToolStripMenuItem_Click", "", typeof(sendingNotice),
-		"تنظیمسامانهمودیانToolStripMenuItem_Click", "1005", typeof(taxSettings));
+		"تنظیمسامانهمودیانToolStripMenuItem_Click", "1005", typeof(taxSettings),
+		"toolStripMenuItem15_Click", "1001", typeof(listOfFactorToSendTaxPayerSystem),
+		"toolStripMenuItem17_Click", "1002", typeof(editFactorToSendTaxPayerSystemReport),
+		"toolStripMenuItem19_Click", "1003", typeof(listOfReturnedFactorToSendTaxPayerSystem),
+		"toolStripMenuItem21_Click", "1004", typeof(FactorToSendTaxPayerSystemReport));
 
 	static List<string> Allocate<T>(object choice, string from, string to, string amount) where T : budgetAllocation, new()
 	{
@@ -171,6 +175,55 @@ public class BudgetTaxTicketTests : IClassFixture<TaxpayerStandIn>, IDisposable
 		Settings(true, key: other);
 		Assert.Equal(new[] { "درخواست پذیرفته نشد: امضای صورتحساب با گواهی مودی نمی خواند" }, Send(Packet("19-key")).texts);
 		Assert.Equal(new[] { ".لطفاً دقت کنید ! برخی فیلد های روش ارسال روشن تکمیل نشده است" }, Settings(true, key: "/nowhere.xml"));
+	}
+
+	// A saved sale of the party with one line of goods 1901 (sstid 2710000191901) or 1902 (none).
+	static void Sale(string party, int goods = 1901)
+	{
+		string tc = Guid.NewGuid().ToString("N");
+		Database.Run(Database.Catalog, "insert into factors (storeCode,type,trackingCode,factorCode,history,accountSideName,totalPrice,status) select '1','sale',@p0,coalesce(max(factorCode),0)+1,'1403/05/01',@p1,272500,'1' from factors where type='sale'", tc, party);
+		Database.Run(Database.Catalog, "insert into detileSaleFactor (trackingCode,factorCode,history,commodityCode,commodity,counts,fee,total,discount,carrierPrice,taxPrice,tollPrice,totalPrice,storeCode) values (@p0,'0','1403/05/01',@p1,N'کالای مودیان',2.5,100000,250000,0,0,20000,2500,272500,'1')", tc, goods);
+	}
+
+	// Shows the screen's rows of the filter, chooses them all and clicks its button.
+	static List<string> Choose<T>(string filter) where T : Form, new()
+	{
+		var form = Ui.Open<T>();
+		Ui.Put(form, "textBox3", filter);
+		Ui.Click(form, "button1");
+		Ui.Field<DataGridView>(form, "dataGridView1").SelectAll();
+		var texts = Ui.Click(form, "button4");
+		form.Close();
+		return texts;
+	}
+
+	[Fact]
+	public void InvoicesSentThroughEachRouteAreCorrectedCancelledAndReported()
+	{
+		Database.Run(Database.Catalog, "delete from commodity where code in (1901,1902); insert into commodity (code,storeCode,name,sstid,sstt,taxStatusSale,tollStatusSale,taxStatusBuy,tollStatusBuy,salable,status) values (1901,'1',N'کالای مودیان','2710000191901',N'کالای مودیان',1,1,0,0,1,1),(1902,'1',N'کالای بی شناسه',null,null,1,1,0,0,1,1)");
+		foreach (bool direct in new[] { true, false })
+		{
+			Settings(direct);
+			string party = "خریدار مودیان " + direct;
+			Sale(party + "1");
+			Sale(party + "2");
+			Sale(party + "3", 1902);
+			Assert.Equal(new[] { "درخواست پذیرفته نشد: مبلغ یا شناسه کالای یک ردیف نادرست است", ".2 فاکتور به سامانه مودیان ارسال شد" }, Choose<listOfFactorToSendTaxPayerSystem>(party));
+			Assert.Equal(new[] { "درخواست پذیرفته نشد: مبلغ یا شناسه کالای یک ردیف نادرست است", ".0 فاکتور به سامانه مودیان ارسال شد" }, Choose<listOfFactorToSendTaxPayerSystem>(party));
+			Assert.Equal(new[] { ".1 فاکتور به سامانه مودیان ارسال شد" }, Choose<editFactorToSendTaxPayerSystemReport>(party + "1"));
+			Assert.Equal(new[] { ".1 فاکتور به سامانه مودیان ارسال شد" }, Choose<listOfReturnedFactorToSendTaxPayerSystem>(party + "2"));
+			Assert.Equal(new[] { ".لطفاً دقت کنید ! رکوردی انتخاب نشده است" }, Choose<listOfReturnedFactorToSendTaxPayerSystem>(party + "2"));
+
+			Assert.Equal(new[] { ".وضعیت 4 ارسال از سامانه مودیان استعلام شد" }, Choose<FactorToSendTaxPayerSystemReport>(party));
+			var report = Ui.Open<FactorToSendTaxPayerSystemReport>();
+			Ui.Put(report, "textBox3", party);
+			Ui.Click(report, "button1");
+			string[] references = Ui.Column(report, "dataGridView1", "referenceNumber");
+			Assert.All(references, r => Assert.True(File.Exists(Path.Combine(system.Folder, "invoices", r + ".json"))));
+			Assert.Equal(new[] { "", references[0], "", references[2] }, Ui.Column(report, "dataGridView1", "reference"));
+			Assert.Equal(new[] { "CORRECTED", "SUCCESS", "CANCELLED", "SUCCESS" }, Ui.Column(report, "dataGridView1", "status"));
+			Assert.Equal("272500|1090000", Ui.Column(report, "dataGridView1", "payable")[0] + "|" + Ui.Field<TextBox>(report, "textBox4").Text.Split(' ').Last().Replace(",", ""));
+		}
 	}
 
 	[Fact]

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.Taxpayer
 {
-    public class editFactorToSendTaxPayerSystemReport : Form
+    /// <summary>Sends corrective invoices of sent sales invoices.</summary>
+    public class editFactorToSendTaxPayerSystemReport : listOfFactorToSendTaxPayerSystem
     {
+        public editFactorToSendTaxPayerSystemReport() : base("ارسال فاکتور های اصلاحی فروش کالا به سامانه مودیان", 2)
+        {
+        }
     }
 }

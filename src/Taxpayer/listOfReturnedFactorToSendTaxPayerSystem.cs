@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.Taxpayer
 {
-    public class listOfReturnedFactorToSendTaxPayerSystem : Form
+    /// <summary>Sends cancelling invoices of sent sales invoices.</summary>
+    public class listOfReturnedFactorToSendTaxPayerSystem : listOfFactorToSendTaxPayerSystem
     {
+        public listOfReturnedFactorToSendTaxPayerSystem() : base("ارسال فاکتور های ابطالی فروش کالا به سامانه مودیان", 3)
+        {
+        }
     }
 }

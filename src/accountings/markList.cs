@@ -63,10 +63,20 @@ namespace accounting.accountings
                 MessageBox.Show(this, ".لطفاً دقت کنید ! رکوردی انتخاب نشده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
+            int marked = 0;
             foreach (DataGridViewRow row in dataGridView1.SelectedRows.Cast<DataGridViewRow>().ToList())
-                table(update, comboBox1 == null ? "" : comboBox1.Text, row.Cells[key].Value.ToString());
-            MessageBox.Show(this, done, "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                if (mark(row))
+                    marked++;
+            MessageBox.Show(this, string.Format(done, marked), "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             grid();
+        }
+
+        /// <summary>Marks one chosen row; a list whose marking is more than update overrides it.
+        /// done may show the number marked as {0}.</summary>
+        protected virtual bool mark(DataGridViewRow row)
+        {
+            table(update, comboBox1 == null ? "" : comboBox1.Text, row.Cells[key].Value.ToString());
+            return true;
         }
 
         private void InitializeComponent(string button, string[] lines)

@@ -1222,3 +1222,22 @@ CREATE TABLE [dbo].[detilePreInvoice] (
     [sortTimeStream] nvarchar(50) NULL
 )
 GO
+-- Taxpayer system (issue 19): one row per invoice packet the system accepted; type 1 an invoice,
+-- 2 a corrective and 3 a cancelling one, reference the number of the submission it corrects or
+-- cancels; status as the system last gave it.
+CREATE TABLE [dbo].[taxpayerSubmission] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [factorCode] int NOT NULL,
+    [history] nvarchar(10) NOT NULL,
+    [accountSideName] nvarchar(150) NULL,
+    [type] int NOT NULL,
+    [reference] nvarchar(50) NULL,
+    [referenceNumber] nvarchar(50) NOT NULL,
+    [status] nvarchar(50) NULL,
+    [payable] bigint NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
