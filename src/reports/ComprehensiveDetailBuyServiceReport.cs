@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class ComprehensiveDetailBuyServiceReport : Form
+    /// <summary>Services purchases line by line.</summary>
+    public class ComprehensiveDetailBuyServiceReport : factorReport
     {
+        public ComprehensiveDetailBuyServiceReport() : base("گزارش جامع تلفیق فاکتور های خرید خدمات", "detileServiceBuyFactor")
+        {
+        }
     }
 }

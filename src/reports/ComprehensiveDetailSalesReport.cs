@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class ComprehensiveDetailSalesReport : Form
+    /// <summary>Goods sales line by line.</summary>
+    public class ComprehensiveDetailSalesReport : factorReport
     {
+        public ComprehensiveDetailSalesReport() : base("گزارش جامع تلفیق فاکتور های فروش کالا", "detileSaleFactor")
+        {
+        }
     }
 }

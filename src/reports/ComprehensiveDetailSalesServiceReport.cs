@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class ComprehensiveDetailSalesServiceReport : Form
+    /// <summary>Services sales line by line.</summary>
+    public class ComprehensiveDetailSalesServiceReport : factorReport
     {
+        public ComprehensiveDetailSalesServiceReport() : base("گزارش جامع تلفیق فاکتورهای فروش خدمات", "detileServiceSaleFactor")
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class buyServiceFactorReport : Form
+    /// <summary>Services purchase invoices.</summary>
+    public class buyServiceFactorReport : factorReport
     {
+        public buyServiceFactorReport() : base("گزارش جامع فاکتور خرید خدمات", "serviceBuy", "")
+        {
+        }
     }
 }

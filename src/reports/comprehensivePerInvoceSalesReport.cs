@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class comprehensivePerInvoceSalesReport : Form
+    /// <summary>Pro-forma invoices.</summary>
+    public class comprehensivePerInvoceSalesReport : factorReport
     {
+        public comprehensivePerInvoceSalesReport() : base("گزارش جامع پیش فاکتور فروش کالا", "preInvoice", "")
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class comprehensiveSalesReport : Form
+    /// <summary>Sales invoices and sales returns.</summary>
+    public class comprehensiveSalesReport : factorReport
     {
+        public comprehensiveSalesReport() : base("گزارش جامع فاکتور فروش و برگشت از فروش", "sale", "saleReturned")
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class comprehensiveSalesServiceReport : Form
+    /// <summary>Services sales invoices.</summary>
+    public class comprehensiveSalesServiceReport : factorReport
     {
+        public comprehensiveSalesServiceReport() : base("گزارش جامع فاکتور فروش خدمات", "serviceSale", "")
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class vComprehensiveDetailBuysReport : Form
+    /// <summary>Goods purchases line by line.</summary>
+    public class vComprehensiveDetailBuysReport : factorReport
     {
+        public vComprehensiveDetailBuysReport() : base("گزارش جامع تلفیق فاکتور های خرید کالا", "detileBuyFactor")
+        {
+        }
     }
 }
