@@ -10,7 +10,7 @@ namespace accounting.reports
 
         public accountSideReports() : base("لیست طرف حساب ها",
             "select id,fullName,case type when '1' then N'مشتری' when '2' then N'تامین کننده' when '3' then N'کارمند' when '4' then N'واسطه' end as kind,maliCode,phone,mobile,addriss,info,status from accountSide where storeCode=@storeCode and (@p0='0' or type=@p0) and (fullName like @like or mobile like @like or maliCode like @like) order by id",
-            "نام، موبایل یا کد ملی:", false, new string[0],
+            "جستجو:", false, new string[0],
             "id", "کد", "fullName", "نام", "kind", "نوع", "maliCode", "کد ملی", "phone", "تلفن", "mobile", "موبایل", "addriss", "آدرس", "info", "توضیحات", "status", "فعال")
         {
         }
