@@ -27,14 +27,14 @@ namespace accounting.Tests
                     Database.Run(Database.Catalog, sql);
         }
 
-        static string Party(string name)
+        internal static string Party(string name)
         {
             Database.Run(Database.Catalog, "insert into accountSide (storeCode, type, fullName, status) values ('1', '1', @p0, 1)", name);
             return Read("select max(id) from accountSide where fullName=@p0", name)[0];
         }
 
         // Presses the form's "..." button and picks the row of the picker's grid (tab) whose column holds code.
-        static void Pick(Form form, string button, int tab, string grid, string column, string code)
+        internal static void Pick(Form form, string button, int tab, string grid, string column, string code)
         {
             WhenShown<manualFlatHeaderCodeAccountingMenu>(m =>
             {
@@ -65,7 +65,7 @@ namespace accounting.Tests
         }
 
         // Selects the cheque's row in a step screen, picks its target (if any) and posts the step.
-        static string Step(checkOperation f, string cheque, int outcome = 0, string grid = null, string code = null)
+        internal static string Step(checkOperation f, string cheque, int outcome = 0, string grid = null, string code = null)
         {
             Field<ComboBox>(f, "comboBox1").SelectedIndex = outcome;
             Put(f, "textBox7", "1403/05/10");

@@ -17,7 +17,12 @@ namespace accounting.accountings
 
         protected override DataTable rows()
         {
-            DataTable rows = base.rows();
+            return running(base.rows());
+        }
+
+        /// <summary>Adds to the rows (with debtor and creditor) the running balance "remaining".</summary>
+        public static DataTable running(DataTable rows)
+        {
             rows.Columns.Add("remaining", typeof(long));
             long remaining = 0;
             foreach (DataRow row in rows.Rows)

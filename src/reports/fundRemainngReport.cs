@@ -1,8 +1,12 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.reports
 {
-    public class fundRemainngReport : Form
+    /// <summary>The balance of each fund: the fund heading (see reportCustomerRemaining).</summary>
+    public class fundRemainngReport : reportCustomerRemaining
     {
+        public fundRemainngReport() : base("گزارش مانده تنخواه ها", "5", accountingDocument.fund, "تنخواه:")
+        {
+        }
     }
 }

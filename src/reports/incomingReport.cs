@@ -1,8 +1,12 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.reports
 {
-    public class incomingReport : Form
+    /// <summary>The income of the range by cost centre (see costReport).</summary>
+    public class incomingReport : costReport
     {
+        public incomingReport() : base("گزارش جامع مرکز درآمد", accountingDocument.income, -1)
+        {
+        }
     }
 }

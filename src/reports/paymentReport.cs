@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class paymentReport : Form
+    /// <summary>The payments (see receivedReport).</summary>
+    public class paymentReport : receivedReport
     {
+        public paymentReport() : base("گزارش پرداختی ها", true)
+        {
+        }
     }
 }

@@ -1,8 +1,12 @@
-using System.Windows.Forms;
+using accounting.accountings;
 
 namespace accounting.reports
 {
-    public class reportBanksRemaining : Form
+    /// <summary>The balance of each bank account: the bank heading (see reportCustomerRemaining).</summary>
+    public class reportBanksRemaining : reportCustomerRemaining
     {
+        public reportBanksRemaining() : base("گزارش مانده حساب های بانکی", "1", accountingDocument.bank, "حساب بانکی:")
+        {
+        }
     }
 }

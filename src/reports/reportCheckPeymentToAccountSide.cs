@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.reports
 {
-    public class reportCheckPeymentToAccountSide : Form
+    /// <summary>The paid cheques with their status and history (see reportCheckReceivedFromAccountSide).</summary>
+    public class reportCheckPeymentToAccountSide : reportCheckReceivedFromAccountSide
     {
+        public reportCheckPeymentToAccountSide() : base(true)
+        {
+        }
     }
 }
