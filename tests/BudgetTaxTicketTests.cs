@@ -180,7 +180,7 @@ public class BudgetTaxTicketTests : IClassFixture<TaxpayerStandIn>, IDisposable
 	// A saved sale of the party with one line of goods 1901 (sstid 2710000191901) or 1902 (none).
 	static void Sale(string party, int goods = 1901)
 	{
-		string tc = "019" + Guid.NewGuid().ToString("N"); // below the program's codes, which InvoicesTests reads as max(trackingCode)
+		string tc = Guid.NewGuid().ToString("N");
 		Database.Run(Database.Catalog, "insert into factors (storeCode,type,trackingCode,factorCode,history,accountSideName,totalPrice,status) select '1','sale',@p0,coalesce(max(factorCode),0)+1,'1403/05/01',@p1,272500,'1' from factors where type='sale'", tc, party);
 		Database.Run(Database.Catalog, "insert into detileSaleFactor (trackingCode,factorCode,history,commodityCode,commodity,counts,fee,total,discount,carrierPrice,taxPrice,tollPrice,totalPrice,storeCode) values (@p0,'0','1403/05/01',@p1,N'کالای مودیان',2.5,100000,250000,0,0,20000,2500,272500,'1')", tc, goods);
 	}

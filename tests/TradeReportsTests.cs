@@ -80,7 +80,7 @@ namespace accounting.Tests
             }
             Assert.Contains("با موفقیت", Click(form, "button5").Single());
             form.Close();
-            return (string)Database.Scalar("select max(trackingCode) from factors where accountSide=@p0", Convert.ToInt32(party));
+            return (string)Database.Scalar("select trackingCode from factors where id=(select max(id) from factors where accountSide=@p0)", Convert.ToInt32(party));
         }
 
         // Opens the report, shows it for the filter (from a date when given) and returns it.

@@ -61,7 +61,7 @@ namespace accounting.Tests
                 Field<DataGridView>(f, "dataGridView1").Rows.Add(c[0], "ملت", c[2], c[1], "");
             Assert.StartsWith(".ثبت دریافت با موفقیت انجام شد", Click(f, "button3").Single());
             f.Close();
-            return Read("select max(trackingCode) from receivedFromAccountSide where accountSide=@p0", party)[0];
+            return Read("select trackingCode from receivedFromAccountSide where id=(select max(id) from receivedFromAccountSide where accountSide=@p0)", party)[0];
         }
 
         // Selects the cheque's row in a step screen, picks its target (if any) and posts the step.

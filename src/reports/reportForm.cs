@@ -96,7 +96,8 @@ namespace accounting.reports
                 column.Visible = at >= 0 && at % 2 == 0;
                 if (column.Visible)
                     column.HeaderText = headers[at + 1];
-                if (column.ValueType == typeof(long) || column.ValueType == typeof(int))
+                // Amounts are bigint; int columns are codes and numbers, shown as they are.
+                if (column.ValueType == typeof(long))
                     column.DefaultCellStyle.Format = "N0";
                 else if (column.ValueType == typeof(double) || column.ValueType == typeof(decimal))
                     column.DefaultCellStyle.Format = "#,0.###";
