@@ -162,14 +162,15 @@ namespace accounting
         }
 
         /// <summary>
-        /// Quantity of the commodity on hand in that store and repository, 0 when it has no stock
-        /// row. The stock table keeps only the current quantity, so sortTimeStream does not narrow
-        /// the result: movements after that point are counted as well.
+        /// Quantity of the commodity on hand in that store and repository as of sortTimeStream: the
+        /// stock row's quantity less the movements (costOfCommodity) recorded after that point, so
+        /// that later movements do not count; the quantity now when sortTimeStream is empty. 0 when
+        /// it has no stock row.
         /// </summary>
         public static double checkingCommodityRemaining(string storeCode, string repositoryCode, string commodityCode, string sortTimeStream)
         {
-            return number(scalar("select sum(remaining) from middleCommodityAndRepositoryAndCount where storeCode=@storeCode and repositoryCode=@repositoryCode and commodityCode=@commodityCode",
-                new SqlParameter("@storeCode", storeCode ?? ""), new SqlParameter("@repositoryCode", repositoryCode ?? ""), new SqlParameter("@commodityCode", commodityCode ?? "")));
+            return number(scalar("select sum(remaining)-(select coalesce(sum(counts),0) from costOfCommodity where storeCode=@storeCode and repository=@repositoryCode and Commodity=@commodityCode and sortTimeStream>@sortTimeStream and @sortTimeStream<>'') from middleCommodityAndRepositoryAndCount where storeCode=@storeCode and repositoryCode=@repositoryCode and commodityCode=@commodityCode",
+                new SqlParameter("@storeCode", storeCode ?? ""), new SqlParameter("@repositoryCode", repositoryCode ?? ""), new SqlParameter("@commodityCode", commodityCode ?? ""), new SqlParameter("@sortTimeStream", sortTimeStream ?? "")));
         }
 
         //-------------------------------------------------------------------------کمکی
