@@ -1222,3 +1222,149 @@ CREATE TABLE [dbo].[detilePreInvoice] (
     [sortTimeStream] nvarchar(50) NULL
 )
 GO
+-- Other operations (issue 11). Services invoices (factors.type 'serviceBuy', 'serviceSale'; a
+-- service's code in commodityCode) and consignment invoices ('trustSend' goods sent, 'trustGet'
+-- goods received; the party holds or owns the goods) are rows of factors, their lines made like
+-- detileBuyFactor.
+CREATE TABLE [dbo].[detileServiceFactor] (
+    [code] int IDENTITY(1,1) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [factorCode] nvarchar(20) NOT NULL,
+    [numberFactor] nvarchar(50) NULL,
+    [history] nvarchar(10) NOT NULL,
+    [times] nvarchar(20) NULL,
+    [repositoryCode] nvarchar(10) NULL,
+    [repository] nvarchar(100) NULL,
+    [commodityCode] int NOT NULL,
+    [commodity] nvarchar(150) NOT NULL,
+    [counts] float NOT NULL,
+    [counts2] float NULL,
+    [kindCode] nvarchar(10) NULL,
+    [kind] nvarchar(50) NULL,
+    [kindCode2] nvarchar(10) NULL,
+    [kind2] nvarchar(50) NULL,
+    [fee] bigint NULL,
+    [total] bigint NOT NULL,
+    [percents] nvarchar(250) NULL,
+    [discount] bigint NOT NULL,
+    [carrierPrice] bigint NOT NULL,
+    [taxPrice] bigint NOT NULL,
+    [tollPrice] bigint NOT NULL,
+    [costOF] bigint NULL,
+    [recommendedPrice] bigint NULL,
+    [totalPrice] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [accountSide] int NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL,
+    [sortTimeStream] nvarchar(50) NULL
+)
+GO
+CREATE TABLE [dbo].[detileTrustFactor] (
+    [code] int IDENTITY(1,1) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [factorCode] nvarchar(20) NOT NULL,
+    [numberFactor] nvarchar(50) NULL,
+    [history] nvarchar(10) NOT NULL,
+    [times] nvarchar(20) NULL,
+    [repositoryCode] nvarchar(10) NULL,
+    [repository] nvarchar(100) NULL,
+    [commodityCode] int NOT NULL,
+    [commodity] nvarchar(150) NOT NULL,
+    [counts] float NOT NULL,
+    [counts2] float NULL,
+    [kindCode] nvarchar(10) NULL,
+    [kind] nvarchar(50) NULL,
+    [kindCode2] nvarchar(10) NULL,
+    [kind2] nvarchar(50) NULL,
+    [fee] bigint NULL,
+    [total] bigint NOT NULL,
+    [percents] nvarchar(250) NULL,
+    [discount] bigint NOT NULL,
+    [carrierPrice] bigint NOT NULL,
+    [taxPrice] bigint NOT NULL,
+    [tollPrice] bigint NOT NULL,
+    [costOF] bigint NULL,
+    [recommendedPrice] bigint NULL,
+    [totalPrice] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [accountSide] int NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL,
+    [sortTimeStream] nvarchar(50) NULL
+)
+GO
+-- Stock notes (operations/stockNote.cs), one row per line: a transfer ('transfer') from
+-- repositoryCode to toRepositoryCode, scrapped goods ('discarded') and a stock count ('handling':
+-- counts counted against remaining, the book stock as of sortTimeStream; status '1' once
+-- confirmed). fee is the unit cost the goods moved at.
+CREATE TABLE [dbo].[stockNotes] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [type] nvarchar(20) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [noteCode] int NOT NULL,
+    [history] nvarchar(10) NOT NULL,
+    [sortTimeStream] nvarchar(50) NULL,
+    [repositoryCode] nvarchar(10) NOT NULL,
+    [toRepositoryCode] nvarchar(10) NULL,
+    [commodityCode] int NOT NULL,
+    [commodity] nvarchar(150) NULL,
+    [counts] float NOT NULL,
+    [remaining] float NULL,
+    [fee] float NULL,
+    [status] nvarchar(1) NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+-- Expenses ('cost') and income ('income') against a cost centre (costCode), paid from or into a
+-- cash box, bank account or fund (floatStatus 3, 1, 5: payCode).
+CREATE TABLE [dbo].[costs] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [type] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NULL,
+    [history] nvarchar(10) NOT NULL,
+    [costCode] nvarchar(20) NOT NULL,
+    [costTitle] nvarchar(150) NULL,
+    [floatStatus] nvarchar(1) NOT NULL,
+    [payCode] nvarchar(20) NOT NULL,
+    [payTitle] nvarchar(150) NULL,
+    [amount] bigint NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+-- Cost pricing (accountings/GetOfCostOfCommodity_message.cs): the costOF each run changed in
+-- costOfCommodity (costOfId) and its value before, so that the run can be undone.
+CREATE TABLE [dbo].[costOfRuns] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [runCode] int NOT NULL,
+    [costOfId] int NOT NULL,
+    [costOF] float NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+-- Cost-of-goods-sold documents: the priced cost of the sales less sales returns dated fromHistory
+-- to toHistory, posted after pricing run runCode.
+CREATE TABLE [dbo].[costOfDocument] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [documentCode] int NOT NULL,
+    [runCode] int NOT NULL,
+    [fromHistory] nvarchar(10) NOT NULL,
+    [toHistory] nvarchar(10) NOT NULL,
+    [amount] bigint NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO

@@ -1,8 +1,11 @@
-using System.Windows.Forms;
-
 namespace accounting.operations
 {
-    public class continueServiceFactorBuying : Form
+    /// <summary>Unfinished services purchase invoices, continued in the services purchase
+    /// screen.</summary>
+    public class continueServiceFactorBuying : continueServiceFactorSales
     {
+        public continueServiceFactorBuying() : base("ادامه ثبت خرید خدمات", "serviceBuy", () => new serviceShoppingFactor())
+        {
+        }
     }
 }

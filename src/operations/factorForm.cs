@@ -29,7 +29,8 @@ namespace accounting.operations
         public static readonly Dictionary<string, string> lineTables = new Dictionary<string, string>
         {
             { "buy", "detileBuyFactor" }, { "buyReturned", "detileBuyFactorReturned" }, { "sale", "detileSaleFactor" },
-            { "saleReturned", "detileSaleFactorReturned" }, { "preInvoice", "detilePreInvoice" }
+            { "saleReturned", "detileSaleFactorReturned" }, { "preInvoice", "detilePreInvoice" }, { "serviceBuy", "detileServiceFactor" },
+            { "serviceSale", "detileServiceFactor" }, { "trustSend", "detileTrustFactor" }, { "trustGet", "detileTrustFactor" }
         };
 
         /// <summary>Edit mode: the trackingCode of the saved invoice to open.</summary>
@@ -76,7 +77,7 @@ namespace accounting.operations
             this.partyDebit = partyDebit;
             this.sourceType = sourceType;
             button10.Visible = sourceType != null;
-            button6.Visible = sourceType == null && stock != 0;
+            button6.Visible = sourceType == null && (stock != 0 || services);
             label11.Visible = textBox12.Visible = !sale;
         }
 
@@ -85,6 +86,12 @@ namespace accounting.operations
         protected bool sale
         {
             get { return partyHeading == accountingDocument.receivable; }
+        }
+
+        /// <summary>Services invoices: a service has its price and no stock or cost.</summary>
+        protected bool services
+        {
+            get { return goodsHeading == accountingDocument.servicesIncome || goodsHeading == accountingDocument.servicesExpense; }
         }
 
         /// <summary>Runs sql with @storeCode and @p0, @p1, … bound to values.</summary>
@@ -319,8 +326,8 @@ namespace accounting.operations
             textBox8.Text = "1";
             textBox9.Text = "";
             string repository = Convert.ToString(comboBox1.SelectedValue);
-            double costOf = data.costOfCommodity("costOf", store.storeCode, repository, goods["code"].ToString());
-            textBox10.Text = (sale ? parse(goods["newPriceOne"].ToString()) : Math.Round(costOf)).ToString();
+            double costOf = services ? 0 : data.costOfCommodity("costOf", store.storeCode, repository, goods["code"].ToString());
+            textBox10.Text = (sale || services ? parse(goods["newPriceOne"].ToString()) : Math.Round(costOf)).ToString();
             textBox11.Text = "0";
             if (sale)
             {
@@ -331,7 +338,7 @@ namespace accounting.operations
                 menuDiscount.groupCustomerCode = discount.Rows.Count > 0 ? discount.Rows[0]["groupCustomerCode"].ToString() : "";
                 textBox11.Text = menuDiscount.discountPercent;
             }
-            label8.Text = string.Format("واحد: {0} / {1} ({2})   موجودی: {3:#,0.##}", goods["kind"], goods["kind2"], goods["RatioKinds"],
+            label8.Text = services ? "" : string.Format("واحد: {0} / {1} ({2})   موجودی: {3:#,0.##}", goods["kind"], goods["kind2"], goods["RatioKinds"],
                 data.checkingCommodityRemaining(store.storeCode, repository, goods["code"].ToString(), "")) +
                 (!sale || setting.showCostOfCommadityInFactorSilling ? string.Format("   بهای تمام شده: {0:N0}", costOf) : "");
             textBox8.Select();
@@ -365,7 +372,7 @@ namespace accounting.operations
                 return;
             }
             DataRow same = lines.Select("commodityCode=" + Convert.ToInt32(held("commodityCode"))).FirstOrDefault();
-            if (same != null && !setting.allowDuplicatesCommodityInSellingFactor)
+            if (same != null && !(services ? setting.allowDuplicatesServiceInSellingFactor : setting.allowDuplicatesCommodityInSellingFactor))
             {
                 counts += Convert.ToDouble(same["counts"]);
                 carrier += Convert.ToDouble(same["carrierPrice"]);
@@ -553,7 +560,7 @@ namespace accounting.operations
                 accountingDocument.register(document, history, Text + " شماره " + factorCode + " " + textBox2.Text, trackingCode, "1", documentCode);
             }
             MessageBox.Show(this, string.Format(".{0} شماره {1} {2}", Text, factorCode, status == "1" ? "با موفقیت ثبت شد" : "به صورت موقت ذخیره شد"), "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            if (type == "sale" && status == "1" && setting.showReceivedAfterCommoditySelling)
+            if (status == "1" && ((type == "sale" && setting.showReceivedAfterCommoditySelling) || (type == "serviceSale" && setting.showReceivedAfterServiceSelling)))
                 new received.received().Show();
             if (fromList)
             {
