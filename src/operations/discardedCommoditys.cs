@@ -1,8 +1,11 @@
-using System.Windows.Forms;
-
 namespace accounting.operations
 {
-    public class discardedCommoditys : Form
+    /// <summary>Scrapped (waste) goods: they leave stock at their average cost, with a reason;
+    /// Dr discardedCommodity, Cr inventory.</summary>
+    public class discardedCommoditys : stockNote
     {
+        public discardedCommoditys() : base("کالاهای اسقاطی ( ضایعاتی )", "discarded", "علت:")
+        {
+        }
     }
 }

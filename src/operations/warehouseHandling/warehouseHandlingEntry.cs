@@ -1,8 +1,11 @@
-using System.Windows.Forms;
-
 namespace accounting.operations.warehouseHandling
 {
-    public class warehouseHandlingEntry : Form
+    /// <summary>Stock count: the counted figures of a warehouse's goods against their book stock
+    /// as of the count's date, kept until ConfirmWarehouseHandling confirms them.</summary>
+    public class warehouseHandlingEntry : stockNote
     {
+        public warehouseHandlingEntry() : base("ثبت شمارش انبار", "handling")
+        {
+        }
     }
 }
