@@ -85,7 +85,8 @@ namespace accounting.reports
             return result;
         }
 
-        /// <summary>Fills the grid, names its columns and totals the sum columns.</summary>
+        /// <summary>Fills the grid, names its columns and totals the sum columns; whole numbers
+        /// have separators, except codes (columns named …code / …Code).</summary>
         public void grid()
         {
             DataTable result = rows();
@@ -96,7 +97,7 @@ namespace accounting.reports
                 column.Visible = at >= 0 && at % 2 == 0;
                 if (column.Visible)
                     column.HeaderText = headers[at + 1];
-                if (column.ValueType == typeof(long) || column.ValueType == typeof(int))
+                if ((column.ValueType == typeof(long) || column.ValueType == typeof(int)) && !column.Name.EndsWith("ode"))
                     column.DefaultCellStyle.Format = "N0";
                 else if (column.ValueType == typeof(double) || column.ValueType == typeof(decimal))
                     column.DefaultCellStyle.Format = "#,0.###";
