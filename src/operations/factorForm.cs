@@ -79,6 +79,7 @@ namespace accounting.operations
             button10.Visible = sourceType != null;
             button6.Visible = sourceType == null && (stock != 0 || services);
             label11.Visible = textBox12.Visible = !sale;
+            label2.Visible = comboBox1.Visible = !services;
         }
 
         /// <summary>Sales, their returns and pro-formas: the goods' sale flags, prices and
@@ -488,7 +489,7 @@ namespace accounting.operations
         /// moved and document posted).</summary>
         protected void save(string status)
         {
-            if (textBox1.Text == "" || comboBox1.SelectedIndex < 0 || lines.Rows.Count == 0 || (sourceType != null && beforFactorCode == ""))
+            if (textBox1.Text == "" || (!services && comboBox1.SelectedIndex < 0) || lines.Rows.Count == 0 || (sourceType != null && beforFactorCode == ""))
             {
                 message(".لطفاً دقت کنید ! برخی فیلد ها برای ثبت فاکتور تکمیل نشده است");
                 return;
@@ -498,7 +499,7 @@ namespace accounting.operations
                 message(".تاریخ فاکتور در سال مالی جاری نیست");
                 return;
             }
-            string repository = comboBox1.SelectedValue.ToString(), history = textBox3.Text;
+            string repository = Convert.ToString(comboBox1.SelectedValue), history = textBox3.Text;
             if ((trackingCode != "" && locked(this, trackingCode)) || (status == "1" && !allowed(repository)))
                 return;
             int documentCode = 0;
