@@ -85,7 +85,8 @@ namespace accounting.reports
             return result;
         }
 
-        /// <summary>Fills the grid, names its columns and totals the sum columns.</summary>
+        /// <summary>Fills the grid, names its columns and totals the sum columns; whole numbers
+        /// have separators, except codes (columns named …code / …Code).</summary>
         public void grid()
         {
             DataTable result = rows();
