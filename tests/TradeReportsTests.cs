@@ -48,16 +48,12 @@ namespace accounting.Tests
             // A transfer note: one goods out of one warehouse and into another under one trackingCode.
             double fee = commodityStock.move("1701", 1702, -1, 0, "17-transfer", "1403/06/05", "14030605", transferRepositoryToRepositoryReport.movement);
             commodityStock.move("1702", 1702, 1, fee, "17-transfer", "1403/06/05", "14030605", transferRepositoryToRepositoryReport.movement);
-            // Services invoices: headers in factors, lines made like detileBuyFactor's.
-            string create = File.ReadAllText(Path.Combine(Application.StartupPath, "database", "accounting.sql")).Split(new[] { "\nGO" }, 0).First(b => b.Contains("[detileBuyFactor] ("));
-            foreach (string table in new[] { "detileServiceBuyFactor", "detileServiceSaleFactor" })
-                try { Database.Scalar("select count(*) from " + table); }
-                catch (System.Data.SqlClient.SqlException) { Database.Run(Database.Catalog, create.Replace("detileBuyFactor", table)); }
+            // Services invoices: headers in factors, lines in detileServiceFactor.
             Database.Run(Database.Catalog, "insert into services (code, storeCode, name, price, status) values ('1701', '1', N'خدمت گزارش', 8000, 1)");
-            foreach (var s in new[] { new object[] { "serviceBuy", "17-sb", "1403/06/06", 2, 5000, "detileServiceBuyFactor" }, new object[] { "serviceSale", "17-ss", "1403/06/07", 1, 8000, "detileServiceSaleFactor" } })
+            foreach (var s in new[] { new object[] { "serviceBuy", "17-sb", "1403/06/06", 2, 5000 }, new object[] { "serviceSale", "17-ss", "1403/06/07", 1, 8000 } })
             {
                 Database.Run(Database.Catalog, "insert into factors (storeCode, type, trackingCode, factorCode, history, accountSide, accountSideName, totalPrice, status) values ('1', @p0, @p1, 0, @p2, @p3, @p4, @p5, '1')", s[0], s[1], s[2], party, Party, (int)s[3] * (int)s[4]);
-                Database.Run(Database.Catalog, "insert into " + s[5] + " (trackingCode, factorCode, history, commodityCode, commodity, counts, fee, total, discount, carrierPrice, taxPrice, tollPrice, totalPrice, storeCode, sortTimeStream) values (@p0, '0', @p1, 1701, N'خدمت گزارش', @p2, @p3, @p4, 0, 0, 0, 0, @p4, '1', @p5)",
+                Database.Run(Database.Catalog, "insert into detileServiceFactor (trackingCode, factorCode, history, commodityCode, commodity, counts, fee, total, discount, carrierPrice, taxPrice, tollPrice, totalPrice, storeCode, sortTimeStream) values (@p0, '0', @p1, 1701, N'خدمت گزارش', @p2, @p3, @p4, 0, 0, 0, 0, @p4, '1', @p5)",
                     s[1], s[2], s[3], s[4], (int)s[3] * (int)s[4], ((string)s[2]).Replace("/", ""));
             }
         }

@@ -11,7 +11,7 @@ namespace accounting.reports
     public class cardexCommodityReport : reportForm
     {
         public cardexCommodityReport() : this("گزارش کاردکس عددی و ریالی کالا",
-            "select m.history,case m.movementType when 'buy' then N'خرید' when 'buyReturned' then N'برگشت از خرید' when 'sale' then N'فروش' when 'saleReturned' then N'برگشت از فروش' else m.movementType end as movement,f.factorCode,f.accountSideName,r.title,m.counts,m.fee,m.counts*m.fee as amount from costOfCommodity m left join repository r on r.storeCode=m.storeCode and r.code=m.repository left join factors f on f.storeCode=m.storeCode and f.trackingCode=m.trackingCode where m.storeCode=@storeCode and m.Commodity=@p0 and m.history<=@toHistory order by m.sortTimeStream,m.id",
+            "select m.history,case m.movementType when 'buy' then N'خرید' when 'buyReturned' then N'برگشت از خرید' when 'sale' then N'فروش' when 'saleReturned' then N'برگشت از فروش' when 'transfer' then N'حواله بین انبارها' when 'discarded' then N'ضایعات' when 'handling' then N'انبارگردانی' when 'trustSend' then N'ارسال امانی' when 'trustGet' then N'دریافت امانی' else m.movementType end as movement,f.factorCode,f.accountSideName,r.title,m.counts,m.fee,m.counts*m.fee as amount from costOfCommodity m left join repository r on r.storeCode=m.storeCode and r.code=m.repository left join factors f on f.storeCode=m.storeCode and f.trackingCode=m.trackingCode where m.storeCode=@storeCode and m.Commodity=@p0 and m.history<=@toHistory order by m.sortTimeStream,m.id",
             "کد کالا:")
         {
         }

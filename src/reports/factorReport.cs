@@ -10,7 +10,9 @@ namespace accounting.reports
     /// </summary>
     public class factorReport : reportForm
     {
-        private readonly string type, returnType;
+        /// <summary>The invoice type; for a line table that holds two types, the one listed.</summary>
+        protected string type;
+        private readonly string returnType;
 
         private static readonly string[] invoiceHeaders = { "factorCode", "شماره", "numberFactor", "شماره فاکتور", "history", "تاریخ", "accountSideName", "طرف حساب",
             "title", "انبار", "totalPrice", "مبلغ فاکتور", "info", "توضیحات" };
@@ -27,7 +29,7 @@ namespace accounting.reports
 
         /// <summary>The lines of the saved invoices in the line table.</summary>
         protected factorReport(string text, string lineTable) : base(text,
-            "select l.trackingCode,l.history,l.factorCode,f.accountSideName,l.repository,l.commodityCode,l.commodity,l.counts,l.kind,l.fee,l.total,l.discount,l.taxPrice+l.tollPrice as tax,l.totalPrice,l.costOF from " + lineTable + " l join factors f on f.storeCode=l.storeCode and f.trackingCode=l.trackingCode where l.storeCode=@storeCode and f.status<>'0' and l.history between @fromHistory and @toHistory and (l.commodity like @like or f.accountSideName like @like or cast(l.commodityCode as nvarchar(20))=@filter) order by l.history,l.code",
+            "select l.trackingCode,l.history,l.factorCode,f.accountSideName,l.repository,l.commodityCode,l.commodity,l.counts,l.kind,l.fee,l.total,l.discount,l.taxPrice+l.tollPrice as tax,l.totalPrice,l.costOF from " + lineTable + " l join factors f on f.storeCode=l.storeCode and f.trackingCode=l.trackingCode where l.storeCode=@storeCode and f.status<>'0' and (@p0='' or f.type=@p0) and l.history between @fromHistory and @toHistory and (l.commodity like @like or f.accountSideName like @like or cast(l.commodityCode as nvarchar(20))=@filter) order by l.history,l.code",
             "جستجو:", true, new[] { "counts", "total", "discount", "tax", "totalPrice" },
             "history", "تاریخ", "factorCode", "شماره", "accountSideName", "طرف حساب", "repository", "انبار", "commodityCode", "کد", "commodity", "شرح",
             "counts", "تعداد", "kind", "واحد", "fee", "فی", "total", "جمع", "discount", "تخفیف", "tax", "مالیات و عوارض", "totalPrice", "جمع کل", "costOF", "بهای تمام شده")

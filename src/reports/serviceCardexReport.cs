@@ -5,14 +5,14 @@ namespace accounting.reports
     public class serviceCardexReport : cardexCommodityReport
     {
         public serviceCardexReport() : base("گزارش کاردکس عددی و ریالی خدمات",
-            "select history,movement,factorCode,accountSideName,title,counts,fee,amount from (" + lines("detileServiceBuyFactor", "خرید خدمات", "") + " union all " + lines("detileServiceSaleFactor", "فروش خدمات", "-") + ") x where history<=@toHistory order by sortTimeStream",
+            "select history,movement,factorCode,accountSideName,title,counts,fee,amount from (" + lines("serviceBuy", "خرید خدمات", "") + " union all " + lines("serviceSale", "فروش خدمات", "-") + ") x where history<=@toHistory order by sortTimeStream",
             "کد خدمات:")
         {
         }
 
-        private static string lines(string table, string movement, string sign)
+        private static string lines(string type, string movement, string sign)
         {
-            return "select l.history,N'" + movement + "' as movement,l.factorCode,f.accountSideName,l.repository as title," + sign + "l.counts as counts,l.fee," + sign + "l.total as amount,l.sortTimeStream from " + table + " l join factors f on f.storeCode=l.storeCode and f.trackingCode=l.trackingCode where l.storeCode=@storeCode and f.status<>'0' and l.commodityCode=@p0";
+            return "select l.history,N'" + movement + "' as movement,l.factorCode,f.accountSideName,l.repository as title," + sign + "l.counts as counts,l.fee," + sign + "l.total as amount,l.sortTimeStream from detileServiceFactor l join factors f on f.storeCode=l.storeCode and f.trackingCode=l.trackingCode where l.storeCode=@storeCode and f.type='" + type + "' and f.status<>'0' and l.commodityCode=@p0";
         }
     }
 }
