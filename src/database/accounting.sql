@@ -1222,3 +1222,28 @@ CREATE TABLE [dbo].[detilePreInvoice] (
     [sortTimeStream] nvarchar(50) NULL
 )
 GO
+-- Warehouse notes (repository/repositoryNote.cs): one row per line; the lines of a receipt
+-- ('receipt', goods in) or an issue note ('draft', goods out) share its trackingCode, under which
+-- it moves stock. status '0' waits in the cartable, '1' is carried out; factorTrackingCode is the
+-- invoice it follows ('' when written by hand); fee and totalPrice are the unit value and value.
+CREATE TABLE [dbo].[repositoryNote] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [type] nvarchar(10) NOT NULL,
+    [noteCode] int NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [factorTrackingCode] nvarchar(50) NOT NULL,
+    [repositoryCode] nvarchar(10) NOT NULL,
+    [history] nvarchar(10) NOT NULL,
+    [info] nvarchar(250) NULL,
+    [status] nvarchar(1) NOT NULL,
+    [commodityCode] int NOT NULL,
+    [commodity] nvarchar(150) NOT NULL,
+    [counts] float NOT NULL,
+    [fee] float NOT NULL,
+    [totalPrice] bigint NOT NULL,
+    [sortTimeStream] nvarchar(50) NOT NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO

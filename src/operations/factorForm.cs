@@ -107,6 +107,7 @@ namespace accounting.operations
             command.Parameters.AddWithValue("@storeCode", store.storeCode);
             for (int i = 0; i < values.Length; i++)
                 command.Parameters.AddWithValue("@p" + i, values[i]);
+            bool opened = data.con.State == ConnectionState.Closed;
             data.open();
             try
             {
@@ -114,7 +115,8 @@ namespace accounting.operations
             }
             finally
             {
-                data.close();
+                if (opened)
+                    data.close();
             }
         }
 
@@ -146,12 +148,13 @@ namespace accounting.operations
         public static void takeBack(string trackingCode, string table)
         {
             commodityStock.remove(trackingCode);
+            accounting.repository.repositoryNote.drop(trackingCode);
             accountingDocument.remove(accountingDocument.documentCodeOf(trackingCode));
             execute("delete from " + table + " where storeCode=@storeCode and trackingCode=@p0", trackingCode);
             execute("delete from factors where storeCode=@storeCode and trackingCode=@p0", trackingCode);
         }
 
-        private static bool validDate(string text)
+        public static bool validDate(string text)
         {
             int value;
             return text.Length == 10 && int.TryParse(text.Replace("/", ""), out value) && FinancialYear.CheckHistory(text);
@@ -466,9 +469,15 @@ namespace accounting.operations
         }
 
         /// <summary>Moves the line's goods in at its cost per unit (a sales return at the average
-        /// cost) or out at the average cost, which becomes a sale line's cost.</summary>
+        /// cost) or out at the average cost, which becomes a sale line's cost. With
+        /// setting.draftCommodityByHandle a sale or purchase leaves a pending warehouse note instead.</summary>
         protected virtual void move(DataRow line, string repository, string history)
         {
+            if (setting.draftCommodityByHandle && (type == "sale" || type == "buy"))
+            {
+                accounting.repository.repositoryNote.pending(trackingCode, stock, line, repository, history, Text + " شماره " + factorCode);
+                return;
+            }
             int code = Convert.ToInt32(line["commodityCode"]);
             double counts = Convert.ToDouble(line["counts"]);
             double fee = stock < 0 ? 0 : sale ? data.costOfCommodity("costOf", store.storeCode, repository, code.ToString()) : Convert.ToDouble(line["costOF"]) / counts;

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class ComprehensiveRepositoryDraftReport : Form
+    /// <summary>The issue notes, pending or carried out, summed per goods.</summary>
+    public class ComprehensiveRepositoryDraftReport : noteReport
     {
+        public ComprehensiveRepositoryDraftReport() : base("گزارش حواله های تلفیقی", "draft", "%", true, false)
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class ComprehensiveRepositoryDraftWithFeeReport : Form
+    /// <summary>The issue notes carried out, summed per goods with their value.</summary>
+    public class ComprehensiveRepositoryDraftWithFeeReport : noteReport
     {
+        public ComprehensiveRepositoryDraftWithFeeReport() : base("گزارش حواله تلفیقی ریالی", "draft", "1", true, true)
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class ComprehensiveRepositoryReceiptReport : Form
+    /// <summary>The receipts carried out, summed per goods.</summary>
+    public class ComprehensiveRepositoryReceiptReport : noteReport
     {
+        public ComprehensiveRepositoryReceiptReport() : base("گزارش رسید های تلفیقی", "receipt", "1", true, false)
+        {
+        }
     }
 }

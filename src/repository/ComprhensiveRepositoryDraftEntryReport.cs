@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class ComprhensiveRepositoryDraftEntryReport : Form
+    /// <summary>The issue notes carried out, summed per goods.</summary>
+    public class ComprhensiveRepositoryDraftEntryReport : noteReport
     {
+        public ComprhensiveRepositoryDraftEntryReport() : base("گزارش حواله تلفیقی خروجی", "draft", "1", true, false)
+        {
+        }
     }
 }

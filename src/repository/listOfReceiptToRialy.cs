@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class listOfReceiptToRialy : Form
+    /// <summary>Gives a fee and value to receipt lines that came in without an invoice.</summary>
+    public class listOfReceiptToRialy : receiptPricing
     {
+        public listOfReceiptToRialy() : base("ریالی کردن رسید انبار", true)
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class listOfReialyReceiptToReturned : Form
+    /// <summary>Takes back the value given to receipt lines by pricing.</summary>
+    public class listOfReialyReceiptToReturned : receiptPricing
     {
+        public listOfReialyReceiptToReturned() : base("برگشت از ریالی رسید انبار", false)
+        {
+        }
     }
 }

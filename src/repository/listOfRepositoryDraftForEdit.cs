@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class listOfRepositoryDraftForEdit : Form
+    /// <summary>Issue notes carried out; a double-click opens one to edit or delete it.</summary>
+    public class listOfRepositoryDraftForEdit : noteList
     {
+        public listOfRepositoryDraftForEdit() : base("ویرایش حواله انبار", "draft", "1")
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class listOfRepositoryReceiptForEdit : Form
+    /// <summary>Receipts carried out; a double-click opens one to edit or delete it.</summary>
+    public class listOfRepositoryReceiptForEdit : noteList
     {
+        public listOfRepositoryReceiptForEdit() : base("ویرایش رسید انبار", "receipt", "1")
+        {
+        }
     }
 }

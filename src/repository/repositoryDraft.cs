@@ -1,8 +1,26 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace accounting.repository
 {
-    public class repositoryDraft : Form
+    /// <summary>The cartable of pending issue notes: a double-click opens one, and confirming it
+    /// lowers stock. «حواله جدید» writes an issue note by hand.</summary>
+    public class repositoryDraft : noteList
     {
+        protected readonly Button button4 = new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Location = new Point(519, 471), Size = new Size(120, 25), TabIndex = 8, Text = "حواله جدید" };
+
+        public repositoryDraft() : base("کارتابل حواله انبار", "draft", "0")
+        {
+            button4.Click += button4_Click;
+            Controls.Add(button4);
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            using (repositoryNote note = new repositoryNote("draft"))
+                note.ShowDialog(this);
+            grid();
+        }
     }
 }

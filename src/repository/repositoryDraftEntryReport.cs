@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class repositoryDraftEntryReport : Form
+    /// <summary>The lines of the issue notes carried out: goods that left.</summary>
+    public class repositoryDraftEntryReport : noteReport
     {
+        public repositoryDraftEntryReport() : base("گزارش حواله های خروج انبار", "draft", "1", false, false)
+        {
+        }
     }
 }

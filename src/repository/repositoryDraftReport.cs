@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class repositoryDraftReport : Form
+    /// <summary>The lines of the issue notes, pending or carried out.</summary>
+    public class repositoryDraftReport : noteReport
     {
+        public repositoryDraftReport() : base("گزارش حواله انبار", "draft", "%", false, false)
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class repositoryReceipt : Form
+    /// <summary>A receipt typed in or taken over from a pending purchase: goods in.</summary>
+    public class repositoryReceipt : repositoryNote
     {
+        public repositoryReceipt() : base("receipt")
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.repository
 {
-    public class repositoryReceiptReport : Form
+    /// <summary>The lines of the receipts.</summary>
+    public class repositoryReceiptReport : noteReport
     {
+        public repositoryReceiptReport() : base("گزارش رسید انبار", "receipt", "%", false, false)
+        {
+        }
     }
 }
