@@ -86,6 +86,9 @@ namespace accounting.Tests
                 string handler = (string)rows[i], code = (string)rows[i + 1];
                 var screen = (Type)rows[i + 2];
                 string user = (users++).ToString();
+                // Another class's screen may have taken the next code (createUsers numbers on from the highest).
+                while (Convert.ToInt32(Database.Scalar("select count(*) from users where code=@p0", user)) > 0)
+                    user = (users++).ToString();
                 Database.Run(Database.Catalog, "insert into users (code, storeCode, username, password, fullName, status) values (@p0, '1', @p1, 'pw', N'کاربر آزمون', 1)", user, "u" + user);
                 Assert.Equal("", userAccount.loginUser("1", "u" + user, "pw"));
                 using (var main = new Form1())

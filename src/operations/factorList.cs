@@ -11,12 +11,18 @@ namespace accounting.operations
     public class factorList : reports.reportForm
     {
         public string picked = "";
-        private readonly string type, status;
+        protected readonly string type, status;
 
-        public factorList(string text, string type, string status) : base(text,
+        public factorList(string text, string type, string status) : this(text, type, status,
             "select trackingCode,factorCode,numberFactor,history,accountSideName,totalPrice,info from factors where storeCode=@storeCode and type=@p0 and status=@p1 and history between @fromHistory and @toHistory and (accountSideName like @like or numberFactor like @like) order by factorCode",
-            "طرف حساب یا شماره:", true, new[] { "totalPrice" },
+            "طرف حساب یا شماره:", new[] { "totalPrice" },
             "factorCode", "شماره", "numberFactor", "شماره فاکتور طرف حساب", "history", "تاریخ", "accountSideName", "طرف حساب", "totalPrice", "جمع کل", "info", "شرح")
+        {
+        }
+
+        /// <summary>A list of other records picked the same way: query has @p0 for type and @p1
+        /// for status, and a trackingCode column.</summary>
+        protected factorList(string text, string type, string status, string query, string filterCaption, string[] sums, params string[] headers) : base(text, query, filterCaption, true, sums, headers)
         {
             this.type = type;
             this.status = status;

@@ -1,4 +1,3 @@
-using System.Data;
 using System.Windows.Forms;
 
 namespace accounting.repository
@@ -8,34 +7,23 @@ namespace accounting.repository
     /// warehouse or description. As a picker (ShowDialog) a double-click leaves the note's
     /// trackingCode in picked; else it opens the note to be carried out, edited or deleted.
     /// </summary>
-    public class noteList : reports.reportForm
+    public class noteList : operations.factorList
     {
-        public string picked = "";
-        private readonly string type, status;
-
-        public noteList(string text, string type, string status) : base(text,
+        public noteList(string text, string type, string status) : base(text, type, status,
             "select n.trackingCode,n.noteCode,n.history,r.title,n.info,sum(n.counts) counts from repositoryNote n join repository r on r.storeCode=n.storeCode and r.code=n.repositoryCode where n.storeCode=@storeCode and n.type=@p0 and n.status=@p1 and n.history between @fromHistory and @toHistory and (r.title like @like or n.info like @like) group by n.trackingCode,n.noteCode,n.history,r.title,n.info order by n.noteCode",
-            "انبار یا شرح:", true, new[] { "counts" },
+            "انبار یا شرح:", new[] { "counts" },
             "noteCode", "شماره", "history", "تاریخ", "title", "انبار", "info", "شرح", "counts", "تعداد")
         {
-            this.type = type;
-            this.status = status;
-        }
-
-        protected override DataTable rows()
-        {
-            return table(query, type, status);
         }
 
         protected override void pick(DataGridViewRow row)
         {
-            picked = row.Cells["trackingCode"].Value.ToString();
             if (Modal)
             {
-                Close();
+                base.pick(row);
                 return;
             }
-            using (repositoryNote note = new repositoryNote(type) { trackingCode = picked })
+            using (repositoryNote note = new repositoryNote(type) { trackingCode = row.Cells["trackingCode"].Value.ToString() })
                 note.ShowDialog(this);
             grid();
         }

@@ -14,7 +14,7 @@ namespace accounting.repository
         private readonly string type, status;
 
         protected noteReport(string text, string type, string status, bool summed, bool withFee) : base(text,
-            (summed ? "select n.commodityCode,n.commodity,sum(n.counts) counts,sum(n.totalPrice) totalPrice,case when sum(n.counts)=0 then 0 else sum(n.totalPrice)/sum(n.counts) end fee"
+            (summed ? "select n.commodityCode,n.commodity,sum(n.counts) counts,case when sum(n.counts)=0 then 0 else sum(n.totalPrice)/sum(n.counts) end fee,sum(n.totalPrice) totalPrice"
                 : "select n.noteCode,n.history,r.title,n.commodityCode,n.commodity,n.counts,n.fee,n.totalPrice,n.info,case when n.status='1' then N'اجرا شده' else N'در انتظار' end state") +
             " from repositoryNote n join repository r on r.storeCode=n.storeCode and r.code=n.repositoryCode where n.storeCode=@storeCode and n.type=@p0 and n.status like @p1 and n.history between @fromHistory and @toHistory and (r.title like @like or n.repositoryCode like @like)" +
             (summed ? " group by n.commodityCode,n.commodity order by n.commodityCode" : " order by n.history,n.noteCode"),

@@ -14,9 +14,9 @@ namespace accounting.repository
     public class receiptPricing : reports.reportForm
     {
         private readonly bool pricing;
-        protected readonly Label label5 = new Label { AutoSize = true, Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Location = new Point(600, 476), Text = "فی:" };
-        protected readonly TextBox textBox5 = new TextBox { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Location = new Point(510, 473), Size = new Size(85, 21), TabIndex = 8 };
-        protected readonly Button button4 = new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Left, Location = new Point(9, 471), Size = new Size(150, 25), TabIndex = 9 };
+        protected readonly Label label5 = new Label { AutoSize = true, Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Text = "فی:" };
+        protected readonly TextBox textBox5 = new TextBox { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Size = new Size(85, 21), TabIndex = 9 };
+        protected readonly Button button4 = new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, TabIndex = 8 };
 
         /// <param name="pricing">true lists the lines without a value to price them, false the
         /// priced ones to take their value back</param>
@@ -28,6 +28,11 @@ namespace accounting.repository
             this.pricing = pricing;
             button4.Text = pricing ? "ریالی کردن" : "برگشت از ریالی";
             label5.Visible = textBox5.Visible = pricing;
+            // Beside button3, which the form has already scaled to its font.
+            button4.Location = new Point(2 * button3.Left - button2.Left, button3.Top);
+            button4.Size = button3.Size;
+            label5.Location = new Point(button4.Left - 30, button3.Top + 5);
+            textBox5.Location = new Point(label5.Left - 90, button3.Top + 2);
             button4.Click += button4_Click;
             Controls.AddRange(new Control[] { label5, textBox5, button4 });
         }

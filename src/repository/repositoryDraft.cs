@@ -8,10 +8,13 @@ namespace accounting.repository
     /// lowers stock. «حواله جدید» writes an issue note by hand.</summary>
     public class repositoryDraft : noteList
     {
-        protected readonly Button button4 = new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Location = new Point(519, 471), Size = new Size(120, 25), TabIndex = 8, Text = "حواله جدید" };
+        protected readonly Button button4 = new Button { Anchor = AnchorStyles.Bottom | AnchorStyles.Right, TabIndex = 8, Text = "حواله جدید" };
 
         public repositoryDraft() : base("کارتابل حواله انبار", "draft", "0")
         {
+            // Beside button3, which the form has already scaled to its font.
+            button4.Location = new Point(2 * button3.Left - button2.Left, button3.Top);
+            button4.Size = button3.Size;
             button4.Click += button4_Click;
             Controls.Add(button4);
         }

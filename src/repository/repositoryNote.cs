@@ -285,7 +285,7 @@ namespace accounting.repository
             dataGridView1.Size = new Size(670, 300);
             dataGridView1.TabIndex = 9;
             foreach (string[] column in new[] { new[] { "commodityCode", "کد کالا" }, new[] { "commodity", "نام کالا" }, new[] { "counts", "تعداد" }, new[] { "fee", "فی" }, new[] { "totalPrice", "مبلغ" } })
-                dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1], DefaultCellStyle = { Format = "#,0.##" } });
+                dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1], DefaultCellStyle = { Format = column[0] == "commodityCode" ? "" : "#,0.##" } });
             dataGridView1.Columns["commodity"].Width = 220;
             button4 = new Button { Location = new Point(560, 410), Size = new Size(120, 25), TabIndex = 10, Text = "ثبت" };
             button5 = new Button { Location = new Point(430, 410), Size = new Size(120, 25), TabIndex = 11, Text = "حذف" };
