@@ -149,8 +149,9 @@ namespace accounting.treasury
             comboBox1.SelectedIndexChanged += comboBox1_SelectedIndexChanged;
             button4.Click += button4_Click;
             button5.Click += button5_Click;
-            ClientSize = new Size(900, 582);
-            dataGridView1.Height -= 80;
+            // Under the grid of the common form, which Mono has already scaled to its font.
+            dataGridView1.Height -= groupBox1.Height + 6;
+            groupBox1.SetBounds(dataGridView1.Left, dataGridView1.Bottom + 3, dataGridView1.Width, groupBox1.Height);
             Controls.Add(groupBox1);
         }
     }
