@@ -1412,3 +1412,45 @@ CREATE TABLE [dbo].[repositoryNote] (
     [historyEntry] nvarchar(10) NULL
 )
 GO
+-- Production (production/). productionFormula: one row per input of a formula, the counts that
+-- one unit of its product takes. production: one row per production, its product and counts;
+-- its inputs wait in detailProductionRecent while unfinished (status '0') and are in
+-- detailProduction once done ('1') or priced ('2'; pricedTotalCostOf is then the product's value
+-- from the inputs' priced cost, totalCostOf its value when made). type 'formula' or 'commodity'.
+CREATE TABLE [dbo].[productionFormula] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [formulaCode] int NOT NULL,
+    [title] nvarchar(150) NOT NULL,
+    [commodityProduct] int NOT NULL,
+    [productName] nvarchar(150) NULL,
+    [commodityCode] int NOT NULL,
+    [commodity] nvarchar(150) NULL,
+    [counts] float NOT NULL,
+    [kind] nvarchar(50) NULL,
+    [kind2] nvarchar(50) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [dbo].[production] (
+    [id] int IDENTITY(1,1) NOT NULL,
+    [storeCode] nvarchar(10) NOT NULL,
+    [trackingCode] nvarchar(50) NOT NULL,
+    [productionCode] int NOT NULL,
+    [type] nvarchar(10) NOT NULL,
+    [formulaCode] int NOT NULL,
+    [history] nvarchar(10) NOT NULL,
+    [commodityProduct] int NOT NULL,
+    [productName] nvarchar(150) NULL,
+    [repositoryProduct] nvarchar(10) NOT NULL,
+    [repositoryCode] nvarchar(10) NOT NULL,
+    [counts] float NOT NULL,
+    [totalCostOf] float NOT NULL,
+    [pricedTotalCostOf] float NOT NULL,
+    [status] nvarchar(1) NOT NULL,
+    [info] nvarchar(250) NULL,
+    [userEntry] nvarchar(10) NULL,
+    [historyEntry] nvarchar(10) NULL
+)
+GO

@@ -20,7 +20,8 @@ namespace accounting.operations
     /// ConfirmWarehouseHandling confirms it. Set trackingCode before Show to open a saved note:
     /// saving it again takes back its stock and document and writes them anew under the same
     /// document number, deleting takes them back; both are refused when its document is confirmed,
-    /// the period is closed or the count is confirmed.
+    /// the period is closed or the count is confirmed. Production (production/productionCommodity)
+    /// builds on its goods lines through load, save (button4) and delete (button5).
     /// </summary>
     public class stockNote : Form
     {
@@ -28,7 +29,7 @@ namespace accounting.operations
         public string trackingCode = "";
 
         protected readonly string type;
-        private DataTable lines;
+        protected DataTable lines;
         private int noteCode;
         protected Label label1, label2, label3, label4, label5, label6;
         protected ComboBox comboBox1, comboBox2;
@@ -53,7 +54,7 @@ namespace accounting.operations
             get { return type == "transfer"; }
         }
 
-        private void message(string text)
+        protected void message(string text)
         {
             MessageBox.Show(this, ".لطفاً دقت کنید! " + text, "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
@@ -71,6 +72,22 @@ namespace accounting.operations
                 box.ValueMember = "code";
             }
             textBox3.Text = historys.historyFull;
+            load();
+            dataGridView1.DataSource = lines;
+            string[] headers = { "commodityCode", "کد کالا", "commodity", "نام کالا", "counts", type == "handling" ? "تعداد شمارش شده" : "تعداد", "remaining", "موجودی" };
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+            {
+                int at = Array.IndexOf(headers, column.Name);
+                column.Visible = at >= 0;
+                if (at >= 0)
+                    column.HeaderText = headers[at + 1];
+            }
+        }
+
+        /// <summary>Reads the saved note of trackingCode (none for a new one) into the form; lines
+        /// has the columns commodityCode, commodity, counts and remaining.</summary>
+        protected virtual void load()
+        {
             lines = treasuryData.read("select commodityCode,commodity,counts,remaining,repositoryCode,toRepositoryCode,history,info,noteCode from stockNotes where storeCode=@storeCode and trackingCode=@p0 order by id", trackingCode);
             if (lines.Rows.Count > 0)
             {
@@ -81,15 +98,6 @@ namespace accounting.operations
                 textBox4.Text = first["info"].ToString();
                 noteCode = Convert.ToInt32(first["noteCode"]);
                 button5.Visible = true;
-            }
-            dataGridView1.DataSource = lines;
-            string[] headers = { "commodityCode", "کد کالا", "commodity", "نام کالا", "counts", type == "handling" ? "تعداد شمارش شده" : "تعداد", "remaining", "موجودی" };
-            foreach (DataGridViewColumn column in dataGridView1.Columns)
-            {
-                int at = Array.IndexOf(headers, column.Name);
-                column.Visible = at >= 0;
-                if (at >= 0)
-                    column.HeaderText = headers[at + 1];
             }
         }
 
@@ -164,7 +172,7 @@ namespace accounting.operations
 
         /// <summary>Saves the note: its goods move (a transfer, scrap) or its counts wait for
         /// confirmation (a count).</summary>
-        private void button4_Click(object sender, EventArgs e)
+        protected virtual void button4_Click(object sender, EventArgs e)
         {
             string from = Convert.ToString(comboBox1.SelectedValue), to = transfer ? Convert.ToString(comboBox2.SelectedValue) : "", history = textBox3.Text.Trim();
             if (from == "" || lines.Rows.Count == 0 || (transfer && (to == "" || to == from)))
@@ -231,7 +239,7 @@ namespace accounting.operations
         }
 
         /// <summary>Deletes the saved note: its stock and document are taken back.</summary>
-        private void button5_Click(object sender, EventArgs e)
+        protected virtual void button5_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show(this, ".آیا از حذف این حواله اطمینان دارید؟", "پیام برنامه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes || locked())
                 return;

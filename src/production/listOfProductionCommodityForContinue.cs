@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.production
 {
-    public class listOfProductionCommodityForContinue : Form
+    /// <summary>Just-in-time productions kept unfinished; a double-click opens one to go on with it.</summary>
+    public class listOfProductionCommodityForContinue : listOfProductionsForEdit
     {
+        public listOfProductionCommodityForContinue() : base("ادامه تولید بهنگام محصول", "commodity", "0")
+        {
+        }
     }
 }

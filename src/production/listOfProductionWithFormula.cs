@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.production
 {
-    public class listOfProductionWithFormula : Form
+    /// <summary>Finished productions with a formula; a double-click opens one to edit or delete it.</summary>
+    public class listOfProductionWithFormula : listOfProductionsForEdit
     {
+        public listOfProductionWithFormula() : base("ویرایش تولید محصول با فرمول", "formula", "1")
+        {
+        }
     }
 }

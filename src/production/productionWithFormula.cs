@@ -1,8 +1,12 @@
-using System.Windows.Forms;
-
 namespace accounting.production
 {
-    public class productionWithFormula : Form
+    /// <summary>Production with a formula: button1 picks a formula (listOfProductionFormula,
+    /// through menuProduction), which brings the product; the inputs are the formula's lines times
+    /// the counts produced. Saved, checked and edited as productionCommodity.</summary>
+    public class productionWithFormula : productionCommodity
     {
+        public productionWithFormula() : base("تولید محصول با فرمول", "formula")
+        {
+        }
     }
 }
