@@ -9,7 +9,8 @@ namespace accounting.basicInformation;
 
 /// <summary>
 /// Services offered by the store (table services): code, name and sale price. Codes run 1, 2,
-/// … per store.
+/// … per store. editServices is its edit mode: a click on a row loads that service into the
+/// fields and saving updates it.
 /// </summary>
 public class declareServices : Form
 {
@@ -41,9 +42,20 @@ public class declareServices : Form
 
 	private IContainer components = null;
 
+	private readonly bool edit;
+
 	public declareServices()
 	{
 		InitializeComponent();
+	}
+
+	protected declareServices(string text) : this()
+	{
+		edit = true;
+		Name = GetType().Name;
+		Text = button1.Text = text;
+		textBox1.ReadOnly = true;
+		dataGridView1.CellClick += dataGridView1_CellClick;
 	}
 
 	private void declareServices_Load(object sender, EventArgs e)
@@ -81,7 +93,7 @@ public class declareServices : Form
 				max = number;
 			}
 		}
-		textBox1.Text = (max + 1).ToString();
+		textBox1.Text = edit ? "" : (max + 1).ToString();
 		textBox2.ResetText();
 		textBox3.Text = "0";
 		textBox4.ResetText();
@@ -95,17 +107,18 @@ public class declareServices : Form
 			MessageBox.Show(this, ".لطفاً دقت کنید ! برخی فیلد ها برای ثبت خدمت تکمیل نشده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
-		if (data.existItem("services", "storeCode", "code", "code", "code", store.storeCode, textBox1.Text.Trim(), textBox1.Text.Trim()) != "0")
+		if (!edit && data.existItem("services", "storeCode", "code", "code", "code", store.storeCode, textBox1.Text.Trim(), textBox1.Text.Trim()) != "0")
 		{
 			MessageBox.Show(this, ".کد خدمت وارد شده قبلاً ثبت شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
-		if (data.existItem("services", "storeCode", "name", "name", "code", store.storeCode, textBox2.Text.Trim(), textBox2.Text.Trim()) != "0")
+		string same = data.existItem("services", "storeCode", "name", "name", "code", store.storeCode, textBox2.Text.Trim(), textBox2.Text.Trim());
+		if (same != "0" && same != textBox1.Text.Trim())
 		{
 			MessageBox.Show(this, ".خدمتی با این نام قبلاً ثبت شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
-		data.com = new SqlCommand("insert into services (code,storeCode,name,price,info,status,userEntry,historyEntry) values (@code,@storeCode,@name,@price,@info,@status,@userEntry,@historyEntry)", data.con);
+		data.com = new SqlCommand(edit ? "update services set name=@name,price=@price,info=@info,status=@status,userEntry=@userEntry,historyEntry=@historyEntry where storeCode=@storeCode and code=@code" : "insert into services (code,storeCode,name,price,info,status,userEntry,historyEntry) values (@code,@storeCode,@name,@price,@info,@status,@userEntry,@historyEntry)", data.con);
 		data.com.Parameters.AddWithValue("@code", textBox1.Text.Trim());
 		data.com.Parameters.AddWithValue("@storeCode", store.storeCode);
 		data.com.Parameters.AddWithValue("@name", textBox2.Text.Trim());
@@ -117,8 +130,22 @@ public class declareServices : Form
 		data.open();
 		data.com.ExecuteNonQuery();
 		data.close();
-		MessageBox.Show(this, ".ثبت خدمت با موفقیت انجام شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(this, (edit ? ".ویرایش" : ".ثبت") + " خدمت با موفقیت انجام شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		grid();
+	}
+
+	private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+	{
+		if (e.RowIndex < 0)
+		{
+			return;
+		}
+		DataGridViewRow row = dataGridView1.Rows[e.RowIndex];
+		textBox1.Text = row.Cells["code"].Value.ToString();
+		textBox2.Text = row.Cells["name"].Value.ToString();
+		textBox3.Text = row.Cells["price"].Value.ToString();
+		textBox4.Text = row.Cells["info"].Value.ToString();
+		checkBox1.Checked = Convert.ToBoolean(row.Cells["status"].Value);
 	}
 
 	private void textBox3_TextChanged(object sender, EventArgs e)

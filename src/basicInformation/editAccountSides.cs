@@ -9,7 +9,8 @@ namespace accounting.basicInformation;
 
 /// <summary>
 /// Picks an account party of the store from the list (a click loads it into the fields), edits
-/// it, or deactivates it by clearing «فعال» (status 0 hides it from the pickers).
+/// it, or deactivates it by clearing «فعال» (status 0 hides it from the pickers). customerEdit,
+/// providerEdit and employeeEdit are this editor limited to one party type.
 /// </summary>
 public class editAccountSides : Form
 {
@@ -57,11 +58,22 @@ public class editAccountSides : Form
 
 	private string id = "";
 
+	private readonly string type = "";
+
 	private IContainer components = null;
 
 	public editAccountSides()
 	{
 		InitializeComponent();
+	}
+
+	/// <param name="type">the party type listed and kept: "1" customer, "2" supplier, "3" employee</param>
+	protected editAccountSides(string type, string text) : this()
+	{
+		this.type = type;
+		Name = GetType().Name;
+		Text = text;
+		comboBox1.Enabled = false;
 	}
 
 	private void editAccountSides_Load(object sender, EventArgs e)
@@ -79,9 +91,10 @@ public class editAccountSides : Form
 	private void grid()
 	{
 		DataTable table = new DataTable();
-		using (SqlDataAdapter adapter = new SqlDataAdapter("select id,type,fullName,maliCode,phone,mobile,addriss,info,status from accountSide where storeCode=@storeCode and (fullName like @search or id like @search) order by id", data.con))
+		using (SqlDataAdapter adapter = new SqlDataAdapter("select id,type,fullName,maliCode,phone,mobile,addriss,info,status from accountSide where storeCode=@storeCode and (@type='' or type=@type) and (fullName like @search or id like @search) order by id", data.con))
 		{
 			adapter.SelectCommand.Parameters.AddWithValue("@storeCode", store.storeCode);
+			adapter.SelectCommand.Parameters.AddWithValue("@type", type);
 			adapter.SelectCommand.Parameters.AddWithValue("@search", "%" + textBox7.Text.Trim() + "%");
 			adapter.Fill(table);
 		}

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit
 {
-    public class customerEdit : Form
+    /// <summary>The account-party editor limited to customers.</summary>
+    public class customerEdit : basicInformation.editAccountSides
     {
+        public customerEdit() : base("1", "ویرایش مشتری")
+        {
+        }
     }
 }

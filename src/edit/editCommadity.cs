@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit
 {
-    public class editCommadity : Form
+    /// <summary>Picks goods and edits them in the goods definition's fields.</summary>
+    public class editCommadity : basicInformation.declareCommodity
     {
+        public editCommadity() : base("ویرایش کالا")
+        {
+        }
     }
 }

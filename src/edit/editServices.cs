@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit
 {
-    public class editServices : Form
+    /// <summary>Picks a service from the list and edits it in the services definition's fields.</summary>
+    public class editServices : basicInformation.declareServices
     {
+        public editServices() : base("ویرایش خدمات")
+        {
+        }
     }
 }

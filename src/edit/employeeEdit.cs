@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit
 {
-    public class employeeEdit : Form
+    /// <summary>The account-party editor limited to employees.</summary>
+    public class employeeEdit : basicInformation.editAccountSides
     {
+        public employeeEdit() : base("3", "ویرایش کارمند")
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit
 {
-    public class listOfShoppingForEditing : Form
+    /// <summary>Saved goods purchase invoices; a double-click opens one in the purchase screen to edit or delete it.</summary>
+    public class listOfShoppingForEditing : editList
     {
+        public listOfShoppingForEditing() : base("ویرایش فاکتور خرید کالا", "buy", code => new basicInformation.entryBuyCommadity { trackingCode = code })
+        {
+        }
     }
 }

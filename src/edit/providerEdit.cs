@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit
 {
-    public class providerEdit : Form
+    /// <summary>The account-party editor limited to suppliers.</summary>
+    public class providerEdit : basicInformation.editAccountSides
     {
+        public providerEdit() : base("2", "ویرایش تامین کننده")
+        {
+        }
     }
 }

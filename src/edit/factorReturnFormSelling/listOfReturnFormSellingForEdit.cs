@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit.factorReturnFormSelling
 {
-    public class listOfReturnFormSellingForEdit : Form
+    /// <summary>Saved sales returns; a double-click opens one in its screen to edit or delete it.</summary>
+    public class listOfReturnFormSellingForEdit : editList
     {
+        public listOfReturnFormSellingForEdit() : base("ویرایش فاکتور برگشت از فروش کالا", "saleReturned", code => new operations.returnFromSale { trackingCode = code })
+        {
+        }
     }
 }

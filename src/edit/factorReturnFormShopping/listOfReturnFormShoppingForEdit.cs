@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit.factorReturnFormShopping
 {
-    public class listOfReturnFormShoppingForEdit : Form
+    /// <summary>Saved purchase returns; a double-click opens one in its screen to edit or delete it.</summary>
+    public class listOfReturnFormShoppingForEdit : editList
     {
+        public listOfReturnFormShoppingForEdit() : base("ویرایش فاکتور برگشت از خرید کالا", "buyReturned", code => new operations.returnFormShopping { trackingCode = code })
+        {
+        }
     }
 }

@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace accounting.edit.factorSellingService
 {
-    public class listOfServiceSellingForEditing : Form
+    /// <summary>Saved services sales invoices; a double-click opens one in its screen to edit or delete it.</summary>
+    public class listOfServiceSellingForEditing : editList
     {
+        public listOfServiceSellingForEditing() : base("ویرایش فاکتور فروش خدمات", "serviceSale", code => new operations.serviceSellingFactor { trackingCode = code })
+        {
+        }
     }
 }

@@ -1,8 +1,11 @@
-using System.Windows.Forms;
-
 namespace accounting.edit.peyment
 {
-    public class listOfPeymentForEdit : Form
+    /// <summary>Saved payments; a double-click opens one in the payment screen to edit or delete
+    /// it.</summary>
+    public class listOfPeymentForEdit : received.listOfReceivedForEdit
     {
+        public listOfPeymentForEdit() : base("ویرایش پرداختی ها", "peymentFromAccountSide", code => new operations.peyment.peyment { editTrackingCode = code })
+        {
+        }
     }
 }

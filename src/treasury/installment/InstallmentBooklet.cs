@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,16 +10,24 @@ namespace accounting.treasury.installment
     /// An instalment plan for a party: the amount in equal monthly parts from the first due date
     /// (the last part takes what the division leaves), written to Installment and its parts
     /// (status 0, the plan's trackingCode) to detailInstallment. listOfInstallmentToRecive
-    /// receives the parts.
+    /// receives the parts. Set editTrackingCode before Show to open a saved plan: its received
+    /// parts stay as they are and saving lays the rest of the amount over its other parts anew;
+    /// a plan with received parts is not deleted.
     /// </summary>
     public class InstallmentBooklet : Form
     {
         private GroupBox groupBox1;
         private Label label1, label2, label3, label4, label5;
         private TextBox textBox1, textBox2, textBox3, textBox4, textBox5, textBox6;
-        private Button button1, button2, button3, button4;
+        private Button button1, button2, button3, button4, button5;
         private DataGridView dataGridView1;
         private IContainer components = null;
+
+        /// <summary>Edit mode: the trackingCode of the saved plan to open.</summary>
+        public string editTrackingCode = "";
+        private object id;
+        private long paid;
+        private int done;
 
         public InstallmentBooklet()
         {
@@ -32,6 +41,19 @@ namespace accounting.treasury.installment
                 BackColor = Color.FromName(setting.formsColor);
             }
             textBox5.Text = historys.historyFull;
+            DataTable saved = treasuryData.read("select i.accountSide,a.fullName,i.amount,i.counts,i.history,i.info,i.id,(select count(*) from detailInstallment d where d.installmentCode=i.id and d.status=1) done,(select coalesce(sum(eachPay),0) from detailInstallment d where d.installmentCode=i.id and d.status=1) paid from Installment i left join accountSide a on a.id=i.accountSide where i.storeCode=@storeCode and i.trackingCode=@p0", editTrackingCode);
+            if (saved.Rows.Count == 0)
+                return;
+            TextBox[] boxes = { textBox1, textBox2, textBox3, textBox4, textBox5, textBox6 };
+            for (int i = 0; i < boxes.Length; i++)
+                boxes[i].Text = saved.Rows[0][i].ToString();
+            id = saved.Rows[0]["id"];
+            done = Convert.ToInt32(saved.Rows[0]["done"]);
+            paid = Convert.ToInt64(saved.Rows[0]["paid"]);
+            button1.Enabled = done == 0;
+            button5.Visible = true;
+            if (done < Convert.ToInt32(saved.Rows[0]["counts"]))
+                parts();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -44,21 +66,22 @@ namespace accounting.treasury.installment
             simicalon.space(textBox3);
         }
 
-        /// <summary>Lays the parts out in the grid; false, with the message, when a field is
-        /// missing.</summary>
+        /// <summary>Lays the parts not yet received out in the grid; false, with the message, when
+        /// a field is missing or nothing is left to lay out.</summary>
         private bool parts()
         {
             dataGridView1.Rows.Clear();
-            long amount = treasuryData.amount(textBox3.Text);
+            long amount = treasuryData.amount(textBox3.Text) - paid;
             int.TryParse(textBox4.Text.Trim(), out int counts);
-            if (textBox1.Text == "" || amount <= 0 || counts < 1 || counts > 120 || !treasuryData.inYear(textBox5.Text.Trim()))
+            int open = counts - done;
+            if (textBox1.Text == "" || amount <= 0 || open < 1 || counts > 120 || !treasuryData.inYear(textBox5.Text.Trim()))
             {
                 MessageBox.Show(this, ".لطفاً دقت کنید ! طرف حساب، مبلغ، تعداد اقساط (تا 120) یا سررسید اول (در سال مالی جاری) درست وارد نشده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             DateTime first = treasuryData.toDate(textBox5.Text).Value;
-            for (int i = 0; i < counts; i++)
-                dataGridView1.Rows.Add(i + 1, treasuryData.toHistory(historys.farsi.AddMonths(first, i)), i < counts - 1 ? amount / counts : amount - amount / counts * (counts - 1));
+            for (int i = done; i < counts; i++)
+                dataGridView1.Rows.Add(i + 1, treasuryData.toHistory(historys.farsi.AddMonths(first, i)), i < counts - 1 ? amount / open : amount - amount / open * (open - 1));
             return true;
         }
 
@@ -69,16 +92,31 @@ namespace accounting.treasury.installment
 
         private void button3_Click(object sender, EventArgs e)
         {
-            if (!parts())
+            if (!parts() || (editTrackingCode != "" && treasuryData.locked(this, 0)))
                 return;
-            string trackingCode = new historys().trackingCode(userAccount.userId);
-            treasuryData.run("insert into Installment (storeCode,amount,status,accountSide,history,counts,trackingCode,info,userEntry,historyEntry) values (@storeCode,@p0,0,@p1,@p2,@p3,@p4,@p5,@userEntry,@historyEntry)",
-                treasuryData.amount(textBox3.Text), textBox1.Text, textBox5.Text.Trim(), dataGridView1.Rows.Count, trackingCode, textBox6.Text.Trim());
-            object id = treasuryData.read("select max(id) from Installment where storeCode=@storeCode and trackingCode=@p0", trackingCode).Rows[0][0];
+            string trackingCode = editTrackingCode;
+            if (trackingCode == "")
+            {
+                trackingCode = new historys().trackingCode(userAccount.userId);
+                treasuryData.run("insert into Installment (storeCode,amount,status,accountSide,history,counts,trackingCode,info,userEntry,historyEntry) values (@storeCode,@p0,0,@p1,@p2,@p3,@p4,@p5,@userEntry,@historyEntry)",
+                    treasuryData.amount(textBox3.Text), textBox1.Text, textBox5.Text.Trim(), dataGridView1.Rows.Count, trackingCode, textBox6.Text.Trim());
+                id = treasuryData.read("select max(id) from Installment where storeCode=@storeCode and trackingCode=@p0", trackingCode).Rows[0][0];
+            }
+            else
+            {
+                treasuryData.run("update Installment set amount=@p0,accountSide=@p1,history=@p2,counts=@p3,info=@p4,status=0,userEntry=@userEntry,historyEntry=@historyEntry where storeCode=@storeCode and id=@p5",
+                    treasuryData.amount(textBox3.Text), textBox1.Text, textBox5.Text.Trim(), done + dataGridView1.Rows.Count, textBox6.Text.Trim(), id);
+                treasuryData.run("delete from detailInstallment where storeCode=@storeCode and installmentCode=@p0 and status=0", id);
+            }
             foreach (DataGridViewRow row in dataGridView1.Rows)
                 treasuryData.run("insert into detailInstallment (storeCode,installmentCode,trackingCode,eachPay,history,status,userEntry,historyEntry) values (@storeCode,@p0,@p1,@p2,@p3,0,@userEntry,@historyEntry)",
                     id, trackingCode, row.Cells["eachPay"].Value, row.Cells["history"].Value);
             MessageBox.Show(this, ".ثبت دفترچه اقساط شماره " + id + " با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            if (editTrackingCode != "")
+            {
+                Close();
+                return;
+            }
             foreach (TextBox box in new[] { textBox1, textBox2, textBox3, textBox4, textBox6 })
                 box.ResetText();
             dataGridView1.Rows.Clear();
@@ -86,6 +124,22 @@ namespace accounting.treasury.installment
 
         private void button4_Click(object sender, EventArgs e)
         {
+            Close();
+        }
+
+        /// <summary>Deletes the saved plan and its parts; refused when a part was received.</summary>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            if (done > 0)
+            {
+                MessageBox.Show(this, ".لطفاً دقت کنید! از این دفترچه قسط دریافت شده است و حذف آن ممکن نیست", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            if (DialogResult.Yes != MessageBox.Show(this, "آیا می خواهید این دفترچه اقساط را حذف کنید؟", "پیام برنامه", MessageBoxButtons.YesNo, MessageBoxIcon.Question) || treasuryData.locked(this, 0))
+                return;
+            treasuryData.run("delete from detailInstallment where storeCode=@storeCode and installmentCode=@p0", id);
+            treasuryData.run("delete from Installment where storeCode=@storeCode and id=@p0", id);
+            MessageBox.Show(this, ".حذف دفترچه اقساط با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             Close();
         }
 
@@ -117,6 +171,7 @@ namespace accounting.treasury.installment
             dataGridView1 = new DataGridView { Location = new Point(9, 138), Size = new Size(600, 220), ReadOnly = true, AllowUserToAddRows = false, RightToLeft = RightToLeft.Yes, BackgroundColor = Color.White };
             button3 = new Button { Location = new Point(187, 364), Size = new Size(254, 25), Text = "ثبت دفترچه اقساط", UseVisualStyleBackColor = true };
             button4 = new Button { Location = new Point(87, 364), Size = new Size(101, 25), Text = "انصراف/خروج", UseVisualStyleBackColor = true };
+            button5 = new Button { Location = new Point(9, 364), Size = new Size(76, 25), Text = "حذف", UseVisualStyleBackColor = true, Visible = false };
             groupBox1.SuspendLayout();
             SuspendLayout();
             groupBox1.Controls.AddRange(new Control[] { label1, textBox1, button1, textBox2, label2, textBox3, label3, textBox4, label4, textBox5, button2, label5, textBox6 });
@@ -128,12 +183,13 @@ namespace accounting.treasury.installment
             button2.Click += button2_Click;
             button3.Click += button3_Click;
             button4.Click += button4_Click;
+            button5.Click += button5_Click;
             textBox3.TextChanged += textBox3_TextChanged;
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.Azure;
             ClientSize = new Size(620, 395);
-            Controls.AddRange(new Control[] { groupBox1, dataGridView1, button3, button4 });
+            Controls.AddRange(new Control[] { groupBox1, dataGridView1, button3, button4, button5 });
             Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
