@@ -33,7 +33,12 @@ namespace accounting.Tests
             return texts;
         }
 
-        public static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        // The field of the owner's class or of the nearest class it derives from.
+        public static T Field<T>(object owner, string name)
+        {
+            var type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null) type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
     }
 }

@@ -32,8 +32,12 @@ namespace accounting.Tests
             Dialogs.Run(() => Field<Button>(form, button).PerformClick(), answer);
 
         // Calls a handler or method of the form and returns the messages it showed.
-        public static List<string> Call(object owner, string method, params object[] args) =>
-            Dialogs.Run(() => owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args));
+        public static List<string> Call(object owner, string method, params object[] args)
+        {
+            var type = owner.GetType();
+            while (type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null) type = type.BaseType;
+            return Dialogs.Run(() => type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args));
+        }
 
         // Double-clicks the first row of the grid whose column holds value; returns the messages.
         public static List<string> DoubleClick(Form form, string grid, string column, string value)

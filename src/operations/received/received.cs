@@ -236,7 +236,7 @@ namespace accounting.operations.received
             }
             documentCode = accountingDocument.register(lines, history, kind + " - " + textBox2.Text + " " + textBox4.Text.Trim(), trackingCode, "1", documentCode);
             treasuryData.run("insert into " + header + " (storeCode,trackingCode,documentCode,accountSide,history,cashCode,cashAmount,posCode,posAmount,amount,info,userEntry,historyEntry) values (@storeCode,@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@userEntry,@historyEntry)",
-                trackingCode, documentCode, textBox1.Text, history, cash > 0 ? textBox5.Text : "", cash, pos > 0 ? comboBox1.SelectedValue : "", pos, sum, textBox4.Text.Trim());
+                trackingCode, documentCode, textBox1.Text, history, textBox5.Text, cash, pos > 0 ? comboBox1.SelectedValue : "", pos, sum, textBox4.Text.Trim());
             foreach (object[] cheque in cheques)
                 treasuryData.run("insert into " + checks + " (storeCode,trackingCode,documentCode,accountSide,checkCode,amount,history,statusCode,bankName,dueDate,detailCode,detailTitle,info,userEntry,historyEntry) values (@storeCode,@p8,@p9,@p10,@p0,@p1,@p2,'0',@p3,@p4,@p5,@p6,@p7,@userEntry,@historyEntry)",
                     cheque[0], cheque[1], cheque[2], cheque[3], cheque[4], cheque[5], cheque[6], cheque[7], trackingCode, documentCode, textBox1.Text);
