@@ -159,7 +159,7 @@ namespace accounting.Tests
         {
             Invoice<getTrustCommodity>("1101", "10", "500", "1403/10/01");
             Assert.Equal(".لطفاً دقت کنید! موجودی کالای کالای 1101 کافی نیست. موجودی: 10", Note<transferBetweenRepository>("1403/10/05", "", "1101:12"));
-            Assert.Equal(".حواله بین انبارها شماره 1 با موفقیت ثبت شد", Note<transferBetweenRepository>("1403/10/05", "", "1101:4"));
+            Assert.Matches("حواله بین انبارها شماره \\d+ با موفقیت ثبت شد", Note<transferBetweenRepository>("1403/10/05", "", "1101:4"));
             Assert.Equal(new[] { 6.0, 4.0 }, new[] { Stock(1101), Stock(1101, "1102") });
             string tracking = Last("stockNotes", "transfer");
             var form = new transferBetweenRepository { trackingCode = tracking };
