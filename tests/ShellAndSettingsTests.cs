@@ -74,7 +74,8 @@ namespace accounting.Tests
             var bmp = new Bitmap(130, 130);
             clock.DrawToBitmap(bmp, new Rectangle(0, 0, 130, 130));
             double a = (DateTime.Now.Hour % 12 + DateTime.Now.Minute / 60.0) * 30 * Math.PI / 180;
-            int x = (int)Math.Round(65 + 20 * Math.Sin(a)), y = (int)Math.Round(65 - 20 * Math.Cos(a));
+            // The face is centred in the client area, which Mono makes smaller than the 130 pixels.
+            int x = (int)Math.Round(clock.ClientSize.Width / 2.0 + 20 * Math.Sin(a)), y = (int)Math.Round(clock.ClientSize.Height / 2.0 - 20 * Math.Cos(a));
             // Some pixel around that point of the hour hand is dark navy, not the white face.
             Assert.Contains(from dx in new[] { -1, 0, 1 } from dy in new[] { -1, 0, 1 } select bmp.GetPixel(x + dx, y + dy), px => px.R < 100 && px.G < 100);
         }
