@@ -9,7 +9,8 @@ namespace accounting.basicInformation;
 
 /// <summary>
 /// Banks of the store (table bank); declaerBankAccount opens accounts in them. The next free
-/// code is proposed; a code already used in the store is refused.
+/// code is proposed; a code already used in the store is refused. The cost centres, funds and
+/// customer groups are the same screen over their own table, through the protected constructor.
 /// </summary>
 public class bank : Form
 {
@@ -35,9 +36,24 @@ public class bank : Form
 
 	private IContainer components = null;
 
-	public bank()
+	private readonly string table, titleColumn, subject;
+
+	public bank() : this("bank", "titleBank", "بانک", "تعریف بانک")
 	{
+	}
+
+	/// <param name="subject">what one row is called in the captions and messages</param>
+	protected bank(string table, string titleColumn, string subject, string text)
+	{
+		this.table = table;
+		this.titleColumn = titleColumn;
+		this.subject = subject;
 		InitializeComponent();
+		Name = GetType().Name;
+		Text = text;
+		groupBox1.Text = "مشخصات " + subject;
+		label2.Text = "نام " + subject + ":";
+		button1.Text = "ثبت " + subject;
 	}
 
 	private void bank_Load(object sender, EventArgs e)
@@ -50,24 +66,24 @@ public class bank : Form
 	}
 
 	/// <summary>
-	/// Lists the store's banks and proposes the next free code.
+	/// Lists the store's rows and proposes the next free code.
 	/// </summary>
 	private void grid()
 	{
-		DataTable table = new DataTable();
-		using (SqlDataAdapter adapter = new SqlDataAdapter("select code,titleBank,info,status from bank where storeCode=@storeCode order by code", data.con))
+		DataTable rows = new DataTable();
+		using (SqlDataAdapter adapter = new SqlDataAdapter("select code," + titleColumn + ",info,status from " + table + " where storeCode=@storeCode order by code", data.con))
 		{
 			adapter.SelectCommand.Parameters.AddWithValue("@storeCode", store.storeCode);
-			adapter.Fill(table);
+			adapter.Fill(rows);
 		}
-		dataGridView1.DataSource = table;
+		dataGridView1.DataSource = rows;
 		dataGridView1.Columns["code"].HeaderText = "کد";
-		dataGridView1.Columns["titleBank"].HeaderText = "نام بانک";
+		dataGridView1.Columns[titleColumn].HeaderText = "نام " + subject;
 		dataGridView1.Columns["info"].HeaderText = "توضیحات";
 		dataGridView1.Columns["status"].HeaderText = "فعال";
-		dataGridView1.Columns["titleBank"].Width = 250;
+		dataGridView1.Columns[titleColumn].Width = 250;
 		int max = 0;
-		foreach (DataRow row in table.Rows)
+		foreach (DataRow row in rows.Rows)
 		{
 			if (int.TryParse(row["code"].ToString(), out int number) && number > max)
 			{
@@ -83,18 +99,18 @@ public class bank : Form
 	{
 		if (textBox1.Text.Trim() == "" | textBox2.Text.Trim() == "")
 		{
-			MessageBox.Show(this, ".لطفاً دقت کنید ! برخی فیلد ها برای ثبت بانک تکمیل نشده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(this, ".لطفاً دقت کنید ! برخی فیلد ها برای ثبت " + subject + " تکمیل نشده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
-		if (data.existItem("bank", "storeCode", "code", "code", "code", store.storeCode, textBox1.Text.Trim(), textBox1.Text.Trim()) != "0")
+		if (data.existItem(table, "storeCode", "code", "code", "code", store.storeCode, textBox1.Text.Trim(), textBox1.Text.Trim()) != "0")
 		{
-			MessageBox.Show(this, ".کد بانک وارد شده قبلاً ثبت شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(this, ".کد " + subject + " وارد شده قبلاً ثبت شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
-		data.com = new SqlCommand("insert into bank (code,storeCode,titleBank,info,status,userEntry,historyEntry) values (@code,@storeCode,@titleBank,@info,@status,@userEntry,@historyEntry)", data.con);
+		data.com = new SqlCommand("insert into " + table + " (code,storeCode," + titleColumn + ",info,status,userEntry,historyEntry) values (@code,@storeCode,@title,@info,@status,@userEntry,@historyEntry)", data.con);
 		data.com.Parameters.AddWithValue("@code", textBox1.Text.Trim());
 		data.com.Parameters.AddWithValue("@storeCode", store.storeCode);
-		data.com.Parameters.AddWithValue("@titleBank", textBox2.Text.Trim());
+		data.com.Parameters.AddWithValue("@title", textBox2.Text.Trim());
 		data.com.Parameters.AddWithValue("@info", textBox3.Text.Trim());
 		data.com.Parameters.AddWithValue("@status", true);
 		data.com.Parameters.AddWithValue("@userEntry", userAccount.userId);
@@ -102,7 +118,7 @@ public class bank : Form
 		data.open();
 		data.com.ExecuteNonQuery();
 		data.close();
-		MessageBox.Show(this, ".ثبت بانک با موفقیت انجام شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(this, ".ثبت " + subject + " با موفقیت انجام شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		grid();
 	}
 
@@ -147,7 +163,6 @@ public class bank : Form
 		groupBox1.Size = new Size(639, 125);
 		groupBox1.TabIndex = 0;
 		groupBox1.TabStop = false;
-		groupBox1.Text = "مشخصات بانک";
 		label1.AutoSize = true;
 		label1.Location = new Point(545, 23);
 		label1.Name = "label1";
@@ -160,7 +175,6 @@ public class bank : Form
 		label2.AutoSize = true;
 		label2.Location = new Point(520, 50);
 		label2.Name = "label2";
-		label2.Text = "نام بانک:";
 		textBox2.Location = new Point(78, 47);
 		textBox2.MaxLength = 100;
 		textBox2.Name = "textBox2";
@@ -180,7 +194,6 @@ public class bank : Form
 		button1.Name = "button1";
 		button1.Size = new Size(254, 25);
 		button1.TabIndex = 4;
-		button1.Text = "ثبت بانک";
 		button1.UseVisualStyleBackColor = true;
 		button1.Click += button1_Click;
 		button2.Location = new Point(87, 131);
@@ -211,9 +224,7 @@ public class bank : Form
 		Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		FormBorderStyle = FormBorderStyle.FixedSingle;
 		MaximizeBox = false;
-		Name = "bank";
 		StartPosition = FormStartPosition.CenterScreen;
-		Text = "تعریف بانک";
 		Load += bank_Load;
 		groupBox1.ResumeLayout(false);
 		groupBox1.PerformLayout();
