@@ -6,8 +6,10 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using accounting.accountings;
+using accounting.basicInformation;
 using accounting.budget;
 using accounting.notice;
+using accounting.operations;
 using accounting.Taxpayer;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -224,6 +226,30 @@ public class BudgetTaxTicketTests : IClassFixture<TaxpayerStandIn>, IDisposable
 			Assert.Equal(new[] { "CORRECTED", "SUCCESS", "CANCELLED", "SUCCESS" }, Ui.Column(report, "dataGridView1", "status"));
 			Assert.Equal("272500|1090000", Ui.Column(report, "dataGridView1", "payable")[0] + "|" + Ui.Field<TextBox>(report, "textBox4").Text.Split(' ').Last().Replace(",", ""));
 		}
+	}
+
+	// Goods given their id on their definition screen, bought and sold through the invoice screens.
+	[Fact]
+	public void AnInvoiceOfGoodsGivenAnIdIsAcceptedAndItsSubmissionKept()
+	{
+		Settings(true);
+		int code = data.idNumber("commodity");
+		var goods = GoodsAndPartiesTests.FilledCommodity("22-1", "کالای شناسه دار", "");
+		Ui.Put(goods, "textBox18", "2710000222201");
+		Ui.Put(goods, "textBox19", "کالای شناسه دار مودیان");
+		Ui.Click(goods, "button1");
+		new InvoicesTests();
+		var buy = InvoicesTests.Header<entryBuyCommadity>();
+		InvoicesTests.Line(buy, code.ToString(), "5", "1000");
+		Ui.Click(buy, "button5");
+		var sale = InvoicesTests.Header<sellingFactor>();
+		Ui.Put(sale, "textBox2", "خریدار کالای شناسه دار");
+		InvoicesTests.Line(sale, code.ToString(), "2");
+		Ui.Click(sale, "button5");
+		Assert.Equal(new[] { ".1 فاکتور به سامانه مودیان ارسال شد" }, Choose<listOfFactorToSendTaxPayerSystem>("خریدار کالای شناسه دار"));
+		string[] kept = Ui.Read("select referenceNumber, status from taxpayerSubmission where accountSideName=@p0", "خریدار کالای شناسه دار").Single().Split('|');
+		var line = JObject.Parse(File.ReadAllText(Path.Combine(system.Folder, "invoices", kept[0] + ".json")))["lines"].Single();
+		Assert.Equal("SUCCESS|2710000222201|کالای شناسه دار مودیان", kept[1] + "|" + line["sstid"] + "|" + line["sstt"]);
 	}
 
 	[Fact]

@@ -190,7 +190,7 @@ namespace accounting.Tests
             Assert.Equal(0L, Convert.ToInt64(Database.Scalar("select count(*) from services where code='73'")));
         }
 
-        static declareCommodity FilledCommodity(string subcode, string name, string barcode)
+        internal static declareCommodity FilledCommodity(string subcode, string name, string barcode)
         {
             Database.Run(Database.Catalog, "delete commodityUnit where code in ('81','82'); delete commodityGroup where code='81'; delete repository where code='1081'");
             Database.Run(Database.Catalog, "insert into commodityUnit (code, storeCode, title, status) values ('81', '1', N'عدد h5a', 1), ('82', '1', N'کارتن بزرگ h5a', 1)");

@@ -35,7 +35,7 @@ namespace accounting.Tests
         static string[] Document(string trackingCode) =>
             Read("select headingCode, sum(debtor), sum(creditor) from detailDocumentAccounting where trackingCode=@p0 group by headingCode order by headingCode", trackingCode);
 
-        static T Header<T>(string party = null) where T : factorForm, new()
+        internal static T Header<T>(string party = null) where T : factorForm, new()
         {
             var form = Open<T>();
             Put(form, "textBox1", (party ?? InvoicesTests.party.ToString()));
@@ -45,7 +45,7 @@ namespace accounting.Tests
             return form;
         }
 
-        static void Line(factorForm form, string goods, string counts, string fee = null, string carrier = null)
+        internal static void Line(factorForm form, string goods, string counts, string fee = null, string carrier = null)
         {
             Dialogs.Run(() => Call(form, "find", goods));
             Put(form, "textBox8", counts);
@@ -54,7 +54,7 @@ namespace accounting.Tests
             Click(form, "button3");
         }
 
-        static string Buy(string counts)
+        internal static string Buy(string counts)
         {
             var form = Header<entryBuyCommadity>();
             Line(form, "8101", counts, "1000", "500");
