@@ -216,6 +216,18 @@ namespace accounting.Tests
         }
 
         [Fact]
+        public void ManualFlatMenuOfACashHeadingListsTheCashBoxesBeforeAnythingIsTyped()
+        {
+            Database.Run(Database.Catalog, "insert into cash (code, storeCode, titleCash, status) values ('2301', '1', N'صندوق i23', 1)");
+            var form = new manualFlatHeaderCodeAccountingMenu { codingAccountingDelegate = "10101" };
+            form.Show();
+            var grid = Control<DataGridView>(form, "dataGridView2");
+            Assert.True(grid.Visible);
+            Assert.Contains("2301", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code"].Value.ToString()));
+            form.Close();
+        }
+
+        [Fact]
         public void CheckingBeforeProductionWritesTheCostOfRowsInStockAndMarksShortOnes()
         {
             Database.Run(Database.Catalog, "insert into middleCommodityAndRepositoryAndCount (id, storeCode, commodityCode, repositoryCode, remaining, costOf, totalPrice) values (3720, '1', 3720, '3720', 10, 1200, 12000), (3721, '1', 3721, '3720', 1, 500, 500)");

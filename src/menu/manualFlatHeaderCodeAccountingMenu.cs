@@ -111,6 +111,10 @@ namespace accounting.menu
                     tabControl1.Controls.RemoveByKey("tabPage5");
 
                 }
+                // Removing the selected tab neither shows the tab now selected nor raises
+                // SelectedIndexChanged everywhere (not under Mono), so both are done here.
+                tabControl1.SelectedTab.Show();
+                tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
             }
 
         }
