@@ -186,6 +186,24 @@ namespace accounting.Tests
             Assert.Equal(0, Convert.ToInt32(Database.Scalar("select count(*) from RegisteringBeginningBalanceAccountsCash")));
             Assert.Equal(0, Convert.ToInt32(Database.Scalar("select count(*) from idNumbers where tableName = 'RegisteringBeginningBalanceAccountsCash'")));
             Assert.Equal(1, Convert.ToInt32(Database.Scalar("select count(*) from detailDocumentAccounting where detailCode = 'h4b2'")));
+
+            // The purchase group empties the purchases whole and leaves the sales beside them.
+            new InvoicesTests();
+            InvoicesTests.Buy("1");
+            var sale = InvoicesTests.Header<operations.sellingFactor>();
+            InvoicesTests.Line(sale, "8101", "1");
+            Ui.Click(sale, "button5");
+            string sold = (string)Database.Scalar("select trackingCode from factors where id=(select max(id) from factors where type='sale')");
+            form = new settings.resetSomeTables();
+            form.Show();
+            Dialogs.Field<CheckedListBox>(form, "checkedListBox1").SetItemChecked(1, true);
+            Dialogs.Run(() => Click(form, "button1_Click"));
+            var purchases = Ui.Open<reports.buyFactorReport>();
+            var sales = Ui.Open<reports.comprehensiveSalesReport>();
+            Ui.Click(purchases, "button1");
+            Ui.Click(sales, "button1");
+            Assert.Empty(Ui.Column(purchases, "dataGridView1", "trackingCode"));
+            Assert.Contains(sold, Ui.Column(sales, "dataGridView1", "trackingCode"));
         }
 
         [Fact]

@@ -22,14 +22,16 @@ namespace accounting.settings
 
         private IContainer components = null;
 
-        // One entry per line of checkedListBox1, in the same order.
+        // One entry per line of checkedListBox1, in the same order: the headers and the lines of
+        // what the line names. factors holds every kind of invoice; the purchase group empties
+        // only its purchases and purchase returns.
         private static readonly string[][] groupTables =
         {
             new[] { "commodity", "middleCommodityAndRepositoryAndCount", "costOfCommodity", "repositoryClosed" },
-            new[] { "detileBuyFactor", "detileBuyFactorReturned", "Installment", "detailInstallment" },
-            new[] { "detailProductionRecent", "detailProduction" },
-            new[] { "receivedCheckFromAccountSide", "receivedCheckFromAccountSideRecent", "bankTransferReceiptFromAccountSide", "bankTransferReceiptFromAccountSideRecent", "peymentCheckFromAccountSide", "peymentCheckFromAccountSideRecent", "peymentBankTransferReceiptFromAccountSide", "peymentBankTransferReceiptFromAccountSideRecent", "checkStatusDetailsRecevid" },
-            new[] { "detailDocumentAccounting", "establishmentDocument", "documentsClosed", "accountingRecentClosed" },
+            new[] { "factors", "detileBuyFactor", "detileBuyFactorReturned", "Installment", "detailInstallment" },
+            new[] { "production", "detailProductionRecent", "detailProduction" },
+            new[] { "receivedFromAccountSide", "peymentFromAccountSide", "financialTransfer", "checkStatusDetailsPeyment", "receivedCheckFromAccountSide", "receivedCheckFromAccountSideRecent", "bankTransferReceiptFromAccountSide", "bankTransferReceiptFromAccountSideRecent", "peymentCheckFromAccountSide", "peymentCheckFromAccountSideRecent", "peymentBankTransferReceiptFromAccountSide", "peymentBankTransferReceiptFromAccountSideRecent", "checkStatusDetailsRecevid" },
+            new[] { "detailDocumentAccounting", "costOfDocument", "establishmentDocument", "documentsClosed", "accountingRecentClosed" },
             new[] { "RegisteringBeginningBalanceAccountsFund", "RegisteringBeginningBalanceAccountsCash" }
         };
 
@@ -62,7 +64,7 @@ namespace accounting.settings
             {
                 foreach (string table in groupTables[index])
                 {
-                    data.com = new SqlCommand("delete from [" + table + "]", data.con);
+                    data.com = new SqlCommand("delete from [" + table + "]" + (table == "factors" ? " where type in ('buy','buyReturned')" : ""), data.con);
                     data.com.ExecuteNonQuery();
                     data.com = new SqlCommand("delete from idNumbers where tableName=@tableName", data.con);
                     data.com.Parameters.AddWithValue("@tableName", table);
