@@ -193,7 +193,7 @@ namespace accounting.Tests
             var sale = InvoicesTests.Header<operations.sellingFactor>();
             InvoicesTests.Line(sale, "8101", "1");
             Ui.Click(sale, "button5");
-            string sold = (string)Database.Scalar("select trackingCode from factors where id=(select max(id) from factors where type='sale')");
+            string sold = InvoicesTests.Tracking("sale");
             form = new settings.resetSomeTables();
             form.Show();
             Dialogs.Field<CheckedListBox>(form, "checkedListBox1").SetItemChecked(1, true);
