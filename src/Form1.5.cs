@@ -697,10 +697,10 @@ namespace accounting
                         
                     FinancialYear.beginHistoryOfFinancialYear = dataGridView1.Rows[comboBox1.SelectedIndex].Cells["fromYear"].Value.ToString();
                     FinancialYear.endHistoryOffFinancialYear = dataGridView1.Rows[comboBox1.SelectedIndex].Cells["toYear"].Value.ToString();
-                    FinancialYear.financialYear = comboBox1.Text;
+                    FinancialYear.financialYear = comboBox1.SelectedItem.ToString();
                     // A new connection points every later query at the selected year's catalog.
                     data.con = new System.Data.SqlClient.SqlConnection("Data Source=" + server.serverName + ";Initial Catalog=" + FinancialYear.CatalogDataBase + ";Persist Security Info=True;User ID=accounting;Password=DB_PASSWORD_PLACEHOLDER;Connection Timeout=5");
-                    MessageBox.Show(this, ".سال مالی به : " + comboBox1.Text + " با موفقیت تغییر یافت", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, ".سال مالی به : " + comboBox1.SelectedItem + " با موفقیت تغییر یافت", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 #endregion
             }

@@ -26,11 +26,8 @@ namespace accounting
             // "0", so every handler in this form opens its screen unless that call returns "0".
             // The same rule and the same warning box repeat in each gated handler below, and a
             // change to one should be copied to the rest.
-            if (data.userAccess(userAccount.userId, "0602") != "0")
+            if (data.userAccess(userAccount.userId, "0702") != "0")
             {
-                // The code "0602" is also checked by toolStripButton17_Click before the payment
-                // screen opens, so one right for "0602" opens both that screen and this formula
-                // list.
                 accounting.production.listOfProductionFormulaForEdit frm = new production.listOfProductionFormulaForEdit();
                 // Show with this as owner opens the screen without blocking, and the main window
                 // stays usable. The owned form stays in front of the main window and is minimized
@@ -645,9 +642,6 @@ namespace accounting
         {
             if (data.userAccess(userAccount.userId, "0602") != "0")
             {
-                // The code "0602" is shared with ویرایشفرمولتولیدToolStripMenuItem_Click, so
-                // granting or revoking it affects both the payment screen and the production
-                // formula edit list.
                 accounting.operations.peyment.peyment frm = new operations.peyment.peyment();
                 frm.Show(this);
             }

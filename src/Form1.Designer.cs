@@ -168,8 +168,10 @@ namespace accounting {
                                                                 con.Close();
                                                             }
                                                         }
-                                                        catch
+                                                        catch (Exception setupError)
                                                         {
+                                                            con.Close();
+                                                            MessageBox.Show(this, ".برنامه با خطایی " + setupError.Message + " روبرو شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                         }
                                                     }
                                                     else
@@ -190,8 +192,10 @@ namespace accounting {
                                                                     con.Close();
                                                                 }
                                                             }
-                                                            catch
+                                                            catch (Exception setupError)
                                                             {
+                                                                con.Close();
+                                                                MessageBox.Show(this, ".برنامه با خطایی " + setupError.Message + " روبرو شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                             }
                                                         }
                                                         else
@@ -229,8 +233,10 @@ namespace accounting {
                                                                 con.Close();
                                                             }
                                                         }
-                                                        catch
+                                                        catch (Exception setupError)
                                                         {
+                                                            con.Close();
+                                                            MessageBox.Show(this, ".برنامه با خطایی " + setupError.Message + " روبرو شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                                         }
                                                     }
                                                     else

@@ -38,8 +38,7 @@ namespace accounting
                 data.da.SelectCommand.Parameters.AddWithValue("@barcode", barcodeKey ?? "");
                 data.da.Fill(data.ds, "commodityBybarcode");
             }
-            // With no match every static keeps the previous item's values, so callers must check
-            // code themselves.
+            // With no match every static is emptied, so code is "" and no earlier item is used.
             if (data.ds.Tables["commodityBybarcode"].Rows.Count > 0)
             {
                 code = data.ds.Tables["commodityBybarcode"].Rows[0]["code"].ToString();
@@ -72,6 +71,13 @@ namespace accounting
                 sstid = data.ds.Tables["commodityBybarcode"].Rows[0]["sstid"].ToString();
                 sstt = data.ds.Tables["commodityBybarcode"].Rows[0]["sstt"].ToString();
 
+            }
+            else
+            {
+                code = title = kindCode = kind = kindCode2 = kind2 = RatioKinds = taxRate = tollRate = "";
+                newPriceOne = newPriceTwo = newPriceThree = discountOne = discountTwo = discountThree = "";
+                barcodeOne = barcodeTwo = barcodeThree = barcodeFour = barcodeFive = sstid = sstt = "";
+                taxStatusSale = tollStatusSale = taxStatusBuy = tollStatusBuy = salable = status = false;
             }
         }
     }

@@ -9,13 +9,19 @@ namespace accounting
         {
 
             data.open();
-            data.com = new System.Data.SqlClient.SqlCommand("insert into  receivedCheckFromAccountSideRecent select * from receivedCheckFromAccountSide where trackingCode=@trackingCode", data.con);
-            data.com.Parameters.AddWithValue("@trackingCode", trackingCode ?? "");
-            data.com.ExecuteNonQuery();
-            data.com = new System.Data.SqlClient.SqlCommand("insert into  bankTransferReceiptFromAccountSideRecent select * from bankTransferReceiptFromAccountSide where trackingCode=@trackingCode", data.con);
-            data.com.Parameters.AddWithValue("@trackingCode", trackingCode ?? "");
-            data.com.ExecuteNonQuery();
-            data.close();
+            try
+            {
+                data.com = new System.Data.SqlClient.SqlCommand("insert into  receivedCheckFromAccountSideRecent select * from receivedCheckFromAccountSide where trackingCode=@trackingCode", data.con);
+                data.com.Parameters.AddWithValue("@trackingCode", trackingCode ?? "");
+                data.com.ExecuteNonQuery();
+                data.com = new System.Data.SqlClient.SqlCommand("insert into  bankTransferReceiptFromAccountSideRecent select * from bankTransferReceiptFromAccountSide where trackingCode=@trackingCode", data.con);
+                data.com.Parameters.AddWithValue("@trackingCode", trackingCode ?? "");
+                data.com.ExecuteNonQuery();
+            }
+            finally
+            {
+                data.close();
+            }
 
 
         }

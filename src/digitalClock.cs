@@ -57,6 +57,10 @@ namespace accounting
             {
                 components.Dispose();
             }
+            if (disposing && (timer != null))
+            {
+                timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

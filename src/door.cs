@@ -35,12 +35,12 @@ namespace accounting
             return day;
         }
         /// <summary>
-        /// History is refreshed here, but year, month and day keep their first-use values.
+        /// History is refreshed here, and the code carries its date and its padded time.
         /// </summary>
         public string trackingCode(string accountUser)
         {
             History = DateTime.Now;
-            return year + months(month) + days(day) + History.Hour.ToString() + History.Minute.ToString() + History.Second.ToString() + History.Millisecond.ToString() + accountUser;
+            return farsi.GetYear(History).ToString() + months(farsi.GetMonth(History).ToString()) + days(farsi.GetDayOfMonth(History).ToString()) + History.Hour.ToString("00") + History.Minute.ToString("00") + History.Second.ToString("00") + History.Millisecond.ToString("000") + accountUser;
 
         }
         /// <summary>
@@ -131,6 +131,8 @@ namespace accounting
                 if (setting.roundingValueAfterTwoDecimalPlaces)
                 {
                     str = Convert.ToString(Math.Round(Convert.ToDouble(str), 2));
+                    // Rounding can add a digit or drop the dot, so the dot is found again.
+                    dot = str.IndexOf(".") == -1 ? str.Length : str.IndexOf(".");
                 }
                 beforDot = str.Substring(0, dot);
                 afterDot = str.Substring(dot, str.Length - dot);

@@ -123,6 +123,11 @@ namespace accounting.Tests
             Assert.True(commoditysMenu.taxStatusSale);
             Assert.False(commoditysMenu.tollStatusSale);
             Assert.Equal("37-bc-1", commoditysMenu.barcodeOne);
+            // A barcode of no goods leaves nothing of the goods found before.
+            new commoditysMenu().barcodeCammodity("37-bc-none");
+            Assert.Equal("", commoditysMenu.code);
+            Assert.Equal("", commoditysMenu.newPriceOne);
+            Assert.False(commoditysMenu.taxStatusSale);
         }
 
         [Fact]

@@ -203,11 +203,13 @@ namespace accounting.Tests
             var search = Control<TextBox>(form, "textBox1");
             search.Text = "h3";
             Assert.Equal(new[] { "3717", "3718" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code"].Value.ToString()).OrderBy(c => c));
+            // A click on the lower row, then a search that leaves one row: Enter in the grid
+            // (reached with Tab, not Down) picks that row.
+            Invoke(form, "dataGridView2_CellMouseClick", Row(1));
             search.Text = "h3 ب";
             Assert.Equal(new[] { "3718" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code"].Value.ToString()));
 
             accountingMenuList.code = accountingMenuList.title = accountingMenuList.flatStatus = "";
-            Invoke(form, "textBox1_KeyDown", new KeyEventArgs(Keys.Down));
             Invoke(form, "dataGridView2_KeyDown", new KeyEventArgs(Keys.Return));
             Assert.Equal("3718", accountingMenuList.code);
             Assert.Equal("صندوق h3 ب", accountingMenuList.title);

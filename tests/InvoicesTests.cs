@@ -28,7 +28,7 @@ namespace accounting.Tests
 
         static double Stock(int goods) => Convert.ToDouble(Database.Scalar("select coalesce(sum(remaining),0) from middleCommodityAndRepositoryAndCount where repositoryCode='8101' and commodityCode=@p0", goods));
 
-        // The latest invoice of the type: tracking codes are not padded, so they do not sort by time.
+        // The latest invoice of the type, by id.
         internal static string Tracking(string type) => (string)Database.Scalar("select trackingCode from factors where id=(select max(id) from factors where type=@p0)", type);
 
         // The invoice's document: "debtor|creditor" of each heading, in heading order.

@@ -88,7 +88,7 @@ namespace accounting.Tests
             OpensFromMenu(
                 "ایجادفرمولتولیدToolStripMenuItem_Click", "0701", typeof(productionFormula),
                 "لیستفرمولهایتولیدToolStripMenuItem_Click", "0703", typeof(listOfProductionFormula),
-                "ویرایشفرمولتولیدToolStripMenuItem_Click", "0602", typeof(listOfProductionFormulaForEdit),
+                "ویرایشفرمولتولیدToolStripMenuItem_Click", "0702", typeof(listOfProductionFormulaForEdit),
                 "تولیدمحصولبافرمولToolStripMenuItem_Click", "0704", typeof(productionWithFormula),
                 "ویرایشمحصولبافرمولToolStripMenuItem_Click", "0706", typeof(listOfProductionWithFormula),
                 "ثبتنامToolStripMenuItem_Click", "0707", typeof(productionCommodity),

@@ -54,6 +54,9 @@ namespace accounting.Tests
             Assert.Equal("0", simicalon.dotChecking("1.2.5"));
             Assert.Equal(string.Format("{0:N0}", 1234567m), simicalon.space("1234567"));
             Assert.Equal("1234567", simicalon.remove("1,234,567"));
+            setting.roundingValueAfterTwoDecimalPlaces = true;
+            Assert.Equal("10,000", simicalon.countSpliter("9999.999"));
+            setting.roundingValueAfterTwoDecimalPlaces = false;
         }
 
         [Fact]

@@ -29,8 +29,7 @@ namespace accounting.menu
         private DataGridView dataGridView6;
         /// <summary>
         /// This row cursor is shared by all five grids. A cell click sets it, and Down from the
-        /// search box resets it to 0. It is not reset when the tab changes, so after a tab switch
-        /// it can point past the end of a shorter grid until it is reset.
+        /// search box, a tab switch and a new search reset it to 0.
         /// </summary>
         private int index = 0;
         public string codingAccountingDelegate = "";
@@ -125,6 +124,7 @@ namespace accounting.menu
         /// </summary>
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            index = 0;
             if (tabControl1.GetControl(tabControl1.SelectedIndex).Name == "tabPage1")
             {
                 textBox1.Select();
@@ -179,6 +179,7 @@ namespace accounting.menu
         /// </summary>
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
+            index = 0;
             // Trimming means spaces alone give an empty pattern, which in either mode lists every
             // active row.
             string searchText = sqlText(textBox1.Text.Trim());
