@@ -43,9 +43,11 @@ namespace accounting.Tests
         static DataGridViewCellMouseEventArgs Row(int row) =>
             new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 
-        // Waits for a form's worker thread while the message boxes it shows are answered.
-        static List<string> WaitFor(object form, string thread) => Dialogs.Run(() =>
+        // Waits for a form's worker thread, started by the handler when one is named, while the
+        // message boxes it shows are answered.
+        static List<string> WaitFor(object form, string thread, string handler = null) => Dialogs.Run(() =>
         {
+            if (handler != null) Invoke(form, handler, EventArgs.Empty);
             var deadline = DateTime.Now.AddSeconds(30);
             Thread worker;
             while (((worker = Dialogs.Field<Thread>(form, thread)) == null || worker.IsAlive) && DateTime.Now < deadline)
@@ -365,36 +367,45 @@ namespace accounting.Tests
             var sheet = book.ActiveSheet;
             object[][] cells =
             {
-                new object[] { "ردیف", "کد فرعی", "نام کالا", "مشخصات فنی 1", "مشخصات فنی 2", "بارکد 1", "بارکد 2", "بارکد 3", "بارکد 4", "بارکد 5", "قیمت فروش اول", "قیمت فروش دوم" },
-                new object[] { 1, "3730", "کالای اکسل h3 یک", "", "", "37301", "", "", "", "", 12000, "" },
+                new object[] { "ردیف", "کد فرعی", "نام کالا", "مشخصات فنی 1", "مشخصات فنی 2", "بارکد 1", "بارکد 2", "بارکد 3", "بارکد 4", "بارکد 5", "قیمت فروش اول", "قیمت فروش دوم", "قیمت فروش سوم", "تخفیف اول" },
+                new object[] { 1, "3730", "کالای اکسل h3 یک", "", "", "37301", "", "", "", "", 12000, "", "", 500 },
                 new object[] { 2, "3731", "کالای اکسل h3 دو", "سفید", "", "", "", "", "", "", 8000, 7500 },
             };
             for (int r = 0; r < cells.Length; r++)
                 for (int c = 0; c < cells[r].Length; c++)
                     sheet.Cells[r + 1, c + 1] = cells[r][c];
             book.Close(true, file, Type.Missing);
+            // The first price is shown with thousands separators.
+            using (var xl = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                xl.Worksheet(1).Cell(2, 11).Style.NumberFormat.Format = "#,##0";
+                xl.Save();
+            }
 
             var form = new importCommodityFromExcel();
             form.Show();
             Control<TextBox>(form, "textBox1").Text = file;
-            Click(form, "button2_Click");
-            Assert.Contains(".بارگذاری فایل اکسل  با موفقیت انجام شد", WaitFor(form, "Tr"));
+            Assert.Contains(".بارگذاری فایل اکسل  با موفقیت انجام شد", WaitFor(form, "Tr", "button2_Click"));
             Assert.Equal(2, Control<DataGridView>(form, "dataGridView1").Rows.Count);
             Assert.Equal(".بررسی کالا در فایل اکسل  با موفقیت انجام شد", Click(form, "button5_Click").Last());
             Assert.Equal(".بررسی کالا در دیتابیس با موفقیت انجام شد", Click(form, "button6_Click").Last());
             Assert.True(Control<Button>(form, "button7").Enabled);
-            Click(form, "button7_Click");
-            Assert.Contains(".ایجاد کالا با موفقیت انجام شد", WaitFor(form, "Tr2"));
+            // Another load is checked again before it can be saved.
+            WaitFor(form, "Tr", "button2_Click");
+            Assert.False(Control<Button>(form, "button7").Enabled);
+            Click(form, "button5_Click");
+            Click(form, "button6_Click");
+            Assert.Contains(".ایجاد کالا با موفقیت انجام شد", WaitFor(form, "Tr2", "button7_Click"));
 
             object code = Database.Scalar("select code from commodity where name = N'کالای اکسل h3 یک'");
             Assert.Equal("3730", Database.Scalar("select subcode from commodity where code = @p0", code));
             Assert.Equal(12000L, Database.Scalar("select newPriceOne from commodity where code = @p0", code));
             Assert.Equal("37301", Database.Scalar("select barcodeOne from commodity where code = @p0", code));
+            Assert.Equal(500L, Database.Scalar("select discountOne from commodity where code = @p0", code));
             Assert.Equal(7500L, Database.Scalar("select newPriceTwo from commodity where name = N'کالای اکسل h3 دو'"));
             Assert.Equal("1001", Database.Scalar("select repositoryCode from middleCommodityAndRepositoryAndCount where commodityCode = @p0", code));
 
-            Click(form, "button2_Click");
-            WaitFor(form, "Tr");
+            WaitFor(form, "Tr", "button2_Click");
             Click(form, "button5_Click");
             Assert.Equal(".لطفاً دقت کنید ! در بررسی به عمل آمده در دیتابیس  2 خطا وجود دارد", Click(form, "button6_Click").Last());
             Assert.Equal("کالای با نام و یا کد فرعی فوق قبلا به شماره کد " + code + " ثبت شده است", Control<DataGridView>(form, "dataGridView1").Rows[0].Cells["status"].Value);

@@ -22,9 +22,6 @@ namespace accounting.basicInformation
         public importCommodityFromExcel()
         {
             InitializeComponent();
-            // This lets importExcelFromFile and importInDataBase touch the grid, buttons and
-            // progress bar from their worker threads without an exception.
-            CheckForIllegalCrossThreadCalls = false;
         }
 
         public void importExcelFromFile()
@@ -45,41 +42,40 @@ namespace accounting.basicInformation
                 // index j - 2.
                 for (int j = 2; j <= rows; j++)
                 {
-                    // Range.Text returns the cell's displayed text, not its stored value, so the
-                    // cell's number format changes what the later Convert calls see.
+                    // Range.Text returns the cell's displayed text, not its stored value; the
+                    // barcodes and amounts are read through Value2, so that a long number is not
+                    // shown in scientific notation and a formatted amount still parses.
                     this.radif = Convert.ToString((ws.Cells[j, 1] as Microsoft.Office.Interop.Excel.Range).Text);
                     this.subCode = Convert.ToString((ws.Cells[j, 2] as Microsoft.Office.Interop.Excel.Range).Text);
                     this.commodityName = Convert.ToString((ws.Cells[j, 3] as Microsoft.Office.Interop.Excel.Range).Text);
                     this.info1 = Convert.ToString((ws.Cells[j, 4] as Microsoft.Office.Interop.Excel.Range).Text);
                     this.info2 = Convert.ToString((ws.Cells[j, 5] as Microsoft.Office.Interop.Excel.Range).Text);
-                    this.barcodeOne = Convert.ToString((ws.Cells[j, 6] as Microsoft.Office.Interop.Excel.Range).Text);
-                    this.barcodeTwo = Convert.ToString((ws.Cells[j, 7] as Microsoft.Office.Interop.Excel.Range).Text);
-                    this.barcodeThree = Convert.ToString((ws.Cells[j, 8] as Microsoft.Office.Interop.Excel.Range).Text);
-                    this.barcodeFour = Convert.ToString((ws.Cells[j, 9] as Microsoft.Office.Interop.Excel.Range).Text);
-                    this.barcodeFive = Convert.ToString((ws.Cells[j, 10] as Microsoft.Office.Interop.Excel.Range).Text);
+                    this.barcodeOne = Convert.ToString((ws.Cells[j, 6] as Microsoft.Office.Interop.Excel.Range).Value2);
+                    this.barcodeTwo = Convert.ToString((ws.Cells[j, 7] as Microsoft.Office.Interop.Excel.Range).Value2);
+                    this.barcodeThree = Convert.ToString((ws.Cells[j, 8] as Microsoft.Office.Interop.Excel.Range).Value2);
+                    this.barcodeFour = Convert.ToString((ws.Cells[j, 9] as Microsoft.Office.Interop.Excel.Range).Value2);
+                    this.barcodeFive = Convert.ToString((ws.Cells[j, 10] as Microsoft.Office.Interop.Excel.Range).Value2);
                    if (!string.IsNullOrWhiteSpace(this.commodityName))
                     {
-                        // A price or discount that does not parse as a whole number is stored as 0
-                        // here instead of being reported. For example, a cell shown as "1,000"
-                        // fails Convert.ToInt64 and becomes 0, so the later checks in
-                        // button5_Click only ever see 0 for it.
-                        try { newPriceOne = Convert.ToInt64((ws.Cells[j, 11] as Microsoft.Office.Interop.Excel.Range).Text); }
-                        catch { newPriceOne = 0; }
+                        // A price or discount that is not a number is stored as -1, which the
+                        // later checks in button5_Click report; an empty cell is 0.
+                        try { newPriceOne = Convert.ToInt64((ws.Cells[j, 11] as Microsoft.Office.Interop.Excel.Range).Value2); }
+                        catch { newPriceOne = -1; }
 
-                        try { newPriceTwo = Convert.ToInt64((ws.Cells[j, 12] as Microsoft.Office.Interop.Excel.Range).Text); }
-                        catch { newPriceTwo = 0; }
+                        try { newPriceTwo = Convert.ToInt64((ws.Cells[j, 12] as Microsoft.Office.Interop.Excel.Range).Value2); }
+                        catch { newPriceTwo = -1; }
 
-                        try { newPriceThree = Convert.ToInt64((ws.Cells[j, 13] as Microsoft.Office.Interop.Excel.Range).Text); }
-                        catch { newPriceThree = 0; }
+                        try { newPriceThree = Convert.ToInt64((ws.Cells[j, 13] as Microsoft.Office.Interop.Excel.Range).Value2); }
+                        catch { newPriceThree = -1; }
 
-                        try { discountOne = Convert.ToInt64((ws.Cells[j, 14] as Microsoft.Office.Interop.Excel.Range).Text); }
-                        catch { discountOne = 0; }
+                        try { discountOne = Convert.ToInt64((ws.Cells[j, 14] as Microsoft.Office.Interop.Excel.Range).Value2); }
+                        catch { discountOne = -1; }
 
-                        try { discountTwo = Convert.ToInt64((ws.Cells[j, 15] as Microsoft.Office.Interop.Excel.Range).Text); }
-                        catch { discountTwo = 0; }
+                        try { discountTwo = Convert.ToInt64((ws.Cells[j, 15] as Microsoft.Office.Interop.Excel.Range).Value2); }
+                        catch { discountTwo = -1; }
 
-                        try { discountThree = Convert.ToInt64((ws.Cells[j, 16] as Microsoft.Office.Interop.Excel.Range).Text); }
-                        catch { discountThree = 0; }
+                        try { discountThree = Convert.ToInt64((ws.Cells[j, 16] as Microsoft.Office.Interop.Excel.Range).Value2); }
+                        catch { discountThree = -1; }
 
                         // The 17th value fills the status column with an empty string, so every
                         // cell has a non-null value before the checks call Value.ToString().
@@ -92,6 +88,7 @@ namespace accounting.basicInformation
                         break;
                     }
                 }
+                MessageBox.Show(this, ".بارگذاری فایل اکسل  با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
@@ -99,9 +96,10 @@ namespace accounting.basicInformation
             }
             finally
             {
-                // The workbook is closed without saving and both objects are released where they
+                // The workbook is closed without saving and the objects are released where they
                 // are COM objects, even when reading failed, so the Excel process does not stay
                 // open. GC.Collect then lets the runtime drop its remaining COM wrappers.
+                if (ws != null && System.Runtime.InteropServices.Marshal.IsComObject(ws)) System.Runtime.InteropServices.Marshal.ReleaseComObject(ws);
                 if (wb != null)
                 {
                     wb.Close(false, Type.Missing, Type.Missing);
@@ -114,11 +112,9 @@ namespace accounting.basicInformation
                 }
                 GC.Collect();
             }
-            // Both controls are turned back on, and the success message is shown, even after the
-            // error message from the catch block above.
+            // Both controls are turned back on, after an error as well.
             button2.Enabled = true;
             groupBox1.Enabled = true;
-            MessageBox.Show(this, ".بارگذاری فایل اکسل  با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }       
 
         private void button1_Click(object sender, EventArgs e)
@@ -195,12 +191,15 @@ namespace accounting.basicInformation
             {
                 rowRemove();
             }
+            // The new rows must pass both checks again before they can be saved.
+            button6.Enabled = false;
+            button7.Enabled = false;
             if (textBox1.Text != "")
             {
-                // Reading the workbook runs on its own thread, so the form keeps repainting while
-                // Excel is driven. button2 and groupBox1 are turned off inside that method for its
-                // duration.
-                Tr = new Thread(importExcelFromFile);
+                // Reading the workbook starts from its own thread and runs on the window's thread,
+                // the only one that may touch the grid, buttons and progress bar. button2 and
+                // groupBox1 are turned off inside that method for its duration.
+                Tr = new Thread(() => Invoke(new MethodInvoker(importExcelFromFile)));
                 Tr.Start();
             }
             else
@@ -591,9 +590,9 @@ namespace accounting.basicInformation
         private void button7_Click(object sender, EventArgs e)
         {
             // button7 is turned off before the worker starts, so a second click cannot start a
-            // second insert thread.
+            // second insert thread. The insert runs on the window's thread, as the file's load does.
             button7.Enabled = false;
-            Tr2 = new Thread(importInDataBase);
+            Tr2 = new Thread(() => Invoke(new MethodInvoker(importInDataBase)));
             Tr2.Start();
         }
 
@@ -614,80 +613,95 @@ namespace accounting.basicInformation
                 // The id is read before the connection is opened, and it is written back through
                 // idNumberUpdate only after both inserts for the row have run.
                 commodityId = data.idNumber("commodity");
-
-                data.open();
-
-                using (data.com = new System.Data.SqlClient.SqlCommand("insert into commodity (code,storeCode,subcode,name,SpecificationsOne,SpecificationsTwo,kindCode,kind,kindCode2,kind2,RatioKinds,alirtMinimumCount,alirtMaximumCount,priceOne,priceTwo,priceThree,updatePriceHistory,newPriceOne,newPriceTwo,newPriceThree,discountOne,discountTwo,discountThree,taxRate,tollRate,taxStatusSale,tollStatusSale,taxStatusBuy,tollStatusBuy,barcodeOne,barcodeTwo,barcodeThree,barcodeFour,barcodeFive,groupCode,groupName,salable,status,sstid,sstt,userEntry,historyEntry) values(@code,@storeCode,@subcode,@name,@SpecificationsOne,@SpecificationsTwo,@kindCode,@kind,@kindCode2,@kind2,@RatioKinds,@alirtMinimumCount,@alirtMaximumCount,@priceOne,@priceTwo,@priceThree,@updatePriceHistory,@newPriceOne,@newPriceTwo,@newPriceThree,@discountOne,@discountTwo,@discountThree,@taxRate,@tollRate,@taxStatusSale,@tollStatusSale,@taxStatusBuy,@tollStatusBuy,@barcodeOne,@barcodeTwo,@barcodeThree,@barcodeFour,@barcodeFive,@groupCode,@groupName,@salable,@status,@sstid,@sstt,@userEntry,@historyEntry)", data.con))
-                {
-                    data.com.Parameters.AddWithValue("@code", commodityId);
-                    data.com.Parameters.AddWithValue("@storeCode", store.storeCode);
-                    data.com.Parameters.AddWithValue("@subcode", dataGridView1.Rows[i].Cells["subCode"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@name", dataGridView1.Rows[i].Cells["commodityName"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@SpecificationsOne", dataGridView1.Rows[i].Cells["info1"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@SpecificationsTwo", dataGridView1.Rows[i].Cells["info2"].Value.ToString());
-                    // Imported products get the fixed unit code "01" for both the counting unit
-                    // and the display unit, with a unit ratio of 1.
-                    data.com.Parameters.AddWithValue("@kindCode", "01"); //واحد شمارش
-                    data.com.Parameters.AddWithValue("@kind", "عدد");
-                    data.com.Parameters.AddWithValue("@kindCode2", "01");  // واحد نمایش
-                    data.com.Parameters.AddWithValue("@kind2", "عدد");
-                    data.com.Parameters.AddWithValue("@RatioKinds", "1");
-                    data.com.Parameters.AddWithValue("@alirtMinimumCount", "0");
-                    data.com.Parameters.AddWithValue("@alirtMaximumCount", "0");
-                    // The base prices start at 0; only the new prices come from the sheet.
-                    data.com.Parameters.AddWithValue("@priceOne", 0);
-                    data.com.Parameters.AddWithValue("@priceTwo", 0);
-                    data.com.Parameters.AddWithValue("@priceThree", 0);
-                    data.com.Parameters.AddWithValue("@updatePriceHistory", historys.historyFull);
-                    data.com.Parameters.AddWithValue("@newPriceOne", dataGridView1.Rows[i].Cells["newPriceOne"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@newPriceTwo", dataGridView1.Rows[i].Cells["newPriceTwo"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@newPriceThree", dataGridView1.Rows[i].Cells["newPriceThree"].Value.ToString());
-                    // The discounts are written as 0, whatever values the grid shows.
-                    data.com.Parameters.AddWithValue("@discountOne", 0);
-                    data.com.Parameters.AddWithValue("@discountTwo", 0);
-                    data.com.Parameters.AddWithValue("@discountThree", 0);
-                    data.com.Parameters.AddWithValue("@taxRate", 0);
-                    data.com.Parameters.AddWithValue("@tollRate", 0);
-                    data.com.Parameters.AddWithValue("@taxStatusSale", "0");
-                    data.com.Parameters.AddWithValue("@tollStatusSale", "0");
-                    data.com.Parameters.AddWithValue("@taxStatusBuy", "0");
-                    data.com.Parameters.AddWithValue("@tollStatusBuy", "0");
-                    data.com.Parameters.AddWithValue("@barcodeOne", dataGridView1.Rows[i].Cells["barcodeOne"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@barcodeTwo", dataGridView1.Rows[i].Cells["barcodeTwo"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@barcodeThree", dataGridView1.Rows[i].Cells["barcodeThree"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@barcodeFour", dataGridView1.Rows[i].Cells["barcodeFour"].Value.ToString());
-                    data.com.Parameters.AddWithValue("@barcodeFive", dataGridView1.Rows[i].Cells["barcodeFive"].Value.ToString());
-                    // Every imported product goes into group "01" and is marked salable and
-                    // active.
-                    data.com.Parameters.AddWithValue("@groupCode", "01");
-                    data.com.Parameters.AddWithValue("@groupName", "گروه عمومي");
-                    data.com.Parameters.AddWithValue("@salable", "1");
-                    data.com.Parameters.AddWithValue("@status", "1");
-                    data.com.Parameters.AddWithValue("@sstid", "");
-                    data.com.Parameters.AddWithValue("@sstt", "");
-                    data.com.Parameters.AddWithValue("@userEntry", userAccount.userId);
-                    data.com.Parameters.AddWithValue("@historyEntry", historys.historyFull);
-                    data.com.ExecuteNonQuery();
-                }
-
-                // The stock row links to the product through commodityId, so it must be inserted
-                // after the product row.
                 middleCommodityAndRepositoryAndCountId = data.idNumber("middleCommodityAndRepositoryAndCount");
 
-                using (data.com = new System.Data.SqlClient.SqlCommand("insert into middleCommodityAndRepositoryAndCount (id,storeCode,commodityCode,repositoryCode,remaining,costOf,totalPrice) values(@id,@storeCode,@commodityCode,@repositoryCode,@remaining,@costOf,@totalPrice)", data.con))
+                data.open();
+                // Both rows of a product are written in one transaction, so a failed insert leaves
+                // neither of them; the import then stops with the error.
+                System.Data.SqlClient.SqlTransaction transaction = data.con.BeginTransaction();
+                try
                 {
-                    data.com.Parameters.AddWithValue("@id", middleCommodityAndRepositoryAndCountId);
-                    data.com.Parameters.AddWithValue("@storeCode", store.storeCode);
-                    data.com.Parameters.AddWithValue("@commodityCode", commodityId);
-                    data.com.Parameters.AddWithValue("@repositoryCode", "1001");
-                    data.com.Parameters.AddWithValue("@remaining", 0);
-                    data.com.Parameters.AddWithValue("@costOf", 0);
-                    data.com.Parameters.AddWithValue("@totalPrice", 0);
-                    data.com.ExecuteNonQuery();
+                    using (data.com = new System.Data.SqlClient.SqlCommand("insert into commodity (code,storeCode,subcode,name,SpecificationsOne,SpecificationsTwo,kindCode,kind,kindCode2,kind2,RatioKinds,alirtMinimumCount,alirtMaximumCount,priceOne,priceTwo,priceThree,updatePriceHistory,newPriceOne,newPriceTwo,newPriceThree,discountOne,discountTwo,discountThree,taxRate,tollRate,taxStatusSale,tollStatusSale,taxStatusBuy,tollStatusBuy,barcodeOne,barcodeTwo,barcodeThree,barcodeFour,barcodeFive,groupCode,groupName,salable,status,sstid,sstt,userEntry,historyEntry) values(@code,@storeCode,@subcode,@name,@SpecificationsOne,@SpecificationsTwo,@kindCode,@kind,@kindCode2,@kind2,@RatioKinds,@alirtMinimumCount,@alirtMaximumCount,@priceOne,@priceTwo,@priceThree,@updatePriceHistory,@newPriceOne,@newPriceTwo,@newPriceThree,@discountOne,@discountTwo,@discountThree,@taxRate,@tollRate,@taxStatusSale,@tollStatusSale,@taxStatusBuy,@tollStatusBuy,@barcodeOne,@barcodeTwo,@barcodeThree,@barcodeFour,@barcodeFive,@groupCode,@groupName,@salable,@status,@sstid,@sstt,@userEntry,@historyEntry)", data.con, transaction))
+                    {
+                        data.com.Parameters.AddWithValue("@code", commodityId);
+                        data.com.Parameters.AddWithValue("@storeCode", store.storeCode);
+                        data.com.Parameters.AddWithValue("@subcode", dataGridView1.Rows[i].Cells["subCode"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@name", dataGridView1.Rows[i].Cells["commodityName"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@SpecificationsOne", dataGridView1.Rows[i].Cells["info1"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@SpecificationsTwo", dataGridView1.Rows[i].Cells["info2"].Value.ToString());
+                        // Imported products get the fixed unit code "01" for both the counting unit
+                        // and the display unit, with a unit ratio of 1.
+                        data.com.Parameters.AddWithValue("@kindCode", "01"); //واحد شمارش
+                        data.com.Parameters.AddWithValue("@kind", "عدد");
+                        data.com.Parameters.AddWithValue("@kindCode2", "01");  // واحد نمایش
+                        data.com.Parameters.AddWithValue("@kind2", "عدد");
+                        data.com.Parameters.AddWithValue("@RatioKinds", "1");
+                        data.com.Parameters.AddWithValue("@alirtMinimumCount", "0");
+                        data.com.Parameters.AddWithValue("@alirtMaximumCount", "0");
+                        // The base prices start at 0; only the new prices come from the sheet.
+                        data.com.Parameters.AddWithValue("@priceOne", 0);
+                        data.com.Parameters.AddWithValue("@priceTwo", 0);
+                        data.com.Parameters.AddWithValue("@priceThree", 0);
+                        data.com.Parameters.AddWithValue("@updatePriceHistory", historys.historyFull);
+                        data.com.Parameters.AddWithValue("@newPriceOne", dataGridView1.Rows[i].Cells["newPriceOne"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@newPriceTwo", dataGridView1.Rows[i].Cells["newPriceTwo"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@newPriceThree", dataGridView1.Rows[i].Cells["newPriceThree"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@discountOne", dataGridView1.Rows[i].Cells["discountOne"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@discountTwo", dataGridView1.Rows[i].Cells["discountTwo"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@discountThree", dataGridView1.Rows[i].Cells["discountThree"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@taxRate", 0);
+                        data.com.Parameters.AddWithValue("@tollRate", 0);
+                        data.com.Parameters.AddWithValue("@taxStatusSale", "0");
+                        data.com.Parameters.AddWithValue("@tollStatusSale", "0");
+                        data.com.Parameters.AddWithValue("@taxStatusBuy", "0");
+                        data.com.Parameters.AddWithValue("@tollStatusBuy", "0");
+                        data.com.Parameters.AddWithValue("@barcodeOne", dataGridView1.Rows[i].Cells["barcodeOne"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@barcodeTwo", dataGridView1.Rows[i].Cells["barcodeTwo"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@barcodeThree", dataGridView1.Rows[i].Cells["barcodeThree"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@barcodeFour", dataGridView1.Rows[i].Cells["barcodeFour"].Value.ToString());
+                        data.com.Parameters.AddWithValue("@barcodeFive", dataGridView1.Rows[i].Cells["barcodeFive"].Value.ToString());
+                        // Every imported product goes into group "01" and is marked salable and
+                        // active.
+                        data.com.Parameters.AddWithValue("@groupCode", "01");
+                        data.com.Parameters.AddWithValue("@groupName", "گروه عمومي");
+                        data.com.Parameters.AddWithValue("@salable", "1");
+                        data.com.Parameters.AddWithValue("@status", "1");
+                        data.com.Parameters.AddWithValue("@sstid", "");
+                        data.com.Parameters.AddWithValue("@sstt", "");
+                        data.com.Parameters.AddWithValue("@userEntry", userAccount.userId);
+                        data.com.Parameters.AddWithValue("@historyEntry", historys.historyFull);
+                        data.com.ExecuteNonQuery();
+                    }
+
+                    // The stock row links to the product through commodityId, so it must be inserted
+                    // after the product row.
+                    using (data.com = new System.Data.SqlClient.SqlCommand("insert into middleCommodityAndRepositoryAndCount (id,storeCode,commodityCode,repositoryCode,remaining,costOf,totalPrice) values(@id,@storeCode,@commodityCode,@repositoryCode,@remaining,@costOf,@totalPrice)", data.con, transaction))
+                    {
+                        data.com.Parameters.AddWithValue("@id", middleCommodityAndRepositoryAndCountId);
+                        data.com.Parameters.AddWithValue("@storeCode", store.storeCode);
+                        data.com.Parameters.AddWithValue("@commodityCode", commodityId);
+                        data.com.Parameters.AddWithValue("@repositoryCode", "1001");
+                        data.com.Parameters.AddWithValue("@remaining", 0);
+                        data.com.Parameters.AddWithValue("@costOf", 0);
+                        data.com.Parameters.AddWithValue("@totalPrice", 0);
+                        data.com.ExecuteNonQuery();
+                    }
+                    transaction.Commit();
                 }
-                // The connection is closed before the id counters are updated through their own
-                // calls.
-                data.close();
+                catch (Exception ex)
+                {
+                    transaction.Rollback();
+                    groupBox1.Enabled = true;
+                    progressBar1.Visible = false;
+                    MessageBox.Show(this, ".برنامه با خطایی " + ex.Message + " روبرو شده است", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                finally
+                {
+                    // The connection is closed before the id counters are updated through their
+                    // own calls.
+                    data.close();
+                }
                 data.idNumberUpdate("commodity", commodityId);
                 data.idNumberUpdate("middleCommodityAndRepositoryAndCount", middleCommodityAndRepositoryAndCountId);
             }

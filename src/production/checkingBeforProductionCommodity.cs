@@ -46,9 +46,6 @@ namespace accounting.production
             this.error = 0;
             this.id = 0;
             this.InitializeComponent();
-            // Turned off because checking() runs on a worker thread and updates the grid, progress
-            // bar and message boxes directly.
-            CheckForIllegalCrossThreadCalls = false;
         }
 
         /// <summary>

@@ -174,6 +174,7 @@ namespace accounting.treasury
                             }
                             catch (Exception ex)
                             {
+                                data.close();
                                 // step always holds "0" here, so the log entry records the failure
                                 // against step "0" with the tracking code and exception message.
                                 LogManager.Loger(historys.historyFull, userAccount.userId, "حذف وضعیت چک دریافتی", step, trackingCode, ex.Message);

@@ -70,6 +70,21 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        /// <summary>The value the top-left cell holds, not its display: a double for a number,
+        /// null for an empty cell, else its text.</summary>
+        public object Value2
+        {
+            get
+            {
+                lock (sheet.Parent.Sync)
+                {
+                    XLCellValue value = sheet.Sheet.Cell(firstRow, firstColumn).Value;
+                    if (value.IsBlank) return null;
+                    return value.IsNumber ? value.GetNumber() : (object)value.ToString();
+                }
+            }
+        }
+
         private static XLCellValue ToCellValue(object value)
         {
             switch (value)
@@ -81,7 +96,8 @@ namespace Microsoft.Office.Interop.Excel
                     lock (other.sheet.Parent.Sync)
                         return other.sheet.Sheet.Cell(other.firstRow, other.firstColumn).Value;
                 case string text:
-                    return text;
+                    // Excel leaves a cell given an empty string empty.
+                    return text == "" ? Blank.Value : text;
                 case bool flag:
                     return flag;
                 case DateTime date:

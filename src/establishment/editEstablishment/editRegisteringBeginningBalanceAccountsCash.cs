@@ -77,10 +77,14 @@ namespace accounting.establishment.editEstablishment
                 data.com.Parameters.AddWithValue("@historyEntry", historys.historyFull);
                 data.com.Parameters.AddWithValue("@CashCode", this.CashCode);
                 data.open();
-                data.com.ExecuteNonQuery();
-                // No try/finally here: if ExecuteNonQuery throws, close is skipped and the
-                // connection stays open.
-                data.close();
+                try
+                {
+                    data.com.ExecuteNonQuery();
+                }
+                finally
+                {
+                    data.close();
+                }
                 MessageBox.Show(this, " .ویرایش با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 base.Close();
             }
@@ -99,8 +103,14 @@ namespace accounting.establishment.editEstablishment
                 data.com = new SqlCommand("delete from RegisteringBeginningBalanceAccountsCash where CashCode=@CashCode", data.con);
                 data.com.Parameters.AddWithValue("@CashCode", this.CashCode);
                 data.open();
-                data.com.ExecuteNonQuery();
-                data.close();
+                try
+                {
+                    data.com.ExecuteNonQuery();
+                }
+                finally
+                {
+                    data.close();
+                }
                 MessageBox.Show(this, "حذف با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 base.Close();
             }

@@ -74,10 +74,14 @@ namespace accounting.establishment.editEstablishment
                 data.com.Parameters.AddWithValue("@historyEntry", historys.historyFull);
                 data.com.Parameters.AddWithValue("@FundCode", this.FundCode);
                 data.open();
-                data.com.ExecuteNonQuery();
-                // The connection is closed only if the command succeeds, because there is no
-                // finally block.
-                data.close();
+                try
+                {
+                    data.com.ExecuteNonQuery();
+                }
+                finally
+                {
+                    data.close();
+                }
                 MessageBox.Show(this, " .ویرایش با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 base.Close();
             }
@@ -96,8 +100,14 @@ namespace accounting.establishment.editEstablishment
                 data.com = new SqlCommand("delete from RegisteringBeginningBalanceAccountsFund where FundCode=@FundCode", data.con);
                 data.com.Parameters.AddWithValue("@FundCode", this.FundCode);
                 data.open();
-                data.com.ExecuteNonQuery();
-                data.close();
+                try
+                {
+                    data.com.ExecuteNonQuery();
+                }
+                finally
+                {
+                    data.close();
+                }
                 MessageBox.Show(this, "حذف با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 base.Close();
             }
