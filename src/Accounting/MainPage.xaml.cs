@@ -122,7 +122,7 @@ namespace Accounting
 
                 // 先取得原本存放於本日資料表Account的資料結果後，
                 //  「附加」於預先TodayData這個泛型清單中
-                TodayData.AddRange(MyCommand.ExecuteQuery<AccountClass>());
+                TodayData.AddRange(MyCommand.ExecuteQuery<AccountClass>().Where(row => row.RecordTime == DateTime.Now.ToShortDateString()));
 
                 // 由於存於泛型而非List<int> 因此，要再用Foreach的方式來表現它。
                 foreach (AccountClass XDayData in TodayData)
@@ -217,7 +217,8 @@ namespace Accounting
                + "WHERE SMonth='" + CheckMonth + "'";
 
             SQLiteCommand CmdMonth = db.CreateCommand(sqlStatement_Day);
-            IEnumerable<AccountClass> ThisMonthData = CmdMonth.ExecuteQuery<AccountClass>();
+            // Only the rows of the year on the labels count, as SMonth repeats every year.
+            IEnumerable<AccountClass> ThisMonthData = CmdMonth.ExecuteQuery<AccountClass>().Where(row => DateTime.Parse(row.RecordTime).Year.ToString() == txbYear.Text);
             // The query result is enumerated twice, once here and once in the loop below, so the
             // query runs twice.
             if (ThisMonthData.ToList<AccountClass>().Count >= 1)
@@ -358,6 +359,7 @@ namespace Accounting
 
             // 給予pass的變數
             int Pass = 0;
+            int Parsed;
 
             // 1
             if (String.IsNullOrEmpty(txtBreakfast.Text))
@@ -373,7 +375,7 @@ namespace Accounting
                 Pass += 1;
             }
 
-            else if (txtBreakfast.Text.Contains("."))
+            else if (txtBreakfast.Text.Contains(".") || !int.TryParse(txtBreakfast.Text, out Parsed))
             {
                 // Clearing the box means the next save treats this field as 0 unless the user
                 // types a new value.
@@ -403,7 +405,7 @@ namespace Accounting
                 Pass += 1;
             }
 
-            else if (txtLaunch.Text.Contains("."))
+            else if (txtLaunch.Text.Contains(".") || !int.TryParse(txtLaunch.Text, out Parsed))
             {
                 txtLaunch.Text = "";
                 MessageBox.Show("請於 午餐 處填入「整數」金額後再重新儲存一次，謝謝。");
@@ -430,7 +432,7 @@ namespace Accounting
                 Pass += 1;
             }
 
-            else if (txtDinner.Text.Contains("."))
+            else if (txtDinner.Text.Contains(".") || !int.TryParse(txtDinner.Text, out Parsed))
             {
                 txtDinner.Text = "";
                 MessageBox.Show("請於 晚餐 處填入「整數」金額後再重新儲存一次，謝謝。");
@@ -457,7 +459,7 @@ namespace Accounting
                 Pass += 1;
             }
 
-            else if (txtCarCost.Text.Contains("."))
+            else if (txtCarCost.Text.Contains(".") || !int.TryParse(txtCarCost.Text, out Parsed))
             {
                 txtCarCost.Text = "";
                 MessageBox.Show("請於 車資 處填入「整數」金額後再重新儲存一次，謝謝。");
@@ -484,7 +486,7 @@ namespace Accounting
                 Pass += 1;
             }
 
-            else if (txtOtherCost.Text.Contains("."))
+            else if (txtOtherCost.Text.Contains(".") || !int.TryParse(txtOtherCost.Text, out Parsed))
             {
                 txtOtherCost.Text = "";
                 MessageBox.Show("請於 其他 處填入「整數」金額後再重新儲存一次，謝謝。");
@@ -582,7 +584,7 @@ namespace Accounting
             // 先取得本日 Account資料表中所存放的筆數結果
             string sqlStatement_Day =
                "SELECT RecordTime FROM Account "
-               + "WHERE RecordTime='" + DateTime.Now.ToShortDateString() + "'";
+               + "WHERE RecordTime='" + new DateTime(int.Parse(txbYear.Text), int.Parse(txbMonth.Text), int.Parse(txbDay.Text)).ToShortDateString() + "'";
 
             SQLiteCommand CmdDayTime = db.CreateCommand(sqlStatement_Day);
             IEnumerable<AccountClass> HaveDayRecord = CmdDayTime.ExecuteQuery<AccountClass>();
