@@ -11,7 +11,7 @@ using static accounting.Tests.Ui;
 
 namespace accounting.Tests
 {
-    // The accounting screens (issue 9): chart of accounts, documents, confirmation, allocation of
+    // The accounting screens: chart of accounts, documents, confirmation, allocation of
     // headings, journals, ledger, trial balance, review and statements.
     [Collection("db")]
     public class AccountingTests : IDisposable

@@ -26,7 +26,7 @@ using static accounting.Tests.Ui;
 
 namespace accounting.Tests
 {
-    // The pickers of «ویرایشات» and the edit modes they open (issue 16). Its names hold «و16»
+    // The pickers of «ویرایشات» and the edit modes they open. Its names hold «و16»
     // (which every list is filtered by); codes 1601-1602.
     [Collection("db")]
     public class EditsTests

@@ -10,7 +10,7 @@ using static accounting.Tests.Ui;
 
 namespace accounting.Tests
 {
-    // Establishment (issue 13): opening balances, the opening document, its delete, the year-end
+    // Establishment: opening balances, the opening document, its delete, the year-end
     // close. Each test works in a store of its own (13a…), codes start with 13.
     [Collection("db")]
     public class EstablishmentTests : IDisposable

@@ -9,7 +9,7 @@ using static accounting.Tests.Ui;
 
 namespace accounting.Tests
 {
-    // Goods purchase and sale invoices, continuing, returns and pro-formas (issue 10), through the
+    // Goods purchase and sale invoices, continuing, returns and pro-formas, through the
     // screens. Goods 8101 (taxed on purchase, 9%) and 8102 (barcode 8102001), warehouse 8101.
     [Collection("db")]
     public class InvoicesTests

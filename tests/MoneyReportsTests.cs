@@ -15,7 +15,7 @@ using static accounting.Tests.TreasuryTests;
 
 namespace accounting.Tests
 {
-    // Money reports (issue 18) over one set of operations: party A owes 10,000 from a sale (a document)
+    // Money reports over one set of operations: party A owes 10,000 from a sale (a document)
     // and pays 5,000 cash into box 181 and cheque 18-1 of 3,000, which then moves to box 182;
     // party B is paid 1,000 cash, own cheque 8180001 of 2,000 and a 500 transfer from bank 181;
     // 700 goes from box 181 to fund 181; a cost of 400 and an income of 900 on centre 181.

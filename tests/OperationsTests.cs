@@ -15,7 +15,7 @@ using static accounting.Tests.Ui;
 namespace accounting.Tests
 {
     // Services and consignment invoices, stock notes, costs and income, cost pricing and its
-    // documents (issue 11), through the screens. Warehouses 1101 and 1102, goods 1101-1105 (one a
+    // documents, through the screens. Warehouses 1101 and 1102, goods 1101-1105 (one a
     // job), service 1101, cash box and cost centre 1101; dated 1403/10 and 1403/11.
     [Collection("db")]
     public class OperationsTests

@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace accounting.Tests
 {
-    // Production (issue 15) through its screens: inputs leave warehouse 1501, products enter 1502;
+    // Production through its screens: inputs leave warehouse 1501, products enter 1502;
     // goods 1501-1509, each input with stock from 1403/09/01, productions dated 1403/09/10.
     [Collection("db")]
     public class ProductionTests

@@ -10,10 +10,10 @@ using static accounting.Tests.Ui;
 
 namespace accounting.Tests
 {
-    // The trade reports (issue 17) over a purchase, a sale, a purchase return and a pro-forma
-    // entered through the invoice screens, a transfer note and two services invoices written in
-    // the shape issue 11 gives them. Goods 1701 (minimum 5, maximum 20) and 1702, warehouses 1701
-    // and 1702, service 1701, all of party «طرف گزارش ها».
+    // The trade reports over a purchase, a sale, a purchase return and a pro-forma entered
+    // through the invoice screens, a transfer note and two services invoices written in the shape
+    // the services invoice screens give them. Goods 1701 (minimum 5, maximum 20) and 1702,
+    // warehouses 1701 and 1702, service 1701, all of party «طرف گزارش ها».
     [Collection("db")]
     public class TradeReportsTests
     {

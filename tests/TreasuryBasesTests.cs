@@ -12,7 +12,7 @@ using Xunit;
 
 namespace accounting.Tests
 {
-    // Treasury bases, customer groups and discounts (issue 5, part B).
+    // Treasury bases, customer groups and discounts.
     [Collection("db")]
     public class TreasuryBasesTests
     {

@@ -12,7 +12,7 @@ using static accounting.Tests.Ui;
 
 namespace accounting.Tests
 {
-    // Treasury (issue 12): receipts, payments, transfers, cheque steps, instalments. Codes start with 12.
+    // Treasury: receipts, payments, transfers, cheque steps, instalments. Codes start with 12.
     [Collection("db")]
     public class TreasuryTests
     {

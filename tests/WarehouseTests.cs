@@ -9,7 +9,7 @@ using static accounting.Tests.Ui;
 namespace accounting.Tests
 {
     // Warehouse receipts, issue notes and their cartable, pricing of receipts and the warehouse
-    // reports (issue 14), through the screens. Warehouse 8401, goods 8401 and 8402.
+    // reports, through the screens. Warehouse 8401, goods 8401 and 8402.
     [Collection("db")]
     public class WarehouseTests
     {
