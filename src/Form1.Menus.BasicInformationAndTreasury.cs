@@ -228,8 +228,8 @@ namespace accounting
         {
             if (data.userAccess(userAccount.userId, "1113") != "0")
             {
-                buyFactorReport accAccount = new buyFactorReport();
-                accAccount.Show(this);
+                buyFactorReport buyFactorReport = new buyFactorReport();
+                buyFactorReport.Show(this);
             }
             else
             {
@@ -270,8 +270,8 @@ namespace accounting
         {
             if (data.userAccess(userAccount.userId, "1124") != "0")
             {
-                reportCustomerRemaining accDocumentRegistration1 = new reportCustomerRemaining();
-                accDocumentRegistration1.Show(this);
+                reportCustomerRemaining reportCustomerRemaining = new reportCustomerRemaining();
+                reportCustomerRemaining.Show(this);
             }
             else
             {
@@ -339,8 +339,8 @@ namespace accounting
         {
             if (data.userAccess(userAccount.userId, "0501") != "0")
             {
-                sellingFactor buyFactor = new sellingFactor();
-                buyFactor.Show(this);
+                sellingFactor sellingFactor = new sellingFactor();
+                sellingFactor.Show(this);
             }
             else
             {
@@ -465,8 +465,8 @@ namespace accounting
         {
             if (data.userAccess(userAccount.userId, "0506") != "0")
             {
-                continueFactoryBuying sell = new continueFactoryBuying();
-                sell.Show(this);
+                continueFactoryBuying continueBuy = new continueFactoryBuying();
+                continueBuy.Show(this);
             }
             else
             {
@@ -482,8 +482,8 @@ namespace accounting
         {
             if (data.userAccess(userAccount.userId, "1112") != "0")
             {
-                comprehensiveSalesReport buyFactorReport = new comprehensiveSalesReport();
-                buyFactorReport.Show(this);
+                comprehensiveSalesReport salesReport = new comprehensiveSalesReport();
+                salesReport.Show(this);
             }
             else
             {
@@ -517,8 +517,8 @@ namespace accounting
         {
             if (data.userAccess(userAccount.userId, "0801") != "0")
             {
-                viewAndCreateAccountingCoding accdoc = new viewAndCreateAccountingCoding();
-                accdoc.Show(this);
+                viewAndCreateAccountingCoding accountingCoding = new viewAndCreateAccountingCoding();
+                accountingCoding.Show(this);
             }
             else
             {
