@@ -24,7 +24,7 @@ namespace accounting
         DataSet ds = new DataSet();
         string sqlstr = "";
         bool horizontalMenu = false;
-        int openedFormsAlirtStatus = 0;
+        int previousYearIndex = 0;
         string history = "";
         string sortTimeStream = "";
         string times = "";

@@ -651,7 +651,7 @@ namespace accounting
         {
             // Remembers the index before a change, so the box can go back to it when the change is
             // refused or cancelled.
-            openedFormsAlirtStatus = comboBox1.SelectedIndex;
+            previousYearIndex = comboBox1.SelectedIndex;
         }
         //-----------------------------------------------تغییر سال مالی
         private void comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
@@ -680,7 +680,7 @@ namespace accounting
                 {
                     openedFormsAlirt f = new openedFormsAlirt(stackValue);
                     f.ShowDialog();
-                    comboBox1.Text = comboBox1.Items[openedFormsAlirtStatus].ToString();
+                    comboBox1.Text = comboBox1.Items[previousYearIndex].ToString();
                 }
                 else
                 {
@@ -707,7 +707,7 @@ namespace accounting
             else
             {
                 // Answering No puts back the year that was shown before the click.
-                comboBox1.Text = comboBox1.Items[openedFormsAlirtStatus].ToString();
+                comboBox1.Text = comboBox1.Items[previousYearIndex].ToString();
             }
         }
         //--------------------------------------------واسطه
