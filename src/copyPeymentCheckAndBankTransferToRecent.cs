@@ -5,7 +5,7 @@ namespace accounting
     class copyPeymentCheckAndBankTransferToRecent
     {
 
-        public static void todo(string trackingCode, string documentCode)
+        public static void copy(string trackingCode, string documentCode)
         {
 
             data.open();

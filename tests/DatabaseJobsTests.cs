@@ -148,7 +148,7 @@ namespace accounting.Tests
         {
             Database.Run(Database.Catalog, "insert into peymentCheckFromAccountSide (storeCode, trackingCode, checkCode, amount, statusCode) values ('1', '37-pay', '37-chk-p', 5000, '1'), ('1', '37-other', '37-chk-q', 1, '1')");
             Database.Run(Database.Catalog, "insert into peymentBankTransferReceiptFromAccountSide (storeCode, trackingCode, amount) values ('1', '37-pay', 7000)");
-            copyPeymentCheckAndBankTransferToRecent.todo("37-pay", "0");
+            copyPeymentCheckAndBankTransferToRecent.copy("37-pay", "0");
             Assert.Equal(5000L, Database.Scalar("select amount from peymentCheckFromAccountSideRecent where checkCode = '37-chk-p'"));
             Assert.Null(Database.Scalar("select amount from peymentCheckFromAccountSideRecent where checkCode = '37-chk-q'"));
             Assert.Equal(7000L, Database.Scalar("select amount from peymentBankTransferReceiptFromAccountSideRecent where trackingCode = '37-pay'"));
@@ -159,7 +159,7 @@ namespace accounting.Tests
         {
             Database.Run(Database.Catalog, "insert into receivedCheckFromAccountSide (storeCode, trackingCode, checkCode, amount, statusCode) values ('1', '37-rec', '37-chk-r', 6000, '1'), ('1', '37-other', '37-chk-s', 1, '1')");
             Database.Run(Database.Catalog, "insert into bankTransferReceiptFromAccountSide (storeCode, trackingCode, amount) values ('1', '37-rec', 8000)");
-            copyReciveedCheckAndBankTransferToRecent.todo("37-rec", "0");
+            copyReciveedCheckAndBankTransferToRecent.copy("37-rec", "0");
             Assert.Equal(6000L, Database.Scalar("select amount from receivedCheckFromAccountSideRecent where checkCode = '37-chk-r'"));
             Assert.Null(Database.Scalar("select amount from receivedCheckFromAccountSideRecent where checkCode = '37-chk-s'"));
             Assert.Equal(8000L, Database.Scalar("select amount from bankTransferReceiptFromAccountSideRecent where trackingCode = '37-rec'"));

@@ -244,9 +244,9 @@ namespace accounting.operations.received
                 treasuryData.run("insert into " + transfers + " (storeCode,trackingCode,documentCode,accountSide,amount,history,detailCode,detailTitle,info,userEntry,historyEntry) values (@storeCode,@p5,@p6,@p7,@p0,@p1,@p2,@p3,@p4,@userEntry,@historyEntry)",
                     move[0], move[1], move[2], move[3], move[4], trackingCode, documentCode, textBox1.Text);
             if (peyment)
-                copyPeymentCheckAndBankTransferToRecent.todo(trackingCode, documentCode.ToString());
+                copyPeymentCheckAndBankTransferToRecent.copy(trackingCode, documentCode.ToString());
             else
-                copyReciveedCheckAndBankTransferToRecent.todo(trackingCode, documentCode.ToString());
+                copyReciveedCheckAndBankTransferToRecent.copy(trackingCode, documentCode.ToString());
             MessageBox.Show(this, ".ثبت " + kind + " با موفقیت انجام شد. شماره سند: " + documentCode, "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             if (editTrackingCode != "")
             {
