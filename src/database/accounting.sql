@@ -862,7 +862,7 @@ CREATE TABLE [dbo].[discount] (
     [historyEntry] nvarchar(10) NULL
 )
 GO
--- Budget (issue 19): an amount allocated to a heading for a period; a supplement adds to it or
+-- Budget: an amount allocated to a heading for a period; a supplement adds to it or
 -- extends its period, and keeps what it changed.
 CREATE TABLE [dbo].[budgetAllocation] (
     [id] int IDENTITY(1,1) NOT NULL,
@@ -888,7 +888,7 @@ CREATE TABLE [dbo].[budgetSupplement] (
     [historyEntry] nvarchar(10) NULL
 )
 GO
--- Treasury (issue 12). A receipt or a payment is one header row here, its cheques and bank
+-- Treasury. A receipt or a payment is one header row here, its cheques and bank
 -- transfers in the tables above under the same trackingCode, and one document. The status steps
 -- of paid cheques are kept as those of received cheques are.
 CREATE TABLE [dbo].[receivedFromAccountSide] (
@@ -988,7 +988,7 @@ UPDATE [dbo].[codingAccounting] SET [profitAndLossLine] = N'هزینه های ع
 GO
 UPDATE [dbo].[codingAccounting] SET [profitAndLossLine] = N'سایر درآمدها و هزینه ها' WHERE [code] = '402'
 GO
--- Establishment (issue 13): the opening balances of bank accounts, parties, cheques on hand and
+-- Establishment: the opening balances of bank accounts, parties, cheques on hand and
 -- issued, and other receivables and payables, shaped as RegisteringBeginningBalanceAccountsFund.
 -- Opening cheques become rows of receivedCheckFromAccountSide / peymentCheckFromAccountSide when
 -- the opening document is issued; opening stock is kept as costOfCommodity movements.
@@ -1222,7 +1222,7 @@ CREATE TABLE [dbo].[detilePreInvoice] (
     [sortTimeStream] nvarchar(50) NULL
 )
 GO
--- Taxpayer system (issue 19): one row per invoice packet the system accepted; type 1 an invoice,
+-- Taxpayer system: one row per invoice packet the system accepted; type 1 an invoice,
 -- 2 a corrective and 3 a cancelling one, reference the number of the submission it corrects or
 -- cancels; status as the system last gave it.
 CREATE TABLE [dbo].[taxpayerSubmission] (
@@ -1241,7 +1241,7 @@ CREATE TABLE [dbo].[taxpayerSubmission] (
     [historyEntry] nvarchar(10) NULL
 )
 GO
--- Other operations (issue 11). Services invoices (factors.type 'serviceBuy', 'serviceSale'; a
+-- Other operations. Services invoices (factors.type 'serviceBuy', 'serviceSale'; a
 -- service's code in commodityCode) and consignment invoices ('trustSend' goods sent, 'trustGet'
 -- goods received; the party holds or owns the goods) are rows of factors, their lines made like
 -- detileBuyFactor.
