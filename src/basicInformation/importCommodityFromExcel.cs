@@ -35,7 +35,7 @@ namespace accounting.basicInformation
             try
             {
                 wb = logical.Workbooks.Open(fileNmae);
-                ws = (Microsoft.Office.Interop.Excel.Worksheet)wb.Sheets[(object)1];
+                ws = (Microsoft.Office.Interop.Excel.Worksheet)wb.Sheets[1];
                 Microsoft.Office.Interop.Excel.Range range = ws.UsedRange;
                 int rows = range.Rows.Count;
                 // Row 1 holds the headers, so data starts at row 2, and sheet row j lands at grid
