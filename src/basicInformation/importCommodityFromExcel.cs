@@ -29,12 +29,12 @@ namespace accounting.basicInformation
             button2.Enabled = false;
             groupBox1.Enabled = false;
             string fileNmae = this.textBox1.Text;
-            Microsoft.Office.Interop.Excel.Application logical = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
             Microsoft.Office.Interop.Excel.Workbook wb = null;
             Microsoft.Office.Interop.Excel.Worksheet ws = null;
             try
             {
-                wb = logical.Workbooks.Open(fileNmae);
+                wb = excel.Workbooks.Open(fileNmae);
                 ws = (Microsoft.Office.Interop.Excel.Worksheet)wb.Sheets[1];
                 Microsoft.Office.Interop.Excel.Range range = ws.UsedRange;
                 int rows = range.Rows.Count;
@@ -105,10 +105,10 @@ namespace accounting.basicInformation
                     wb.Close(false, Type.Missing, Type.Missing);
                     if (System.Runtime.InteropServices.Marshal.IsComObject(wb)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
                 }
-                if (logical != null)
+                if (excel != null)
                 {
-                    logical.Quit();
-                    if (System.Runtime.InteropServices.Marshal.IsComObject(logical)) System.Runtime.InteropServices.Marshal.ReleaseComObject(logical);
+                    excel.Quit();
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                 }
                 GC.Collect();
             }
