@@ -50,7 +50,7 @@ public class commodityGroup : Form
 	}
 
 	/// <summary>
-	/// Lists the store's units and proposes the next free code.
+	/// Lists the store's goods groups and proposes the next free code.
 	/// </summary>
 	private void grid()
 	{

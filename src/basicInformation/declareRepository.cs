@@ -53,7 +53,7 @@ public class declareRepository : Form
 	}
 
 	/// <summary>
-	/// Lists the store's units and proposes the next free code.
+	/// Lists the store's warehouses and proposes the next free code.
 	/// </summary>
 	private void grid()
 	{

@@ -68,7 +68,7 @@ public class declareServices : Form
 	}
 
 	/// <summary>
-	/// Lists the store's units and proposes the next free code.
+	/// Lists the store's services and proposes the next free code.
 	/// </summary>
 	private void grid()
 	{
