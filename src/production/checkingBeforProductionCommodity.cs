@@ -1,7 +1,6 @@
 namespace accounting.production
 {
     using System;
-    using System.Collections;
     using System.Data.SqlClient;
     using System.Drawing;
     using System.Windows.Forms;
@@ -62,7 +61,7 @@ namespace accounting.production
             if (setting.formsColor != "")
                 this.BackColor = Color.FromName(setting.formsColor);
             // The leading empty radif column is filled by sort() with row numbers.
-            this.dataGridView1.DataSource = (object)data.dAdapter("checkingBeforProductionCommodity", " select '' AS radif,* from vDetailProductionRecent where trackingCode='" + sqlText(this.trackingCode) + "'");
+            this.dataGridView1.DataSource = data.dAdapter("checkingBeforProductionCommodity", " select '' AS radif,* from vDetailProductionRecent where trackingCode='" + sqlText(this.trackingCode) + "'");
             this.grid();
             this.sort();
         }
@@ -123,7 +122,7 @@ namespace accounting.production
             int index = 0;
             while (index <= num)
             {
-                this.dataGridView1.Rows[index].Cells["radif"].Value = (object)(index + 1).ToString();
+                this.dataGridView1.Rows[index].Cells["radif"].Value = (index + 1).ToString();
                 ++index;
             }
         }
@@ -152,14 +151,14 @@ namespace accounting.production
             // same cost.
             using (data.com = new SqlCommand("update detailProductionRecent set costOf=@costOf,totalCostOf=@totalCostOf where trackingCode=@trackingCode and repositoryCode=@repositoryCode and commadityCode=@commadityCode", data.con))
             {
-                data.com.Parameters.AddWithValue("@costOf", (object)this.costOf);
+                data.com.Parameters.AddWithValue("@costOf", this.costOf);
                 // Total is unit cost times quantity; counts is a double, so the product is a
                 // double even though costOf is a whole number. Example: costOf 1200, counts 2.5
                 // gives 3000.
-                data.com.Parameters.AddWithValue("@totalCostOf", (object)(this.costOf * this.counts));
-                data.com.Parameters.AddWithValue("@trackingCode", (object)(this.trackingCode ?? ""));
-                data.com.Parameters.AddWithValue("@repositoryCode", (object)(this.repositoryCode ?? ""));
-                data.com.Parameters.AddWithValue("@commadityCode", (object)(this.commodityCode ?? ""));
+                data.com.Parameters.AddWithValue("@totalCostOf", this.costOf * this.counts);
+                data.com.Parameters.AddWithValue("@trackingCode", this.trackingCode ?? "");
+                data.com.Parameters.AddWithValue("@repositoryCode", this.repositoryCode ?? "");
+                data.com.Parameters.AddWithValue("@commadityCode", this.commodityCode ?? "");
                 data.com.ExecuteNonQuery();
             }
         }
@@ -175,7 +174,7 @@ namespace accounting.production
             // One step per row, so the bar ends full once every row is processed.
             this.progressBar1.Maximum = this.dataGridView1.Rows.Count;
             this.progressBar1.Value = 0;
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridView1.Rows)
+            foreach (DataGridViewRow row in this.dataGridView1.Rows)
             {
                 ++this.progressBar1.Value;
                 // Rows are shaded while under check; the shade is cleared only in the cost-record
@@ -202,28 +201,28 @@ namespace accounting.production
                         // Cost is written only when stock suffices; short rows keep their previous
                         // cost values.
                         this.updateCostOf();
-                        row.Cells["remainingStatus"].Value = (object)"✔️";
+                        row.Cells["remainingStatus"].Value = "✔️";
                         row.Cells["remainingStatus"].Style.ForeColor = Color.Green;
                     }
                     else
                     {
-                        row.Cells["remainingStatus"].Value = (object)"*";
+                        row.Cells["remainingStatus"].Value = "*";
                         row.Cells["remainingStatus"].Style.ForeColor = Color.Red;
-                        row.Cells["info"].Value = (object)"  .مانده موجودی کالا برای تولید منفی شد  ";
+                        row.Cells["info"].Value = "  .مانده موجودی کالا برای تولید منفی شد  ";
                         this.error++;
                     }
                 }
                 else if (this.countsRemining >= this.counts)
                 {
                     this.updateCostOf();
-                    row.Cells["remainingStatus"].Value = (object)"✔️";
+                    row.Cells["remainingStatus"].Value = "✔️";
                     row.Cells["remainingStatus"].Style.ForeColor = Color.Green;
                 }
                 else
                 {
-                    row.Cells["remainingStatus"].Value = (object)"*";
+                    row.Cells["remainingStatus"].Value = "*";
                     row.Cells["remainingStatus"].Style.ForeColor = Color.Red;
-                    row.Cells["info"].Value = (object)"  .مانده موجودی کالا برای تولید منفی شد  ";
+                    row.Cells["info"].Value = "  .مانده موجودی کالا برای تولید منفی شد  ";
                     this.error++;
                 }
                 if (this.status == "1")
@@ -231,20 +230,20 @@ namespace accounting.production
                     // Looks for earlier cost records of this commodity, before this row's
                     // sortTimeStream, whose cost is still zero. dataGridView2 is hidden and serves
                     // only to count them.
-                    this.dataGridView2.DataSource = (object)data.dAdapter("listOfRecordInCostOfCommodityDontCostof", "costOfCommodity", "select id from costOfCommodity where storeCode='" + sqlText(this.storeCode) + "' and repository='" + sqlText(this.repositoryCode) + "' and Commodity='" + sqlText(this.commodityCode) + "' and sortTimeStream <'" + sqlText(this.sortTimeStream) + "' and  costOF='0'");
+                    this.dataGridView2.DataSource = data.dAdapter("listOfRecordInCostOfCommodityDontCostof", "costOfCommodity", "select id from costOfCommodity where storeCode='" + sqlText(this.storeCode) + "' and repository='" + sqlText(this.repositoryCode) + "' and Commodity='" + sqlText(this.commodityCode) + "' and sortTimeStream <'" + sqlText(this.sortTimeStream) + "' and  costOF='0'");
                     if (this.dataGridView2.Rows.Count > 0)
                     {
-                        row.Cells["costOfStatus"].Value = (object)"*";
+                        row.Cells["costOfStatus"].Value = "*";
                         row.Cells["costOfStatus"].Style.ForeColor = Color.Red;
                         DataGridViewCell cell = row.Cells["info"];
                         // Appends to any shortage text already in info, so both messages can show
                         // on one row.
-                        cell.Value = (object)(cell.Value?.ToString() + "  تعداد " + this.dataGridView2.Rows.Count.ToString() + " ردیف برای کالای فوق بهایابی نشده است ");
+                        cell.Value = cell.Value?.ToString() + "  تعداد " + this.dataGridView2.Rows.Count.ToString() + " ردیف برای کالای فوق بهایابی نشده است ";
                         this.error++;
                     }
                     else
                     {
-                        row.Cells["costOfStatus"].Value = (object)"✔️";
+                        row.Cells["costOfStatus"].Value = "✔️";
                         row.Cells["costOfStatus"].Style.ForeColor = Color.Green;
                     }
                     row.DefaultCellStyle.BackColor = Color.White;
@@ -254,12 +253,12 @@ namespace accounting.production
             // the marked rows can be reviewed.
             if (this.error == 0)
             {
-                MessageBox.Show((IWin32Window)this, " .بررسی موجودی و بهایابی با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(this, " .بررسی موجودی و بهایابی با موفقیت انجام شد", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.Close();
             }
             else
             {
-                MessageBox.Show((IWin32Window)this, ".لطفاً دقت کنید ! برنامه در بررسی به " + this.error.ToString() + " خطا روبرو شد ", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, ".لطفاً دقت کنید ! برنامه در بررسی به " + this.error.ToString() + " خطا روبرو شد ", "پیام برنامه", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // The connection opened at the start of checking() is closed only here; an exception
             // in the loop would leave it open.
@@ -280,11 +279,11 @@ namespace accounting.production
                 commodityRowInFormulaForm.textBox10.Text = this.dataGridView1.Rows[e.RowIndex].Cells["counts"].Value.ToString();
                 commodityRowInFormulaForm.textBox32.Text = this.dataGridView1.Rows[e.RowIndex].Cells["counts2"].Value.ToString();
                 commodityRowInFormulaForm.textBox26.Text = this.dataGridView1.Rows[e.RowIndex].Cells["repositoryCode"].Value.ToString();
-                commodityRowInFormulaForm.comboBox8.Items.Add((object)this.dataGridView1.Rows[e.RowIndex].Cells["repositoryName"].Value.ToString());
+                commodityRowInFormulaForm.comboBox8.Items.Add(this.dataGridView1.Rows[e.RowIndex].Cells["repositoryName"].Value.ToString());
                 commodityRowInFormulaForm.comboBox8.Text = this.dataGridView1.Rows[e.RowIndex].Cells["repositoryName"].Value.ToString();
-                commodityRowInFormulaForm.comboBox9.Items.Add((object)this.dataGridView1.Rows[e.RowIndex].Cells["kind"].Value.ToString());
+                commodityRowInFormulaForm.comboBox9.Items.Add(this.dataGridView1.Rows[e.RowIndex].Cells["kind"].Value.ToString());
                 commodityRowInFormulaForm.comboBox9.Text = this.dataGridView1.Rows[e.RowIndex].Cells["kind"].Value.ToString();
-                commodityRowInFormulaForm.comboBox11.Items.Add((object)this.dataGridView1.Rows[e.RowIndex].Cells["kind2"].Value.ToString());
+                commodityRowInFormulaForm.comboBox11.Items.Add(this.dataGridView1.Rows[e.RowIndex].Cells["kind2"].Value.ToString());
                 commodityRowInFormulaForm.comboBox11.Text = this.dataGridView1.Rows[e.RowIndex].Cells["kind2"].Value.ToString();
                 commodityRowInFormulaForm.ShowDialog();
             }
@@ -315,8 +314,8 @@ namespace accounting.production
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Size = new Size(972, 10);
             this.progressBar1.TabIndex = 0;
-            this.groupBox1.Controls.Add((Control)this.dataGridView2);
-            this.groupBox1.Controls.Add((Control)this.dataGridView1);
+            this.groupBox1.Controls.Add(this.dataGridView2);
+            this.groupBox1.Controls.Add(this.dataGridView1);
             this.groupBox1.Location = new Point(5, 14);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.RightToLeft = RightToLeft.Yes;
@@ -369,9 +368,9 @@ namespace accounting.production
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.Azure;
             this.ClientSize = new Size(984, 461);
-            this.Controls.Add((Control)this.button1);
-            this.Controls.Add((Control)this.progressBar1);
-            this.Controls.Add((Control)this.groupBox1);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.progressBar1);
+            this.Controls.Add(this.groupBox1);
             this.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
