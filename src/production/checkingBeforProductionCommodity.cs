@@ -118,9 +118,9 @@ namespace accounting.production
         {
             // Numbers rows from 1 in grid order; the grid does not allow adding rows, so there is
             // no empty new-row to skip.
-            int num = this.dataGridView1.Rows.Count - 1;
+            int lastIndex = this.dataGridView1.Rows.Count - 1;
             int index = 0;
-            while (index <= num)
+            while (index <= lastIndex)
             {
                 this.dataGridView1.Rows[index].Cells["radif"].Value = (index + 1).ToString();
                 ++index;
