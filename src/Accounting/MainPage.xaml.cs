@@ -566,8 +566,8 @@ namespace Accounting
                     + "', OtherCost='" + Values.OtherCost
                     + "' WHERE RecordTime='" + Values.RecordTime + "'";
 
-            SQLiteCommand Uppdate2 = db.CreateCommand(updateSql);
-            Uppdate2.ExecuteNonQuery();
+            SQLiteCommand UpdateCmd = db.CreateCommand(updateSql);
+            UpdateCmd.ExecuteNonQuery();
         }
         #endregion
 
