@@ -212,11 +212,11 @@ namespace Accounting
             bool HaveData = false;
 
             // 先取得本月份 Account資料表中所存放的筆數結果
-            string sqlStatement_Day =
+            string sqlStatement_Month =
                "SELECT * FROM Account "
                + "WHERE SMonth='" + CheckMonth + "'";
 
-            SQLiteCommand CmdMonth = db.CreateCommand(sqlStatement_Day);
+            SQLiteCommand CmdMonth = db.CreateCommand(sqlStatement_Month);
             // Only the rows of the year on the labels count, as SMonth repeats every year.
             IEnumerable<AccountClass> ThisMonthData = CmdMonth.ExecuteQuery<AccountClass>().Where(row => DateTime.Parse(row.RecordTime).Year.ToString() == txbYear.Text);
             // The query result is enumerated twice, once here and once in the loop below, so the
@@ -638,12 +638,12 @@ namespace Accounting
         private void ShowAllDataBase()
         {
             // Shows one message box per row, so a large table means that many dialogs in a row.
-            List<AccountClass> TodayData = new List<AccountClass>();
-            string sqlStatement_Day = "SELECT * FROM Account";
-            SQLiteCommand MyCommand = db.CreateCommand(sqlStatement_Day);
-            TodayData.AddRange(MyCommand.ExecuteQuery<AccountClass>());
+            List<AccountClass> AllData = new List<AccountClass>();
+            string sqlStatement_All = "SELECT * FROM Account";
+            SQLiteCommand MyCommand = db.CreateCommand(sqlStatement_All);
+            AllData.AddRange(MyCommand.ExecuteQuery<AccountClass>());
 
-            foreach (AccountClass XDayData in TodayData)
+            foreach (AccountClass XDayData in AllData)
             {
                 MessageBox.Show(string.Format("Time:{0},\r\nBreakfast:{1}, Launch:{2}, Dinner:{3},\r\nCar:{4}, Other:{5}",
                                                 XDayData.RecordTime,
