@@ -102,7 +102,9 @@ namespace Accounting
                     }
                 }
             }
-            #endregion            // 印出今天的日期。
+            #endregion
+
+            // 印出今天的日期。
             // The save methods rebuild the record date from these three labels, so they must stay
             // plain numbers.
             txbYear.Text = DateTime.Now.Year.ToString();
