@@ -504,7 +504,7 @@ namespace Accounting
                 Pass += 1;
             }
             // Each of the five fields adds at most one, so 5 means that no field was cleared or
-            // rewritten.
+            // had its leading zeros dropped.
             if (Pass == 5)
             {
                 CheckFinish = true;
@@ -673,7 +673,7 @@ namespace Accounting
             Data_1.TrafficCar = 60;
             Data_1.OtherCost = 70;
             // Each of these rows is added to the total of the month given by SMonth, whatever its
-            // date string says.
+            // date string says of the month; the year in that string has to be the labels' year.
             Data_1.SMonth = 4;
 
 
